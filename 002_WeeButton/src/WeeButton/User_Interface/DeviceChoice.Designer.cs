@@ -1,0 +1,42 @@
+namespace WeeButton.User_Interface
+{
+    partial class DeviceChoice
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.flowLayoutPanelParts = new System.Windows.Forms.FlowLayoutPanel();
+            this.SuspendLayout();
+            // 
+            // flowLayoutPanelParts
+            // 
+            this.flowLayoutPanelParts.BackColor = System.Drawing.Color.Transparent;
+            this.flowLayoutPanelParts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanelParts.Name = "flowLayoutPanelParts";
+            this.flowLayoutPanelParts.Padding = new System.Windows.Forms.Padding(10);
+            // 
+            // DeviceChoice
+            // 
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.ClientSize = new System.Drawing.Size(520, 260);
+            this.Controls.Add(this.flowLayoutPanelParts);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "DeviceChoice";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelParts;
+    }
+}
