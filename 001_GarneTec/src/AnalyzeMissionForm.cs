@@ -820,7 +820,7 @@ namespace GarneTec
 				case iButtonType.Hygrochron:
 					GetHygronMissionData();
 					break;
-				case iButtonType.Thermochron4k:
+				case iButtonType.Thermochron4K:
 					GetThermochron4kMissionData();
 					break;
 				case iButtonType.Hygrochron4k:
@@ -1056,10 +1056,9 @@ namespace GarneTec
 						ToolStripButton1.Enabled = false;
 					}
 					chkEnableRollOver.Checked = hygroLoggerType.MissionRolloverEnabled;
-					// The rate from getMissionSampleRate is divided by 60 for the minutes box, and
-					// the text is parsed back with ToInteger later. A rate that is not a whole
-					// minute gives a fractional text here, which ToInteger rounds.
-					cmbSampleRate.Text = Conversions.ToString(hygroLoggerType.getMissionSampleRate(0) / 60d);
+					// The rate from getMissionSampleRate (seconds) is rounded to whole minutes and
+					// kept within the 1..255 list, so the ToInteger reads of the text later work.
+					cmbSampleRate.Text = Conversions.ToString(Math.Min(255, Math.Max(1, Conversions.ToInteger(hygroLoggerType.getMissionSampleRate(0) / 60d))));
 					DateTimePicker1.Value = new DateTime(hygroLoggerType.getMissionTimeStamp(0)).ToLocalTime();
 					//Read user memory
 					IEnumerator banks = hygroLoggerType.MemoryBanks;
@@ -1111,10 +1110,7 @@ namespace GarneTec
 						try {
 							t = new double[hygroLoggerType.getMissionSampleCount(0) - 1 + 1];
 							h = new double[hygroLoggerType.getMissionSampleCount(1) - 1 + 1];
-							// A mission with exactly one sample keeps a zero value, because the
-							// loop runs only for two or more samples. The chart below still plots
-							// that zero.
-							if (t.Length > 1) {
+							if (t.Length > 0) {
 								for (int i = 0; i <= t.Length - 1; i++) {
 									t[i] = Math.Round(hygroLoggerType.getMissionSample(0, i), 2);
 									//Round humidity value to prevent results such as 99.999999999995 on value 100 readings
@@ -1247,9 +1243,9 @@ namespace GarneTec
 						ToolStripButton1.Enabled = false;
 					}
 					chkEnableRollOver.Checked = thermo4kLoggerType.MissionRolloverEnabled;
-					// This is rounded to whole minutes before display, so the ToInteger reads of
-					// cmbSampleRate.Text later get an integer string.
-					cmbSampleRate.Text = Conversions.ToString(Conversions.ToInteger(thermo4kLoggerType.getMissionSampleRate(0) / 60d));
+					// This is rounded to whole minutes and kept within the 1..255 list before
+					// display, so the ToInteger reads of cmbSampleRate.Text later get an item.
+					cmbSampleRate.Text = Conversions.ToString(Math.Min(255, Math.Max(1, Conversions.ToInteger(thermo4kLoggerType.getMissionSampleRate(0) / 60d))));
 					DateTimePicker1.Value = new DateTime(thermo4kLoggerType.getMissionTimeStamp(0)).ToLocalTime();
 					//Read user memory
 					IEnumerator banks = thermo4kLoggerType.MemoryBanks;
@@ -1296,9 +1292,7 @@ namespace GarneTec
 					if (thermo4kLoggerType.getMissionSampleCount(0) > 0) {
 						try {
 							t = new double[thermo4kLoggerType.getMissionSampleCount(0) - 1 + 1];
-							// As in the hygrochron reader, a single-sample mission leaves t[0] at
-							// zero.
-							if (t.Length > 1) {
+							if (t.Length > 0) {
 								for (int i = 0; i <= t.Length - 1; i++) {
 									t[i] = Math.Round(thermo4kLoggerType.getMissionSample(0, i), 2);
 								}

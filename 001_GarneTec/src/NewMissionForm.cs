@@ -623,7 +623,7 @@ namespace GarneTec
 				case iButtonType.Thermochron:
 					return InitializeThermochronMission();
 
-				case iButtonType.Humichron:
+				case iButtonType.Hygrochron:
 					return InitializeHumidityMission();
 
 				case iButtonType.Thermochron4K:

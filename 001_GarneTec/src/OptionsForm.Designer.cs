@@ -443,17 +443,7 @@ namespace GarneTec
 		{
 			get { return _cmbDecimalDelimiter; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			set
-			{
-				EventHandler tempEventHandler = cmbDateDelimiter_ValueChanged;
-				if (_cmbDecimalDelimiter != null) {
-					_cmbDecimalDelimiter.ValueChanged -= tempEventHandler;
-				}
-				_cmbDecimalDelimiter = value;
-				if (_cmbDecimalDelimiter != null) {
-					_cmbDecimalDelimiter.ValueChanged += tempEventHandler;
-				}
-			}
+			set { _cmbDecimalDelimiter = value; }
 		}
 	}
 }

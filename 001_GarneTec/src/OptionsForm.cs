@@ -25,7 +25,7 @@ namespace GarneTec
 				// it must come before line 490 so the stored notation has items to match.
 				this.cmbDateDelimiter.Value = My.MySettings.Default.ExportCSVDateDelimiter;
 				this.cmbDateNotation.Value = My.MySettings.Default.ExportCSVDateNotation;
-				this.cmbDecimalDelimiter.Text = My.MySettings.Default.ExportCSVDecimalDelimiter;
+				this.cmbDecimalDelimiter.Value = My.MySettings.Default.ExportCSVDecimalDelimiter;
 				this.chkUseCSVDefaultSettings.Checked = My.MySettings.Default.ExportCSVUseDefaultSettings;
 
 				string strDelimiter = (My.MySettings.Default.ExportCSVColumnDelimiter);

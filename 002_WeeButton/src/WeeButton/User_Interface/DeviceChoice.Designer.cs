@@ -25,6 +25,33 @@ namespace WeeButton.User_Interface
             this.flowLayoutPanelParts.Name = "flowLayoutPanelParts";
             this.flowLayoutPanelParts.Padding = new System.Windows.Forms.Padding(10);
             // 
+            // buttonNewMission (GarneTec)
+            // 
+            this.buttonNewMission = new System.Windows.Forms.Button();
+            this.buttonNewMission.Name = "buttonNewMission";
+            this.buttonNewMission.Size = new System.Drawing.Size(150, 60);
+            this.buttonNewMission.Text = "New mission";
+            this.buttonNewMission.Click += new System.EventHandler(this.buttonNewMission_Click);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonNewMission);
+            // 
+            // buttonAnalyzeMission (GarneTec)
+            // 
+            this.buttonAnalyzeMission = new System.Windows.Forms.Button();
+            this.buttonAnalyzeMission.Name = "buttonAnalyzeMission";
+            this.buttonAnalyzeMission.Size = new System.Drawing.Size(150, 60);
+            this.buttonAnalyzeMission.Text = "Analyze mission";
+            this.buttonAnalyzeMission.Click += new System.EventHandler(this.buttonAnalyzeMission_Click);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonAnalyzeMission);
+            // 
+            // buttonOptions (GarneTec)
+            // 
+            this.buttonOptions = new System.Windows.Forms.Button();
+            this.buttonOptions.Name = "buttonOptions";
+            this.buttonOptions.Size = new System.Drawing.Size(150, 60);
+            this.buttonOptions.Text = "Options";
+            this.buttonOptions.Click += new System.EventHandler(this.buttonOptions_Click);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonOptions);
+            // 
             // DeviceChoice
             // 
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

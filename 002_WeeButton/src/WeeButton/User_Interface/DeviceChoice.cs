@@ -16,5 +16,40 @@ namespace WeeButton.User_Interface
             Text = TextLabels.DEVICECHOICE_TITLE;
             BackgroundImage = Resources.DeviceChoice_Background;
         }
+
+        // GarneTec mission dialogs, each modal with the start window as owner.
+        private Button buttonNewMission;
+        private Button buttonAnalyzeMission;
+        private Button buttonOptions;
+
+        private void buttonNewMission_Click(object sender, EventArgs e)
+        {
+            using (GarneTec.NewMissionForm form = new GarneTec.NewMissionForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonAnalyzeMission_Click(object sender, EventArgs e)
+        {
+            Verdict.Dataloggers.iButtons.iButtonInformation info = GarneTec.General.GetiButtonInformation();
+            if (info == null)
+            {
+                MessageBox.Show(this, "No datalogger found. Please connect a datalogger and try again.");
+                return;
+            }
+            using (GarneTec.AnalyzeMissionForm form = new GarneTec.AnalyzeMissionForm(info))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonOptions_Click(object sender, EventArgs e)
+        {
+            using (GarneTec.OptionsForm form = new GarneTec.OptionsForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
     }
 }
