@@ -51,5 +51,18 @@ namespace GarneTec.My
             get { return (bool)this["ExportCSVUseDefaultSettings"]; }
             set { this["ExportCSVUseDefaultSettings"] = value; }
         }
+
+        /// <summary>
+        /// Mono's settings provider writes every setting not set since loading as an empty value,
+        /// so each is set again first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
     }
 }
