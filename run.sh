@@ -4,6 +4,10 @@ set -e
 cd "$(dirname "$0")"
 ROOT="$PWD"
 [ -f bin/WeeButton.exe ] || dotnet build WeeButton.csproj -nologo -v q
+# Run-time copies of the stand-ins' files (they keep their state there), outside git.
+mkdir -p run
+[ -f run/devices.xml ] || cp stubs/OneWire/devices.xml run/devices.xml
+export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
 # The code's Windows paths: backslashes and letter case are mapped by Mono.
 export MONO_IOMAP=all
 # ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.

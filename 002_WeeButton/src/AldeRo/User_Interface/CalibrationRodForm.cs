@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Xml.Linq;
 using com.dalsemi.onewire.container;
-using com.dalsemi.onewire.utils;
-using AldeRo.Constants;
-using AldeRo.Device;
-using AldeRo.Data;
-using AldeRo.Communication;
+using WeeButton.Constants;
+using WeeButton.Device;
+using WeeButton.Data;
 
 namespace AldeRo.User_Interface
 {
@@ -1985,7 +1983,7 @@ namespace AldeRo.User_Interface
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::AldeRo.Properties.Resources.Rod_Sensor_AldeRo;
+            this.pictureBox1.Image = global::WeeButton.Properties.Resources.Rod_Sensor_WeeButton;
             this.pictureBox1.Location = new System.Drawing.Point(22, 19);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(41, 134);

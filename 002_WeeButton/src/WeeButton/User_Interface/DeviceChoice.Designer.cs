@@ -16,6 +16,8 @@ namespace WeeButton.User_Interface
         private void InitializeComponent()
         {
             this.flowLayoutPanelParts = new System.Windows.Forms.FlowLayoutPanel();
+            this.buttonIButton = new System.Windows.Forms.Button();
+            this.flowLayoutPanelParts.SuspendLayout();
             this.SuspendLayout();
             // 
             // flowLayoutPanelParts
@@ -24,6 +26,16 @@ namespace WeeButton.User_Interface
             this.flowLayoutPanelParts.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelParts.Name = "flowLayoutPanelParts";
             this.flowLayoutPanelParts.Padding = new System.Windows.Forms.Padding(10);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonIButton);
+            // 
+            // buttonIButton
+            // 
+            this.buttonIButton.BackgroundImage = global::WeeButton.Properties.Resources.WiButton;
+            this.buttonIButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.buttonIButton.Name = "buttonIButton";
+            this.buttonIButton.Size = new System.Drawing.Size(150, 60);
+            this.buttonIButton.Text = "iButton";
+            this.buttonIButton.Click += new System.EventHandler(this.buttonIButton_Click);
             // 
             // DeviceChoice
             // 
@@ -34,9 +46,11 @@ namespace WeeButton.User_Interface
             this.MaximizeBox = false;
             this.Name = "DeviceChoice";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.flowLayoutPanelParts.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelParts;
+        private System.Windows.Forms.Button buttonIButton;
     }
 }

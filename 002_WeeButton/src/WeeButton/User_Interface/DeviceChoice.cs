@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using WeeButton.Device;
 using WeeButton.Properties;
 
 namespace WeeButton.User_Interface
@@ -15,6 +16,12 @@ namespace WeeButton.User_Interface
             InitializeComponent();
             Text = TextLabels.DEVICECHOICE_TITLE;
             BackgroundImage = Resources.DeviceChoice_Background;
+        }
+
+        private void buttonIButton_Click(object sender, EventArgs e)
+        {
+            IButtonAdapter.Instance_.FindAdapter();
+            new IButtonMain().Show();
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Forms;
 using NPlot;
 using com.dalsemi.onewire.container;
 using WeeButton.User_Interface;
@@ -10,7 +9,6 @@ using WeeButton.Data;
 using com.dalsemi.onewire.utils;
 using System.Xml;
 using System.Diagnostics;
-using FTD2XX_NET;
 
 namespace WeeButton.User_Interface
 {
@@ -369,7 +367,7 @@ namespace WeeButton.User_Interface
             {
                 // XmlWriter.Create with a file path creates the file or truncates an existing one,
                 // so each save replaces the whole file.
-                using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create("c:\\WeeButton\\files\\WeeButton_Program_Options.xml"))
+                using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(ProgramFiles() + @"\DalsaBex\LorneTix\WeeButton_Program_Options.xml"))
                 {
                     writer.WriteStartDocument();
                     writer.WriteStartElement("WeeButtonOptions");

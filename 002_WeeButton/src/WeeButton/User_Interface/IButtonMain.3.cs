@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using com.dalsemi.onewire.container;
 using WeeButton.Device;
 using WeeButton.Constants;
-using WeeButton.UI;
 using WeeButton.Data;
 using System.Diagnostics;
 using WeeButton.User_Interface;
@@ -52,7 +51,7 @@ namespace WeeButton.User_Interface
         {
             try
             {
-                Process.Start("http://dalsabex.example/wp-content/uploads/2015/03/DS1922L-DS1922T-Rev-10.pdf");
+                Process.Start("http://dalsabex.example/wp-content/uploads/2015/03/DS1922E.pdf");
             }
             catch
             {
@@ -309,7 +308,7 @@ namespace WeeButton.User_Interface
             owc.setTemperatureAlarm(2, Convert.ToDouble(textBox21HighAlarm.Text), state);
             owc.setTemperatureAlarm(4, Convert.ToDouble(textBox21LowAlarm.Text), state);
 
-            if (checkBox22Alarm.Checked == true)
+            if (checkBoxEnableAlarm.Checked == true)
             {
                 // If no unit radio button is checked, units stays 0 when passed to setClockAlarm.
                 int units = 0;

@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 using WeeButton.Device;
 using WeeButton.Data;
 using WeeButton.Constants;
-using WeeButton.Utility;
+using AldeRo.User_Interface;
 using NPlot;
 
 namespace WeeButton.User_Interface
@@ -128,7 +128,7 @@ namespace WeeButton.User_Interface
          
 
             Temperature21Plot.Title = ProgramOptions.Instance_.IButtonDownlMan_.GetString("IBUTTON_DOWNLOAD_TEMPRESULT", ProgramOptions.Instance_.Culture_); 
-            int interval = container21.getSampleRate(aPage);
+            int interval = container21.getSampleRate(aPage) * 60;
             double[] points = new double[data.TemperatureValues_.Length];
 
             float timeValues;

@@ -414,6 +414,7 @@ namespace WeeButton.User_Interface
             this.usersManualToolStripMenuItem.Name = "usersManualToolStripMenuItem";
             this.usersManualToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.usersManualToolStripMenuItem.Text = "User\'s Manual";
+            this.usersManualToolStripMenuItem.Click += new System.EventHandler(this.usersManualToolStripMenuItem_Click);
             // 
             // RodCalibrationToolStripMenu
             // 
@@ -452,7 +453,7 @@ namespace WeeButton.User_Interface
             this.buttonClose.Size = new System.Drawing.Size(29, 18);
             this.buttonClose.TabIndex = 61;
             this.buttonClose.UseVisualStyleBackColor = false;
-            this.buttonClose.Click += new System.EventHandler(this.Application_Close_Click);
+            this.buttonClose.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
             this.buttonClose.MouseEnter += new System.EventHandler(this.buttonClose_MouseEnter);
             this.buttonClose.MouseLeave += new System.EventHandler(this.buttonClose_MouseLeave);
             // 
@@ -3189,6 +3190,7 @@ namespace WeeButton.User_Interface
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WeeButton   -   iButton Interface";
             this.Load += new System.EventHandler(this.Application_IButtonMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClosing_);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LorneTix_MouseDown);
             this.Calibration.ResumeLayout(false);
             this.Calibration.PerformLayout();

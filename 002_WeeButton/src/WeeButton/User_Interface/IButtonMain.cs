@@ -26,9 +26,6 @@ namespace WeeButton.User_Interface
 
     using WeeButton.Constants;
     using WeeButton.Device;
-    using WeeButton.Device.Action;
-    using WeeButton.DAO;
-    using WeeButton.User_Interface.Utilities;
     using WeeButton.Properties;
     #endregion
     public partial class IButtonMain : Form

@@ -12,13 +12,8 @@ using com.dalsemi.onewire.adapter;
 
 using WeeButton;
 using WeeButton.Device;
-using WeeButton.Resources;
 using WeeButton.Data;
-using WeeButton.Exceptions;
 using WeeButton.User_Interface;
-using WeeButton.User_Interface.Menu;
-using WeeButton.Lib;
-using WeeButton.Lib.FTD2XX_NET;
 
 
 
@@ -52,6 +47,7 @@ namespace WeeButton.User_Interface
             // shown in the multi-device success text.
             missionCounter_ = 0;
             typeSelectedCounter = 0;
+            type21ListBoxDevicesSelected = type22ListBoxDevicesSelected = type23ListBoxDevicesSelected = type41ListBoxDevicesSelected = false;
 
             /// <summary>
             /// Mission all Devices on the ROD
@@ -217,6 +213,7 @@ namespace WeeButton.User_Interface
             this.Refresh();
             missionCounter_ = 0;
             typeSelectedCounter = 0;
+            type21ListBoxDevicesSelected = type22ListBoxDevicesSelected = type23ListBoxDevicesSelected = type41ListBoxDevicesSelected = false;
 
 
             // The proceeding text is painted once by the Refresh above and then hidden. The labels
@@ -411,6 +408,7 @@ namespace WeeButton.User_Interface
         {
             missionCounter_ = 0;
             typeSelectedCounter = 0;
+            type21ListBoxDevicesSelected = type22ListBoxDevicesSelected = type23ListBoxDevicesSelected = type41ListBoxDevicesSelected = false;
 
 
             statusLabel1.Visible = false;
