@@ -11,6 +11,17 @@ using WeeButton.User_Interface;
 using System.Threading;
 
 /// <summary>
+/// Listener of one reply command: gets the whole frame (ID, header, data, trailer) at the head of
+/// the mailbox, which stays queued until the listener reads it (ReadMail).
+/// </summary>
+public delegate void ReceiveEventHandler(List<byte> packet);
+
+/// <summary>
+/// Listener of the text shown for each frame sent or received.
+/// </summary>
+public delegate void ReceiveInfoEventHandler(string text);
+
+/// <summary>
 /// Static hub for the radio and infrared links. It frames outgoing commands, reads length-prefixed
 /// packets from the serial port into a mailbox, and dispatches them to one listener per command.
 /// All of its state is process-wide.
@@ -713,7 +724,7 @@ public static class Communication
 						else
 						{
 							ReadMail();
-							WeePitStopATMEGA.Instance_.Activate_PitTag();
+							RFIDCable.Instance_.Activate_PitTag();
 							throw new Exception(" - Ce n'est pas le code d'un WeeTag");
 						}
 
@@ -840,6 +851,8 @@ public static class Communication
 	/// DataReceived handler. Each packet starts with a length byte, which is consumed and not
 	/// queued. A length above 64 discards the whole input buffer.
 	/// </summary>
+	private static bool monoReceiver_;
+
 	private static void Linker_Receive(object sender, SerialDataReceivedEventArgs e)
 	{
 		// In RF mode, a set flag_0x1A skips exactly one DataReceived event and then clears itself.
@@ -885,6 +898,7 @@ public static class Communication
 				if (onReceive_Ack_ != null || onReceive_Download_ != null || onReceive_Download_RAM_ != null || onReceive_GetCalibration_ != null || onReceive_GetFlashPage_ != null || onReceive_GetMissionParameters_ != null || onReceive_GetMissionResults_ != null || onReceive_Pittag_ != null)
 				{
 					Communication.PutMail(list);
+					SerialPort_RX_Add1();
 				}
 				else
 				{
@@ -930,7 +944,7 @@ public static class Communication
 		}
 		if (Communication.Type == TypeComm_SansFil.Infrarouge)
 		{
-			WeePitStopATMEGA.Instance_.Send_Data(Packet);
+			RFIDCable.Instance_.SendData(Packet);
 		}
 
 		Communication.LastSend = System.DateTime.Now;
@@ -1072,7 +1086,11 @@ public static class Communication
 						Communication.BaseBreathTime_BetweenCMD = 50;
 						Communication.BaseWeeIDTime = 1750;
 						Communication.NbrSecNoAnswerRemoveWeeTag = 5;
-						Communication.port_ = WeePitStopATMEGA.Instance_.serialPort;
+						if (RFIDCable.Instance_.DetectConnectedRFIDCable())
+						{
+							RFIDCable.Instance_.OpenPort();
+						}
+						Communication.port_ = RFIDCable.Instance_.PortUsbRFID;
 						break;
 					}
 					catch
@@ -1087,6 +1105,12 @@ public static class Communication
 				}
 		}
 		Communication.port_.DataReceived += new SerialDataReceivedEventHandler(Linker_Receive);
+		// Mono never raises DataReceived: a thread hands each arrival to the same handler.
+		if (System.Type.GetType("Mono.Runtime") != null && !monoReceiver_)
+		{
+			monoReceiver_ = true;
+			new Thread(() => { while (true) { if (Communication.port_.IsOpen && Communication.port_.BytesToRead > 0) Linker_Receive(Communication.port_, null); else Thread.Sleep(5); } }) { IsBackground = true }.Start();
+		}
 		return true;
 	}
 

@@ -17,6 +17,17 @@ namespace WeeButton.Device
 
         private static RFIDCable instance_;
 
+        /// <summary>
+        /// The reader's command byte that powers the PIT tag field and reads one PIT tag; the
+        /// reader answers with the tag's 8-byte code (Communication.Receive_PitTag_WeeTag).
+        /// </summary>
+        private const string PITTAG_READ = "50";
+
+        private RFIDCable()
+        {
+            RFIDUSB();
+        }
+
         private void RFIDUSB()
         {
             portUsbRFID_ = new SerialPort();
@@ -31,6 +42,7 @@ namespace WeeButton.Device
             List<string> comports = new List<string>();
             RegistryKey rk1 = Registry.LocalMachine;
             RegistryKey rk2 = rk1.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum");
+            if (rk2 == null) return comports;
 
             // This walks Enum\<bus>\<device id>\<instance>\Device Parameters. Every matching
             // instance with a PortName is returned, so the list can name ports that are not
@@ -207,6 +219,14 @@ namespace WeeButton.Device
             }
         }
         
+        /// <summary>
+        /// Asks the reader to read the PIT tag in its field.
+        /// </summary>
+        public void Activate_PitTag()
+        {
+            SendData(PITTAG_READ);
+        }
+
         #region Gets&Sets
 
         /// <summary>

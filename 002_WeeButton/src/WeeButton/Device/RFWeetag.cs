@@ -44,7 +44,7 @@ namespace WeeButton.Device
         {
             // Bytes are taken in reverse: firmware_[1] is the two-digit version and firmware_[0]
             // the three-digit revision. Example: {0x05, 0x02} gives "v02 r005".
-            string firmware = "v" + firmware_.Reverse().ToArray()[0].ToString("D2") + " r" + firmware_.Reverse().ToArray()[1].ToString("D3");
+            string firmware = "v" + Enumerable.Reverse(firmware_).ToArray()[0].ToString("D2") + " r" + Enumerable.Reverse(firmware_).ToArray()[1].ToString("D3");
             return firmware;
         }
 

@@ -17,6 +17,8 @@ namespace WeeButton.User_Interface
         {
             this.flowLayoutPanelParts = new System.Windows.Forms.FlowLayoutPanel();
             this.buttonIButton = new System.Windows.Forms.Button();
+            this.buttonWeeTagRF = new System.Windows.Forms.Button();
+            this.buttonWeeTagRFID = new System.Windows.Forms.Button();
             this.flowLayoutPanelParts.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -27,6 +29,8 @@ namespace WeeButton.User_Interface
             this.flowLayoutPanelParts.Name = "flowLayoutPanelParts";
             this.flowLayoutPanelParts.Padding = new System.Windows.Forms.Padding(10);
             this.flowLayoutPanelParts.Controls.Add(this.buttonIButton);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonWeeTagRF);
+            this.flowLayoutPanelParts.Controls.Add(this.buttonWeeTagRFID);
             // 
             // buttonIButton
             // 
@@ -36,6 +40,24 @@ namespace WeeButton.User_Interface
             this.buttonIButton.Size = new System.Drawing.Size(150, 60);
             this.buttonIButton.Text = "iButton";
             this.buttonIButton.Click += new System.EventHandler(this.buttonIButton_Click);
+            // 
+            // buttonWeeTagRF
+            // 
+            this.buttonWeeTagRF.BackgroundImage = global::WeeButton.Properties.Resources.WeeTag_RF;
+            this.buttonWeeTagRF.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.buttonWeeTagRF.Name = "buttonWeeTagRF";
+            this.buttonWeeTagRF.Size = new System.Drawing.Size(150, 60);
+            this.buttonWeeTagRF.Text = "WeeTag RF";
+            this.buttonWeeTagRF.Click += new System.EventHandler(this.buttonWeeTagRF_Click);
+            // 
+            // buttonWeeTagRFID
+            // 
+            this.buttonWeeTagRFID.BackgroundImage = global::WeeButton.Properties.Resources.WeeTag_RFID;
+            this.buttonWeeTagRFID.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.buttonWeeTagRFID.Name = "buttonWeeTagRFID";
+            this.buttonWeeTagRFID.Size = new System.Drawing.Size(150, 60);
+            this.buttonWeeTagRFID.Text = "WeeTag RFID";
+            this.buttonWeeTagRFID.Click += new System.EventHandler(this.buttonWeeTagRFID_Click);
             // 
             // buttonNewMission (GarneTec)
             // 
@@ -79,5 +101,7 @@ namespace WeeButton.User_Interface
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelParts;
         private System.Windows.Forms.Button buttonIButton;
+        private System.Windows.Forms.Button buttonWeeTagRF;
+        private System.Windows.Forms.Button buttonWeeTagRFID;
     }
 }

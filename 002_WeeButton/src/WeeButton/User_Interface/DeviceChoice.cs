@@ -24,6 +24,16 @@ namespace WeeButton.User_Interface
             new IButtonMain().Show();
         }
 
+        private void buttonWeeTagRF_Click(object sender, EventArgs e)
+        {
+            new LorneTix(Weetag.TypeComm_SansFil.RF).Show();
+        }
+
+        private void buttonWeeTagRFID_Click(object sender, EventArgs e)
+        {
+            new LorneTix(Weetag.TypeComm_SansFil.RFID).Show();
+        }
+
         // GarneTec mission dialogs, each modal with the start window as owner.
         private Button buttonNewMission;
         private Button buttonAnalyzeMission;

@@ -1,4 +1,3 @@
-using NPlot.Windows;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -17,7 +16,6 @@ using WeeButton.Constants;
 using WeeButton.Device;
 using WeeButton.Properties;
 using WeeButton.Weetag;
-using WeeButtonMath;
 using static WeeButton.Weetag.WeeTag;
 
 namespace WeeButton.User_Interface

@@ -5,22 +5,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using NPlot;
-using ownet;
 using WeeButton.Utilities;
-using WeeButton.Utilities.CodeGeneration;
-using WeeButton.Utilities.UserInterface;
-using WeeButton.Utilities.ThermalAnalysis;
-using WeeButton.Utilities.Gps;
-using WeeButton.Configuration;
 using WeeButton.Commands;
-using WeeButton.TCP;
 using WeeButton.Device;
 using WeeButton.Weetag;
 using System.Threading;
 using System.Timers;
 using System.IO.Ports;
-using WeeButton.Utilities.Options;
 using System.Reflection;
 
 

@@ -8,18 +8,11 @@ using System.IO;
 using System.Threading;
 
 using WeeButton.Constants;
-using WeeButton.CSML;
 using WeeButton.Device;
-using WeeButton.Tools;
 using WeeButton.Utilities;
 using WeeButton.Weetag;
 using WeeButton.Commands;
 using Microsoft.VisualBasic;
-using EPPlus_WorkSheet = OfficeOpenXml.ExcelWorksheet;
-using EPPlus_WorkBook = OfficeOpenXml.ExcelWorkbook;
-using EPPlus_Application = OfficeOpenXml.ExcelPackage;
-using EPPlus_Cell = OfficeOpenXml.ExcelRange;
-using EPPlus_Border = OfficeOpenXml.Style.ExcelBorder;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices.ComTypes;
 
@@ -65,7 +58,7 @@ namespace WeeButton.User_Interface
             {
                 if ((missionParameters.Memo != null) && (missionParameters.Memo != ""))
                 {
-                    string tmpSample = missionParameters.PSR;
+                    string tmpSample = missionParameters.PSR + "";
                     bool success;
                     int measurementPeriod = (int)TimeOperations.Measurement_SamplingTime_Convert(tmpSample, out success);
 
@@ -300,7 +293,7 @@ namespace WeeButton.User_Interface
             Export_Excel_AlignmentHRight(sheet, "C:E");
             Export_Excel_AlignmentVCenter(sheet, "A:E");
 
-            Export_Excel_ColumnWidth(sheet, "A:F", (double)18);
+            Export_Excel_ColumnWidth(sheet, "A:F", 18);
         }
 
         private void Export_Excel_FormatHeader_WriteHeader(Excel.Application app, Excel.Worksheet sheet)

@@ -15,30 +15,10 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
-using NPlot;
-using NPlot.Bitmap;
-using ownet;
-using FTD2XX_NET;
-using WeeButton.Calibration.File;
-using WeeButton.CalibrationData;
 using WeeButton.Commands;
-using WeeButton.Communication;
-using WeeButton.GoTo;
-using WeeButton.Language;
-using WeeButton.Log;
-using WeeButton.LogForm;
-using WeeButton.Plot;
-using WeeButton.Prompt;
 using WeeButton.Properties;
-using WeeButton.Rapport;
-using WeeButton.Start;
 using WeeButton.Utilities;
-using WeeButton.Utilities.Xml;
 using WeeButton.Weetag;
-using WeeButton.WeeTag_GUI;
-using WeeButton.WeeTag_Hardware_Abstraction;
-using WeeButton.WeeTag_Software;
-using WeeButton.WeeTag_Software.Enumerations;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;                                                                                          //3.0      Add
 using PortAccess = System.IO.Ports.SerialPort;                                                                                                       //3.0      Add
 

@@ -13,14 +13,12 @@ using System.Timers;
 using System.Diagnostics;
 using System.Management;
 using WeeButton.Commands;
-using NPlot;
-using WeeButton.Usb_Connection;
-using WeeButton.Device_Configurations;
-using WeeButton.Mission_Sequences;
 using WeeButton.User_Interface;
 using System.Threading;
 using WeeButton.Utilities;
 using System.Globalization;
+using LorneTix;
+using Calibration = LorneTix.Calibration;
 
 namespace WeeButton.User_Interface
 {

@@ -259,7 +259,7 @@ namespace WeeButton.User_Interface
 
 
         //Window Feedback
-        public void Application_WindowFeedBack_Set(byte step, Boolean Status)
+        public void Application_WindowFeedBack_Set(byte step, Boolean Status = true)
         {
             //Invoke on the main class from the worker thread!
             if (this.InvokeRequired)

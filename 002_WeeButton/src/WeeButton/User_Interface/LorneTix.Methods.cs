@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WeeButton.Weetag;
 using WeeButton.Device;
-using OfficeOpenXml;
-using OfficeOpenXml.Style;
 using System.Threading;
 using System.IO;
 
@@ -310,7 +308,7 @@ namespace WeeButton.User_Interface
                     if (Communication.stillTimeLeft() == false)
                     {
                         Communication.setTimeMax(Communication.BaseWaitTime_Reception);
-                        WeePitStopATMEGA.Instance_.Activate_PitTag();
+                        RFIDCable.Instance_.Activate_PitTag();
                         Console.WriteLine("PitTag request");
                     }
                     // The receive handler is attached only when isOnReceive_Pittag_null reports
@@ -319,7 +317,7 @@ namespace WeeButton.User_Interface
                     if (Communication.isOnReceive_Pittag_null())
                     {
                         Console.WriteLine("Rise receive event");
-                        WeePitStopATMEGA.Instance_.Activate_PitTag();
+                        RFIDCable.Instance_.Activate_PitTag();
                         Communication.OnReceive_Pittag += Communication_OnReceive_Pittag;
                         this.Application_Log_SaveLog();
                     }

@@ -1,5 +1,4 @@
 namespace WeeButton.User_Interface {
-	using ownet;
 	using System;
 	using System.IO;
 	using System.Windows.Forms;

@@ -6,16 +6,8 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using WeeButton.Communication;
-using WeeButton.TextParser;
-using WeeButton.Scenario;
-using WeeButton.DataStorage;
-using ownNspace;
-using ownNspace.ownGraph;
-using NPlot;
-using WeeButton.Exception;
+using WeeButton.Device;
 using WeeButton.Weetag;
-using THERM.Communication;
 using WeeButton.Utilities;
 using System.Linq;
 using System.Reflection;
@@ -162,7 +154,7 @@ namespace WeeButton.User_Interface
         /// Starts BaseWeeIDTime seconds in the past. Measured from construction, one full interval
         /// already seems to have passed.
         /// </summary>
-        private DateTime _TimeStamp = DateTime.Now.AddSeconds((-WeeButton.Communication.Communication.BaseWeeIDTime));
+        private DateTime _TimeStamp = DateTime.Now.AddSeconds((-Communication.BaseWeeIDTime));
 
         // Automatic management
         private bool flag_autoMissionning = false;
@@ -489,17 +481,17 @@ namespace WeeButton.User_Interface
             Utilities.UserInterface.LorneTix = this;
 
             // Set the communication type            
-            WeeButton.Communication.Communication.Type = comm;
+            Communication.Type = comm;
 
             // Init USB Communication
-            if (!WeeButton.Communication.Communication.Linker_init())
+            if (!Communication.Linker_init())
                 this.Close();
 
             // instantiate delegate from communication class
-            WeeButton.Communication.Communication.OnReceive_UpdateInterface += new ReceiveInfoEventHandler(Communication_OnReceive_UpdateInterface);
+            Communication.OnReceive_UpdateInterface += new ReceiveInfoEventHandler(Communication_OnReceive_UpdateInterface);
 
             // set label to activate debug window
-            this.labelWeeButtonVersionValue.Text = "V12 R068 : " + WeeButton.Communication.Communication.Type.ToString();
+            this.labelWeeButtonVersionValue.Text = "V12 R068 : " + Communication.Type.ToString();
 
             // Scenario Input Control
             Application_Mission_InputFormat_Set();
@@ -517,7 +509,7 @@ namespace WeeButton.User_Interface
             }
             // The communication layer and the utilities share this one debug window instance, so
             // all their output lands in the same place.
-            WeeButton.Communication.Communication.cDebugWindow = this.cDebugWindow; // Instancie
+            Communication.cDebugWindow = this.cDebugWindow; // Instancie
             WeeButton.Utilities.UserInterface.DebugWindow = this.cDebugWindow; // register debug window
 
             // init windows

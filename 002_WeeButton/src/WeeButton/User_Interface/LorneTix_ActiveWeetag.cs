@@ -1,26 +1,16 @@
 using System;
 using System.Linq;
 using WeeButton.Utilities;
-using WeeButton.Utilities.UserInterface;
 using System.Windows.Forms;
 using WeeButton.Weetag;
-using WeeButton.Configuration;
 using System.Net.Sockets;
-using WeeButton.TCP;
 using WeeButton.Commands;
-using WeeButton.Utilities.ThermalAnalysis;
 using WeeButton.Device;
 using WeeButton.Constants;
-using ownet;
-using WeeButton.Utilities.CodeGeneration;
 using System.Security.Principal;
 using System.IO.Ports;
-using FTD2XX_NET;
-using NPlot;
 using Microsoft.VisualBasic;
-using WeeButton.Utilities.Gps;
 using System.Management;
-using WeeButton.Utilities.Options;
 using WeeButton.User_Interface;
 
 

@@ -13,14 +13,9 @@ using System.Globalization;
 using System.Diagnostics;
 using System.Xml.Linq;
 using System.Security.Permissions;
-using EasyUSB = FTD2XX_NET.FTDI;
 using ExcelApp = Microsoft.Office.Interop.Excel;
-using NPlot;
-using WeeButton.Network;
 using WeeButton.Weetag;
 using WeeButton.Utilities;
-using WeeButton.Request;
-using WeeButton.Communication;
 
 namespace WeeButton.User_Interface
 {

@@ -20,9 +20,9 @@ namespace WeeButton.User_Interface
         private IContainer components;
         private Button buttonClose;
         private Button buttonMinimize;
-        private TextBox BoxEmail;
-        private TextBox BoxName;
-        private TextBox BoxOrganization;
+        protected TextBox BoxEmail;
+        protected TextBox BoxName;
+        protected TextBox BoxOrganization;
         private Label labelEmail;
         private Label labelIntro;
         private Label labelName;
@@ -140,7 +140,7 @@ namespace WeeButton.User_Interface
             return this.BoxOrganization.Text;
         }
 
-        private void pbEnregistrer_Click(object sender, EventArgs e)
+        protected virtual void pbEnregistrer_Click(object sender, EventArgs e)
         {
             // Hidden rather than closed, so the text boxes stay readable while the owner saves
             // them. The save runs before the tutorial starts.

@@ -16,7 +16,7 @@ namespace WeeButton.Weetag
         ushort pageCount_;
         MissionResults_ErrorReport errorReport_;
 
-        List<AlphaMach_Page> _Tab_Page = new List<AlphaMach_Page>();
+        List<DalsaBex_Page> _Tab_Page = new List<DalsaBex_Page>();
 
         /// <summary>
         /// Gets or sets the date mission end date.
@@ -30,7 +30,7 @@ namespace WeeButton.Weetag
                 missionEndDate_ = value;
                 // Setting the date recomputes the epoch, and setting the epoch recomputes the
                 // date, so the two stay in step after either setter runs.
-                missionEndEpoch_ = AlphaMachLibrary.Date2Epoch(value);
+                missionEndEpoch_ = DalsaBexLibrary.Date2Epoch(value);
             }
         }
         public uint MissionEndEpoch
@@ -40,7 +40,7 @@ namespace WeeButton.Weetag
             {
                 missionEndEpoch_ = value;
                 // This overwrites any date set earlier with the one converted from the epoch.
-                missionEndDate_ = AlphaMachLibrary.Epoch2Date(value);
+                missionEndDate_ = DalsaBexLibrary.Epoch2Date(value);
             }
         }
         public MissionResults_ErrorReport ErrorReport
@@ -70,7 +70,7 @@ namespace WeeButton.Weetag
         /// <summary>
         /// The setter replaces the whole list rather than copying into the existing one.
         /// </summary>
-        public List<AlphaMach_Page> Tab_Page
+        public List<DalsaBex_Page> Tab_Page
         {
             get { return _Tab_Page; }
             set { _Tab_Page = value; }
@@ -120,7 +120,7 @@ namespace WeeButton.Weetag
         /// <returns>
         /// A <see cref="System.String" /> that represents this instance.
         /// </returns>
-        public string ToString()
+        public override string ToString()
         {
             // Names are appended in bit order, each followed by a space. The French message is
             // returned only when no fault flag is set.
