@@ -8,7 +8,9 @@ ROOT="$PWD"
 mkdir -p run
 [ -f run/devices.xml ] || cp stubs/OneWire/devices.xml run/devices.xml
 export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
+# The RF dongle and the WeeTags: the tag stand-in on a pseudo-terminal (run/tags.xml), stopped on exit.
+TAGPID=$(stubs/TagStandIn/start.sh) && trap 'kill $TAGPID 2> /dev/null' EXIT
 # The code's Windows paths: backslashes and letter case are mapped by Mono.
 export MONO_IOMAP=all
 # ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.
-exec env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"
+LD_PRELOAD="$ROOT/bin/libptyshim.so" env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"

@@ -1109,7 +1109,7 @@ public static class Communication
 		if (System.Type.GetType("Mono.Runtime") != null && !monoReceiver_)
 		{
 			monoReceiver_ = true;
-			new Thread(() => { while (true) { if (Communication.port_.IsOpen && Communication.port_.BytesToRead > 0) Linker_Receive(Communication.port_, null); else Thread.Sleep(5); } }) { IsBackground = true }.Start();
+			new Thread(() => { try { while (true) { if (Communication.port_.IsOpen && Communication.port_.BytesToRead > 0) Linker_Receive(Communication.port_, null); else Thread.Sleep(5); } } catch (System.IO.IOException) { monoReceiver_ = false; } }) { IsBackground = true }.Start();
 		}
 		return true;
 	}
