@@ -392,11 +392,11 @@ namespace WeeButton.Commands
             Step = (uint)(8+pageIndex);
             ErrorResult = string.Empty;
             
-            // Reset on every call, including a resume with pageIndex above 0. Rows are then
-            // numbered from 1 and timed from the mission start again.
-            download.log.rowIndex = 0;
-            download.log.timeStampLog = new DateTime(1970, 1, 1);
-            download.log.lastValuePrecedentPage = 0;
+            // A full download (page 1) numbers its rows from 1; a resume (pageIndex above 1) goes
+            // on from the row index read back from the file, timed from the mission start.
+            if (pageIndex < 2) download.log.rowIndex = 0;
+            download.log.timeStampLog = weetag.MissionParameters.MissionStartDate.ToLocalTime().AddSeconds((double)download.log.rowIndex * weetag.MissionParameters.TSR);
+            if (pageIndex < 2) download.log.lastValuePrecedentPage = 0;
             TotalStep = (ushort)(3 + weetag.MissionResults.PageCount + 3 + 3);
             WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownload.ReportProgress((Int16)(Step * 100 / TotalStep));
 
@@ -492,9 +492,9 @@ namespace WeeButton.Commands
             UInt32 rowIndex = download.log.rowIndex;
             DateTime nulltime = new DateTime(1970, 1, 1);
             DateTime Timestamp = new DateTime(1970, 1, 1);
-            // 1970-01-01 means no page has been written yet in this download (DownloadPages sets
-            // it). The first page starts at the mission start in local time; later pages continue
-            // from the saved timestamp.
+            // 1970-01-01 means no time was set for this download (DownloadPages sets the time of
+            // its first row): the page then starts at the mission start in local time; otherwise
+            // it continues from the saved timestamp.
             if (download.log.timeStampLog.CompareTo(nulltime) == 0)
             {
                 Timestamp = weetag.MissionParameters.MissionStartDate.ToLocalTime();
@@ -676,12 +676,16 @@ namespace WeeButton.Commands
                     stop = 1;
                     rowString = (rowIndexStart + 1).ToString() + separator
                                   + "--------------  Début de plongée ----------------";
+                    DalsaBexLibrary.FileAppendText(exeFolder, fileName, rowString, 0);
+                    output.Add(rowString);
                     index++;
                     rowIndexStart++;
                     
-                     timePassed = (UInt32) (weetag.MissionParameters.MissionStartDate.ToBinary() & ((UInt32)(Tab_donnees[index+1].Donne_Brute << 12) + Tab_donnees[index].Donne_Brute))  ;
-                    Timestamp.AddSeconds(timePassed);
+                     timePassed = (UInt32)((UInt32)(Tab_donnees[index+1].Donne_Brute << 12) + Tab_donnees[index].Donne_Brute);
+                    Timestamp = weetag.MissionParameters.MissionStartDate.AddSeconds(timePassed);
                     rowString = (rowIndexStart + 1).ToString() + separator + Timestamp.ToLocalTime().ToString();
+                    DalsaBexLibrary.FileAppendText(exeFolder, fileName, rowString, 0);
+                    output.Add(rowString);
                     index += 2;
                     rowIndexStart++;
                     rowString = (rowIndexStart + 1).ToString() + separator + separator + "Temperature = " + separator + string.Format("{0,10:0.000}", DalsaBexLibrary.ConvertTemperatureValue(weetag, Tab_donnees[index].Donne_Brute));

@@ -289,11 +289,10 @@ namespace WeeButton.User_Interface
         /// </summary>
         private bool Application_WeeTagStatus_Update(WeeTag weetag)
         {
-            // Status and errata are packed into one value: Mission_Status shifted left one bit,
-            // plus 1 when Errata is true. Status 3 with Errata true gives 0x07, and status 1 with
-            // Errata false gives 0x02. By the log texts, a clear errata bit is the case where an
-            // errata occurred.
-            byte combined =  (byte)(((byte)weetag.MissionResults.Status.Mission_Status << 1) + Convert.ToUInt16(weetag.MissionResults.Status.Errata));
+            // Status and errata are packed back into the tag's status byte: Mission_Status shifted
+            // left one bit, plus 1 when there is no errata (the bit is active low). Status 3
+            // without errata gives 0x07, and status 1 with an errata gives 0x02.
+            byte combined =  (byte)(((byte)weetag.MissionResults.Status.Mission_Status << 1) + Convert.ToUInt16(!weetag.MissionResults.Status.Errata));
 
             // Only the eight listed codes change the display; any other code leaves it as it was
             // and returns false. True is returned only for programmed and running.

@@ -56,15 +56,15 @@ namespace WeeButton.User_Interface
         {
             this.Invoke(new MethodInvoker(delegate ()
             {
-                if ((missionParameters.Memo != null) && (missionParameters.Memo != ""))
+                if ((richTextBoxMemo.Text != null) && (richTextBoxMemo.Text != ""))
                 {
                     string tmpSample = missionParameters.PSR + "";
                     bool success;
                     int measurementPeriod = (int)TimeOperations.Measurement_SamplingTime_Convert(tmpSample, out success);
 
-                    string dateString = Service_GetDateTimeUtcNowArray().GetString();
+                    string dateString = missionParameters.MissionProgramDate.ToString();
 
-                    string memoUser = missionParameters.Memo.TerminateString();
+                    string memoUser = richTextBoxMemo.Text.TerminateString();
                     string memoSoftware = "Program Date: " + dateString + ". Sampling time: " + tmpSample + ".";
 
                     // set memo string
@@ -257,7 +257,6 @@ namespace WeeButton.User_Interface
         private void Application_Download_buttonXls_Click(object sender, EventArgs e)
         {
             Export_Excel_ExportProcess();
-            backgroundWorkerExportXLS.RunWorkerAsync(new Action(System_New_Thread_ExportXLS));
         }
         #endregion
 

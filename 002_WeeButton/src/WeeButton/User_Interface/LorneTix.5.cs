@@ -224,7 +224,7 @@ namespace WeeButton.User_Interface
             WeeTag weetag = currentWeetag;
 
             currentWeetag = weetag;
-            return;
+            action();
         }
 
         // Thread Completed
@@ -426,6 +426,21 @@ namespace WeeButton.User_Interface
 
             flag_DownloadRaw = WeeButton.Commands.Command.DownloadFlash(currentWeetag, pageInput);
 		}
+
+        // Thread Completed
+        void Thread_DownloadRaw_Completed(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (flag_DownloadRaw)
+            {
+                Application_WindowFeedBack_Done();
+            }
+            else
+            {
+                Application_WindowFeedBack_Fail();
+            }
+            Application_CheckMarkImage_Show();
+            UnLock();
+        }
 
         // Thread ProgessChanged
         void Thread_DownloadRaw_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -685,12 +700,12 @@ namespace WeeButton.User_Interface
                 strRA = strRA.Replace(newLine, "");
                 rowIndex = Convert.ToUInt32(strRA);
                 // The trailer is cut off and the file rewritten before the download resumes, so
-                // new rows land straight after the old data. WriteLine adds one CRLF at the cut.
+                // new rows land straight after the old data.
                 text = text.Remove(pageCount_StartIndex);
 
                 using (StreamWriter sw = new StreamWriter(Path.Combine(path, fileName), false))
                 {
-                    sw.WriteLine(text);
+                    sw.Write(text);
                 }
             }
             catch

@@ -3066,6 +3066,7 @@ namespace WeeButton.User_Interface
             this.backgroundWorkerDownloadRaw.WorkerReportsProgress = true;
             this.backgroundWorkerDownloadRaw.DoWork += new System.ComponentModel.DoWorkEventHandler(this.Thread_DownloadRaw_DoWork);
             this.backgroundWorkerDownloadRaw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.Thread_DownloadRaw_ProgressChanged);
+            this.backgroundWorkerDownloadRaw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.Thread_DownloadRaw_Completed);
             // 
             // backgroundWorkerStopMission
             // 

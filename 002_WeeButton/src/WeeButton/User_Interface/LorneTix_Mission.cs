@@ -56,7 +56,9 @@ namespace WeeButton.User_Interface
             while (System_Program_isBusy()) { Thread.Sleep(300); }
 
             // The parameters and the memo are read from the panel before the command runs, so the
-            // tag gets what the panel shows at this moment.
+            // tag gets what the panel shows at this moment, in a new object: a tag programmed
+            // before keeps its own.
+            Mission_Parameters = new MissionParameters();
             Application_Mission_GetParameters(Mission_Parameters);    // Get mission parameters
             Application_Mission_Memo_get(Mission_Parameters);// Get the Memo on the tab            
             flag_Mission = Command.InitMission(currentWeetag); 
@@ -82,8 +84,8 @@ namespace WeeButton.User_Interface
                 {
                     Application_MissionText_Update(currentWeetag);       // Update Mission date, status, battery
                     Application_MemoText_Update(currentWeetag);          // Update mission box memo
+                    currentWeetag.MissionResults.Status.Mission_Status = Mission_States.Programmed;    // the tag's new state, shown below
                     Application_WeeTagStatus_Update(currentWeetag);   // Update device status
-                    currentWeetag.MissionResults.Status.Mission_Status = Mission_States.Reset;    // update the display as if we had a record
                 }
                 
                 // This switches on automatic mode. From then on, Thread_UpdateInfo_Completed sends
@@ -144,16 +146,6 @@ namespace WeeButton.User_Interface
             buttonMission.BackgroundImage = global::WeeButton.Properties.Resources.Bouton_Mission;
 
             backgroundWorkerInitMission.RunWorkerAsync(new Action(Thread_InitMission));
-            while (flag_Mission_Automatic)
-            {
-                
-                Lock();
-
-
-                buttonMission.BackgroundImage = global::WeeButton.Properties.Resources.Bouton_Mission;
-
-                backgroundWorkerInitMission.RunWorkerAsync(new Action(Thread_InitMission));
-            }
         }
 
         private void Application_Mission_Button_InitMission_MouseLeave(object sender, System.EventArgs e)
@@ -360,12 +352,12 @@ namespace WeeButton.User_Interface
                 return 0;
             }
 
-            ushort TSRresult = (ushort)((3600 * TSRHour) + (60 * TSRMinute) + (TSRSecond));
+            int TSRresult = (3600 * TSRHour) + (60 * TSRMinute) + (TSRSecond);
             // Totals above 65520 s are capped at 65520 s, that is 18 h 12 min 0 s.
             if (TSRresult > (ushort)(UInt16.MaxValue - 15))
             {
-                comboBoxTSRseconds.SelectedIndex = 17;
-                comboBoxTSRminutes.SelectedIndex = 11;
+                comboBoxTSRhours.SelectedIndex = 18;
+                comboBoxTSRminutes.SelectedIndex = 12;
                 comboBoxTSRseconds.SelectedIndex = 0;
                 return (ushort)(UInt16.MaxValue - 15);
             }
@@ -426,11 +418,10 @@ namespace WeeButton.User_Interface
             System.DateTime pTheTime = this.dateTimePickerClock.Value;
             System.TimeSpan pTimeOfTime = pTheTime.TimeOfDay;
             Int64 pTimeOfTimeTicks = pTimeOfTime.Ticks;
-            // This joins date and time the same way as the pop-up version, but from the main
-            // calendar and clock.
+            // The calendar's day at the clock's time of day, both local, is the start (in UTC).
             DateTime dateToConvert = this.dateTimePickerCalendar.Value.ToUniversalTime() - this.dateTimePickerCalendar.Value.ToUniversalTime().TimeOfDay; // Get date without time
             DateTime timeToConvert = this.dateTimePickerClock.Value.ToUniversalTime();                                 // Get time           
-            DateTime theResult = dateToConvert.Add(timeToConvert.TimeOfDay);
+            DateTime theResult = TimeOperations.CombineDateTimes(this.dateTimePickerCalendar.Value, this.dateTimePickerClock.Value).ToUniversalTime();
             uint StartSeconds = (uint)(theResult - new DateTime(1970, 1, 1)).TotalSeconds;
             
             // dateToConvert + timeToConvert = start time UTC in Second from 01/01/1970
@@ -459,7 +450,7 @@ namespace WeeButton.User_Interface
             Int64 pTimeOfTimeTicks = pTimeOfTime.Ticks;
             DateTime dateToConvert = this.dateTimePickerCalendar.Value.ToUniversalTime() - this.dateTimePickerCalendar.Value.ToUniversalTime().TimeOfDay; // Get date without time
             DateTime timeToConvert = this.dateTimePickerClock.Value.ToUniversalTime();                                 // Get time
-            DateTime theResult = dateToConvert.Add(timeToConvert.TimeOfDay);
+            DateTime theResult = TimeOperations.CombineDateTimes(this.dateTimePickerMissionDateQA.Value, this.dateTimePickerMissionHeureQA.Value).ToUniversalTime();
             uint StartSeconds = (uint)(theResult - new DateTime(1970, 1, 1)).TotalSeconds;
 
             // dateToConvert + timeToConvert = start time UTC in Second from 01/01/1970
