@@ -370,7 +370,6 @@ namespace WeeButton.User_Interface
             pbRodiButton6.Maximum = pbRodiButton7.Maximum = pbRodiButton8.Maximum = pbRodiButton9.Maximum = pbRodiButton10.Maximum = 40;
             label19.ForeColor = Color.Red;
             label19.Text = "OFF";
-            RefreshLabel();
 
 
             #region Read XML File
@@ -407,7 +406,7 @@ namespace WeeButton.User_Interface
                                     }
 
                                     // The file stores full culture tags, but only the neutral
-                                    // language ("en", "fr", "es") is applied. An unrecognised
+                                    // language ("en", "fr", "es", "pt") is applied. An unrecognised
                                     // value changes neither the culture nor the menu checks.
                                     if (reader["Language"] == "en-US")
                                     {
@@ -432,6 +431,14 @@ namespace WeeButton.User_Interface
                                         espaToolStripMenuItem.Checked = true;
 
                                     }
+                                    else if (reader["Language"] == "pt-BR")
+                                    {
+                                        ProgramOptions.Instance_.Culture_ = CultureInfo.CreateSpecificCulture("pt");
+                                        françaisToolStripMenuItem.Checked = false;
+                                        englisToolStripMenuItem.Checked = false;
+                                        espaToolStripMenuItem.Checked = false;
+                                        portugueseToolStripMenuItem.Checked = true;
+                                    }
                                     // The 24-hour time format is only set when the options element
                                     // is read. If the file is missing or unreadable, the time
                                     // pickers keep their designer format.
@@ -452,6 +459,8 @@ namespace WeeButton.User_Interface
             {
             }
             #endregion
+            // After the options file, so the window opens in the saved language.
+            RefreshLabel();
         }
 
 
