@@ -23,5 +23,50 @@ namespace WeeButton.User_Interface
             IButtonAdapter.Instance_.FindAdapter();
             new IButtonMain().Show();
         }
+
+        private void buttonWeeTagRF_Click(object sender, EventArgs e)
+        {
+            new LorneTix(Weetag.TypeComm_SansFil.RF).Show();
+        }
+
+        private void buttonWeeTagRFID_Click(object sender, EventArgs e)
+        {
+            new LorneTix(Weetag.TypeComm_SansFil.RFID).Show();
+        }
+
+        // GarneTec mission dialogs, each modal with the start window as owner.
+        private Button buttonNewMission;
+        private Button buttonAnalyzeMission;
+        private Button buttonOptions;
+
+        private void buttonNewMission_Click(object sender, EventArgs e)
+        {
+            using (GarneTec.NewMissionForm form = new GarneTec.NewMissionForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonAnalyzeMission_Click(object sender, EventArgs e)
+        {
+            Verdict.Dataloggers.iButtons.iButtonInformation info = GarneTec.General.GetiButtonInformation();
+            if (info == null)
+            {
+                MessageBox.Show(this, "No datalogger found. Please connect a datalogger and try again.");
+                return;
+            }
+            using (GarneTec.AnalyzeMissionForm form = new GarneTec.AnalyzeMissionForm(info))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonOptions_Click(object sender, EventArgs e)
+        {
+            using (GarneTec.OptionsForm form = new GarneTec.OptionsForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
     }
 }
