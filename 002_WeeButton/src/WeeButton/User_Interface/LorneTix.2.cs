@@ -71,17 +71,17 @@ namespace WeeButton.User_Interface
 
 									if (reader["PresUnits"] == "PRESS_PSI")
 									{
-										Application_Menu_Option_Pressure_Set(PhysicsConstants.PressType.PRESS_KPA);
+										Application_Menu_Option_Pressure_Set(PhysicsConstants.PressType.PRESS_PSI);
 									}
 									else if (reader["PresUnits"] == "PRESS_KPA")
 									{
-										Application_Menu_Option_Pressure_Set(PhysicsConstants.PressType.PRESS_PSI);
+										Application_Menu_Option_Pressure_Set(PhysicsConstants.PressType.PRESS_KPA);
 									}
 
 
 									// The file stores full culture names. They are mapped to the
 									// neutral codes used by the Language menu, and only these
-									// three are recognised.
+									// four are recognised.
 									if (reader["Language"] == "en-US")
 									{
 										Application_Menu_Option_Langage_Set("en");
@@ -93,6 +93,10 @@ namespace WeeButton.User_Interface
 									else if (reader["Language"] == "es-ES")
 									{
 										Application_Menu_Option_Langage_Set("es");
+									}
+									else if (reader["Language"] == "pt-BR")
+									{
+										Application_Menu_Option_Langage_Set("pt");
 									}
 
 									// Labels are refreshed again because the saved language may
@@ -190,11 +194,37 @@ namespace WeeButton.User_Interface
 			}
 		}
 
+		/// <summary>
+		/// Writes the user options file the Load handler reads back: the units and the culture
+		/// name of the language (en-US, fr-FR, es-ES or pt-BR). A failure leaves the old file.
+		/// </summary>
+		private void Application_UserOption_Save()
+		{
+			try
+			{
+				string path = Path.Combine(Service_ProgramPath_Get(), UserInfoFolder);
+				Directory.CreateDirectory(path);
+				using (XmlWriter writer = XmlWriter.Create(Path.Combine(path, "WeeFile_UserOption.xml")))
+				{
+					writer.WriteStartElement("WeeButtonOptions");
+					writer.WriteAttributeString("TempUnits", ProgramOptions.Instance_.TempType_.ToString());
+					writer.WriteAttributeString("PresUnits", ProgramOptions.Instance_.PressType_.ToString());
+					writer.WriteAttributeString("Language", ProgramOptions.Instance_.Culture_.ToString());
+					writer.WriteEndElement();
+				}
+			}
+			catch
+			{
+			}
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			// Set before the teardown steps so that anything checking it during shutdown sees the
 			// form as closing.
 			flagFormClosed = true;
+
+			Application_UserOption_Save();
 
 			Communication.Linker_dispose();
 
