@@ -300,10 +300,7 @@ namespace WeeButton.User_Interface
 
             byte[] state = owc.readDevice();
 
-            if (checkBox21RollOver.Checked == true)
-            {
-                owc.setFlag(0x20E, 0x08, true, state);
-            }
+            owc.setFlag(0x20E, 0x08, checkBox21RollOver.Checked, state);
 
             owc.setTemperatureAlarm(2, Convert.ToDouble(textBox21HighAlarm.Text), state);
             owc.setTemperatureAlarm(4, Convert.ToDouble(textBox21LowAlarm.Text), state);
@@ -734,9 +731,9 @@ namespace WeeButton.User_Interface
 
         private void textBox21SR_TextChanged(object sender, EventArgs e)
         {
-            // This runs on every edit of the text box, and Convert.ToInt32 throws on empty or
-            // non-numeric text.
-            int sampleRate = Convert.ToInt32(textBox21SR.Text);
+            // This runs on every edit of the text box; empty or non-numeric text counts as 0
+            // until a number is typed.
+            int.TryParse(textBox21SR.Text, out int sampleRate);
             // 2048 samples times the rate in minutes times 60 gives seconds. A rate of 10 gives
             // 1,228,800 s, about 14.2 days. The product is computed in int, so it stays exact only
             // up to a rate of 17,476.
@@ -747,7 +744,7 @@ namespace WeeButton.User_Interface
         private void textBox22SR_TextChanged(object sender, EventArgs e)
         {
             long endTimestamp = 0;
-            int sampleRate22 = Convert.ToInt32(textBox22SR.Text);
+            int.TryParse(textBox22SR.Text, out int sampleRate22);
             if (cb22TempLowRes.Checked)
             {
                 // Low resolution allows twice as many samples in this estimate as high resolution.
@@ -771,7 +768,7 @@ namespace WeeButton.User_Interface
             int LargestSamplingRate = 0;
             if (checkBox23TempSamp.Checked)
             {
-                tempSamplingRate = Convert.ToInt32(textBox23SR.Text);
+                int.TryParse(textBox23SR.Text, out tempSamplingRate);
                 if (cb23TempHighRes.Checked)
                 {
                     // A high-resolution channel counts as half its rate in the end estimate. For
@@ -781,7 +778,7 @@ namespace WeeButton.User_Interface
             }
             if (checkBox23HumiSamp.Checked)
             {
-                humiSamplingRate = Convert.ToInt32(textBox23SR.Text);
+                int.TryParse(textBox23SR.Text, out humiSamplingRate);
                 if (cb23HumidityHighRes.Checked)
                 {
                     humiSamplingRate = humiSamplingRate / 2;
@@ -826,30 +823,35 @@ namespace WeeButton.User_Interface
         }
 
         /// <summary>
-        /// These handlers only flip the check boxes and do not update the 23 end date estimate.
+        /// As for the 22 panel, each flips its pair of check boxes and recomputes the 23 end date
+        /// estimate.
         /// </summary>
         private void cb23TempLowRes_CheckedChanged(object sender, EventArgs e)
         {
             cb23TempLowRes.Checked = true;
             cb23TempHighRes.Checked = false;
+            textBox23SR_TextChanged(sender, e);
         }
 
         private void cb23TempHighRes_CheckedChanged(object sender, EventArgs e)
         {
             cb23TempLowRes.Checked = false;
             cb23TempHighRes.Checked = true;
+            textBox23SR_TextChanged(sender, e);
         }
 
         private void cb23HumidityLowRes_CheckedChanged(object sender, EventArgs e)
         {
             cb23HumidityLowRes.Checked = true;
             cb23HumidityHighRes.Checked = false;
+            textBox23SR_TextChanged(sender, e);
         }
 
         private void cb23HumidityHighRes_CheckedChanged(object sender, EventArgs e)
         {
             cb23HumidityLowRes.Checked = false;
             cb23HumidityHighRes.Checked = true;
+            textBox23SR_TextChanged(sender, e);
         }
 
         private void checkBox21RollOver_CheckedChanged(object sender, EventArgs e)

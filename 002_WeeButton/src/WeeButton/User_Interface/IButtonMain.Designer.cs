@@ -414,7 +414,7 @@ namespace WeeButton.User_Interface
             this.usersManualToolStripMenuItem.Name = "usersManualToolStripMenuItem";
             this.usersManualToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.usersManualToolStripMenuItem.Text = "User\'s Manual";
-            this.usersManualToolStripMenuItem.Click += new System.EventHandler(this.usersManualToolStripMenuItem_Click);
+            this.usersManualToolStripMenuItem.Click += new System.EventHandler(this.iButtonUserManualToolStripMenuItem_Click);
             // 
             // RodCalibrationToolStripMenu
             // 
@@ -1352,6 +1352,7 @@ namespace WeeButton.User_Interface
             this.textBox21SR.TabIndex = 2;
             this.textBox21SR.Text = "1";
             this.textBox21SR.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox21SR.TextChanged += new System.EventHandler(this.textBox21SR_TextChanged);
             // 
             // checkBox21SynchClock
             // 
