@@ -529,14 +529,11 @@ namespace WeeButton.Tests
 
                 w.Click("buttonClose");
                 Assert.True(w.Form.IsDisposed);
-                string written = w.Folder + "/" + @"\DalsaBex\LorneTix\WeeButton_Program_Options.xml";
+                string written = Path.Combine(w.Folder, "DalsaBex", "LorneTix", "WeeButton_Program_Options.xml");
                 XElement options = XElement.Load(File.OpenRead(written));
                 Assert.Equal("fr-FR", (string)options.Attribute("Language"));
                 Assert.Equal("TEMP_CELSIUS", (string)options.Attribute("TempUnits"));
 
-                // The window reads the file back through a URI, where "\" is "/" (with MONO_IOMAP=all,
-                // as in run.sh, the written path is that file too).
-                File.Copy(written, Path.Combine(w.Folder, "DalsaBex", "LorneTix", "WeeButton_Program_Options.xml"));
                 ProgramOptions.Instance_.Culture_ = CultureInfo.CreateSpecificCulture("en");
                 w.Open();
                 Assert.Equal("fr-FR", ProgramOptions.Instance_.Culture_.Name);
