@@ -8,7 +8,10 @@ ROOT="$PWD"
 mkdir -p run
 [ -f run/devices.xml ] || cp stubs/OneWire/devices.xml run/devices.xml
 export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
+# The mail server stand-in (stubs/SmtpStandIn) keeps the program's mails in run/mail/ while it runs.
+SMTP=$(stubs/SmtpStandIn/start.sh run/mail) || SMTP=
+trap '[ -z "$SMTP" ] || kill $SMTP' EXIT
 # The code's Windows paths: backslashes and letter case are mapped by Mono.
 export MONO_IOMAP=all
 # ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.
-exec env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"
+env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"

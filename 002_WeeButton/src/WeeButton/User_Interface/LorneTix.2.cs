@@ -984,7 +984,7 @@ namespace WeeButton.User_Interface
                         panelMission.BringToFront();
                         panelAutomaticMissionRequest.Visible = false;
                         button_Automatic_Mission_Stop.Visible = false;
-                        Show_Pannel_Corresponding_To_WeeTagType(currentWeetag);
+                        if (currentWeetag != null) Show_Pannel_Corresponding_To_WeeTagType(currentWeetag);
                     }
                 }
                 else

@@ -773,7 +773,7 @@ namespace WeeButton.User_Interface
                 }
 
                 // Blocks this worker until a Next, Previous or Finish click clears the flag; the
-                // click handlers change step_Tutorial after clearing it.
+                // click handlers change step_Tutorial before clearing it.
                 flag_Tutorial = true;
 
                 while (flag_Tutorial) Thread.Sleep(200);
@@ -869,7 +869,7 @@ namespace WeeButton.User_Interface
         //3.0 Add
         public void Application_Tutorial_Button_Click()
         {
-            // DO NOTHING AND NO ACTION
+            Application_StripMenu_Tutorial(this, EventArgs.Empty);
         }
 
         //3.0 Add
@@ -894,27 +894,27 @@ namespace WeeButton.User_Interface
 
         private void Application_Tutorial_ButtonNext_Click(object sender, EventArgs e)
         {
-            flag_Tutorial = false;
             Application_Tutorial_Clear_Highlight();
 
             // 255 marks the end of the tutorial and is not advanced further.
             if (step_Tutorial != 255) step_Tutorial++;
+            flag_Tutorial = false;
         }
 
         private void Application_Tutorial_ButtonPrevious_Click(object sender, EventArgs e)
         {
-            flag_Tutorial = false;
             Application_Tutorial_Clear_Highlight();
 
             if (step_Tutorial != 0) step_Tutorial--;
+            flag_Tutorial = false;
         }
 
         private void Application_Tutorial_ButtonFinish_Click(object sender, EventArgs e)
         {
-            flag_Tutorial = false;
             Application_Tutorial_Clear_Highlight();
 
             step_Tutorial = 255;
+            flag_Tutorial = false;
         }
 
         private void buttonTutorialNext_MouseEnter(object sender, EventArgs e)
