@@ -8,8 +8,12 @@ ROOT="$PWD"
 mkdir -p run
 [ -f run/devices.xml ] || cp stubs/OneWire/devices.xml run/devices.xml
 export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
-# The RF dongle and the WeeTags: the tag stand-in on a pseudo-terminal (run/tags.xml), stopped on exit.
-TAGPID=$(stubs/TagStandIn/start.sh) && trap 'kill $TAGPID 2> /dev/null' EXIT
+# The RF dongle and the WeeTags: the tag stand-in on a pseudo-terminal (run/tags.xml).
+TAGPID=$(stubs/TagStandIn/start.sh) || TAGPID=
+# The mail server stand-in (stubs/SmtpStandIn) keeps the program's mails in run/mail/ while it runs.
+SMTP=$(stubs/SmtpStandIn/start.sh run/mail) || SMTP=
+# Both stop with the program.
+trap 'kill $TAGPID $SMTP 2> /dev/null' EXIT
 # The code's Windows paths: backslashes and letter case are mapped by Mono.
 export MONO_IOMAP=all
 # ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.
