@@ -19,7 +19,8 @@ namespace WeeButton.Device
 
         /// <summary>
         /// The reader's command byte that powers the PIT tag field and reads one PIT tag; the
-        /// reader answers with the tag's 8-byte code (Communication.Receive_PitTag_WeeTag).
+        /// reader answers with the tag's 8-byte code (Communication.Receive_PitTag_WeeTag). No file
+        /// gives the reader's byte: 0x50 is this program's own choice.
         /// </summary>
         private const string PITTAG_READ = "50";
 
