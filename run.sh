@@ -12,5 +12,10 @@ export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
 TAGPID=$(stubs/TagStandIn/start.sh) && trap 'kill $TAGPID 2> /dev/null' EXIT
 # The code's Windows paths: backslashes and letter case are mapped by Mono.
 export MONO_IOMAP=all
+# The calibration results (D:\Users\Defaut\...\CalibResults_<date>.xml): Mono makes "D:" a folder here.
+mkdir -p "D:/Users/Defaut/Documents/Dropbox/production/Transfert_Production"
+# The calibration bath stand-in on ./COM3, the port the WMI stand-in names (answer file run/wmi.xml).
+export WMI_DEVICES="$ROOT/run/wmi.xml"
+BATHPID=$(stubs/BathStandIn/start.sh) && trap 'kill $TAGPID $BATHPID 2> /dev/null' EXIT
 # ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.
 LD_PRELOAD="$ROOT/bin/libptyshim.so" env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"

@@ -166,6 +166,9 @@ namespace WeeButton.User_Interface
                 Instance_._serialPort.ReadTimeout = 1000;
                 Instance_._serialPort.WriteTimeout = 1000;
                 Instance_._serialPort.Open();
+                // Mono never raises DataReceived: a thread hands each arrival to Read until the port closes.
+                SerialPort port = Instance_._serialPort;
+                if (Type.GetType("Mono.Runtime") != null) new System.Threading.Thread(() => { try { while (true) { if (port.BytesToRead > 0) Read(port, null); else System.Threading.Thread.Sleep(5); } } catch (InvalidOperationException) { } }) { IsBackground = true }.Start();
             }
             catch
             {
@@ -199,17 +202,17 @@ namespace WeeButton.User_Interface
             {
                 SerialPort port = Instance_._serialPort;
 
-                int bufferSize = port.BytesToRead;
+                int bufferSize = Math.Min(port.BytesToRead, RX_Buffer.Length - RX_NbrByte);
                 double temp = 0;
                 short tempAux = 0;
                 int readLength = 0;
 
                 DateTime timeStart = System.DateTime.UtcNow;
-                // The loop stops once a Read returns exactly the byte count seen on entry, or
-                // after 30 seconds.
+                // The loop stops once the byte count seen on entry (no more than the buffer's room)
+                // is read, or after 30 seconds.
                 while (bufferSize != readLength && DateTime.UtcNow - timeStart < TimeSpan.FromSeconds(30))
                 {
-                    readLength = port.Read(RX_Buffer, RX_NbrByte, bufferSize);
+                    readLength += port.Read(RX_Buffer, RX_NbrByte + readLength, bufferSize - readLength);
                 }
 
                 // A reply can arrive over several DataReceived events, so bytes accumulate here
@@ -218,6 +221,8 @@ namespace WeeButton.User_Interface
 
                 if (RX_NbrByte == RX_Length)
                 {
+                    // Bytes past the 9 of the reply are dropped.
+                    port.DiscardInBuffer();
                     byte checkSum = 0;
                     // The checksum sums every byte except the first and the last, wrapping at 256,
                     // and then inverts the result. Outgoing frames follow the same rule.
@@ -313,9 +318,9 @@ namespace WeeButton.User_Interface
         {
             lastSetTemp = temp;
             temp *= 10;
-            // Convert.ToUInt16 rounds to the nearest integer and throws OverflowException for
-            // setpoints below 0 or above 6553.5 °C.
-            ushort convertTemp = Convert.ToUInt16(temp);
+            // Convert.ToInt16 rounds to the nearest integer; a setpoint below 0 °C is sent in two's
+            // complement, as replies are decoded. It throws OverflowException beyond ±3276.7 °C.
+            ushort convertTemp = (ushort)Convert.ToInt16(temp);
             // BitConverter gives little-endian order on Windows, so index 1 is the high byte and
             // is sent first.
             byte[] TXTempHex = BitConverter.GetBytes(convertTemp);

@@ -1,0 +1,156 @@
+// Tests of the calibration bath window: the bath job on the bath stand-in (stubs/BathStandIn), found
+// through the WMI stand-in, and the frame checksum rule on a scripted port. Run under Xvfb, with the
+// pseudo-terminal shim of the test settings.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using WeeButton.User_Interface;
+using Xunit;
+
+namespace WeeButton.Tests
+{
+    public class CalibrationBathTests : IDisposable
+    {
+        private readonly string wmi_ = Path.Combine(Path.GetTempPath(), "wmi-" + Guid.NewGuid().ToString("N") + ".xml");
+        private Process socat_;
+        private string bathPid_;
+        private CalibrationBath bath_;
+
+        public CalibrationBathTests()
+        {
+            Environment.SetEnvironmentVariable("WMI_DEVICES", wmi_);
+            // A new window, as at the program's start.
+            typeof(CalibrationBath).GetField("instance_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        public void Dispose()
+        {
+            bath_?.Close();
+            if (bathPid_ != null)
+            {
+                Process.Start("kill", bathPid_).WaitForExit();
+            }
+            if (socat_ != null)
+            {
+                Process.Start("kill", socat_.Id.ToString()).WaitForExit();
+                socat_.WaitForExit();
+            }
+            File.Delete(wmi_);
+        }
+
+        private T Get<T>(string name)
+        {
+            return (T)typeof(CalibrationBath).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bath_);
+        }
+
+        private void Click(string button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Button>(button), new object[] { EventArgs.Empty });
+        }
+
+        private void Until(Func<bool> done, double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        private string Shown()
+        {
+            return Get<RichTextBox>("richTextBox_GetTemp").Text;
+        }
+
+        private void OpenAndConnect()
+        {
+            bath_ = CalibrationBath.Instance_;
+            bath_.Show();
+            Click("button_Connect1");
+        }
+
+        [Fact]
+        public void TheBathIsFoundReadAndSetBelowZero()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            // The bath at 20.0 °C, moving 10 °C a second.
+            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "BathStandIn", "start.sh") + "\" 20.0 10")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["BATH_PORT"] = "COM41";
+            using (Process process = Process.Start(start))
+            {
+                bathPid_ = process.StandardOutput.ReadToEnd().Trim();
+                process.WaitForExit();
+            }
+
+            OpenAndConnect();
+
+            Assert.Equal("COM41", Get<RichTextBox>("richTextBox1").Text);
+            Until(() => Shown() == "20.0 °C", 5);
+
+            Get<TextBox>("textBox_SetTemp").Text = "-5";
+            Click("button_SetTemp");
+            // The 1 s poll shows the bath on its way down, then at the set point.
+            Until(() => Shown() != "20.0 °C", 3);
+            Assert.NotEqual("-5.0 °C", Shown());
+            Until(() => Shown() == "-5.0 °C", 5);
+        }
+
+        [Fact]
+        public void RepliesWithABadChecksumAreAskedAgain()
+        {
+            string peerPath = Path.Combine(Path.GetTempPath(), "peer-" + Guid.NewGuid().ToString("N"));
+            socat_ = Process.Start("socat", "pty,raw,echo=0,link=COM42 pty,raw,echo=0,link=" + peerPath);
+            Until(() => File.Exists("COM42") && File.Exists(peerPath), 5);
+            File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
+            using (SerialPort peer = new SerialPort(peerPath) { ReadTimeout = 3000 })
+            {
+                peer.Open();
+                Func<int, string> receive = count =>
+                {
+                    byte[] frame = new byte[count];
+                    for (int done = 0; done < count; done += peer.Read(frame, done, count - done))
+                    {
+                    }
+                    return BitConverter.ToString(frame).Replace("-", " ");
+                };
+                Action<string> reply = text =>
+                {
+                    byte[] frame = text.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
+                    peer.Write(frame, 0, frame.Length);
+                };
+
+                OpenAndConnect();
+                Get<System.Windows.Forms.Timer>("timer1").Stop();
+
+                Assert.Equal("CA 00 01 20 00 DE", receive(6));
+                reply("CA 00 01 20 03 11 00 FA 00");
+                Assert.Equal("CA 00 01 20 00 DE", receive(6));
+                Assert.Equal("", Shown());
+                reply("CA 00 01 20 03 11 00 FA D0");
+                Until(() => Shown() == "25.0 °C", 3);
+
+                Get<TextBox>("textBox_SetTemp").Text = "-5";
+                Click("button_SetTemp");
+                Assert.Equal("CA 00 01 F0 02 FF CE 3F", receive(8));
+                reply("CA 00 01 F0 03 11 FF CE 00");
+                Assert.Equal("CA 00 01 F0 02 FF CE 3F", receive(8));
+            }
+        }
+    }
+}
