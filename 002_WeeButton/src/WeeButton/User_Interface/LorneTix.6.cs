@@ -454,8 +454,9 @@ namespace WeeButton.User_Interface
                 if (!UserInterface.LorneTix.flag_Calibration_Automatic) { Application_WeeTagStatus_Update(currentWeetag); }
 
                 // Results go to one file per day, with the month name formatted in the current
-                // culture. An existing file is appended to, otherwise a new one is created.
-                if (File.Exists(@"D:\Users\Defaut\Documents\Dropbox\production\Transfert_Production\CalibResults_" + DateTime.Now.ToString("dd_MMM_yyyy") + ".xml"))
+                // culture. An existing file is appended to, otherwise a new one is created. The check
+                // uses '/' as Mono's File.Exists does not map '\' (MONO_IOMAP) as its file streams do.
+                if (File.Exists((@"D:\Users\Defaut\Documents\Dropbox\production\Transfert_Production\CalibResults_" + DateTime.Now.ToString("dd_MMM_yyyy") + ".xml").Replace('\\', '/')))
                 {
                     SaveCalibrationRefToXML_existingDoc(@"D:\Users\Defaut\Documents\Dropbox\production\Transfert_Production\CalibResults_" + DateTime.Now.ToString("dd_MMM_yyyy") + ".xml");
                     // The PitTag ID advances only after the results are saved. If creating a new
