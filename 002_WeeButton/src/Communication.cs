@@ -1119,7 +1119,7 @@ public static class Communication
 	/// </summary>
 	public static void Linker_dispose()
 	{
-		Communication.port_.Dispose();
+		Communication.port_?.Dispose();
 	}
 
 	public static void Send(string data)

@@ -139,8 +139,6 @@ namespace WeeButton.User_Interface
             // checkBoxAutoWeeID
             // 
             this.checkBoxAutoWeeID.AutoSize = true;
-            this.checkBoxAutoWeeID.Checked = true;
-            this.checkBoxAutoWeeID.CheckState = System.Windows.Forms.CheckState.Checked;
             this.checkBoxAutoWeeID.Location = new System.Drawing.Point(10, 10);
             this.checkBoxAutoWeeID.Name = "checkBoxAutoWeeID";
             this.checkBoxAutoWeeID.TabIndex = 0;

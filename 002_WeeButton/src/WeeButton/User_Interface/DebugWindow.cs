@@ -35,10 +35,10 @@ namespace WeeButton.User_Interface
         public byte CMD = 0;
 
         /// <summary>
-        /// When true (the default) the tag window scans for tags by itself (timer); otherwise only
-        /// when the user asks for it.
+        /// When true the tag window scans for tags by itself (timer); otherwise (the default) only
+        /// when the user asks for it (the refresh picture under the tag list).
         /// </summary>
-        public bool AutoWeeID = true;
+        public bool AutoWeeID = false;
 
         /// <summary>
         /// True while the window is shown.

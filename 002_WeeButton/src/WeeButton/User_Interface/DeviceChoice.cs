@@ -26,12 +26,22 @@ namespace WeeButton.User_Interface
 
         private void buttonWeeTagRF_Click(object sender, EventArgs e)
         {
-            new LorneTix(Weetag.TypeComm_SansFil.RF).Show();
+            // A window whose link could not be opened has closed itself.
+            LorneTix window = new LorneTix(Weetag.TypeComm_SansFil.RF);
+            if (!window.IsDisposed)
+            {
+                window.Show();
+            }
         }
 
         private void buttonWeeTagRFID_Click(object sender, EventArgs e)
         {
-            new LorneTix(Weetag.TypeComm_SansFil.RFID).Show();
+            // A window whose link could not be opened has closed itself.
+            LorneTix window = new LorneTix(Weetag.TypeComm_SansFil.RFID);
+            if (!window.IsDisposed)
+            {
+                window.Show();
+            }
         }
 
         // GarneTec mission dialogs, each modal with the start window as owner.

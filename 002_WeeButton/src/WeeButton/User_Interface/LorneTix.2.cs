@@ -226,6 +226,7 @@ namespace WeeButton.User_Interface
 
 			Application_UserOption_Save();
 
+			Communication.OnReceive_UpdateInterface -= Communication_OnReceive_UpdateInterface;
 			Communication.Linker_dispose();
 
 			System_Timer_Stop();

@@ -485,7 +485,10 @@ namespace WeeButton.User_Interface
 
             // Init USB Communication
             if (!Communication.Linker_init())
+            {
                 this.Close();
+                return;
+            }
 
             // instantiate delegate from communication class
             Communication.OnReceive_UpdateInterface += new ReceiveInfoEventHandler(Communication_OnReceive_UpdateInterface);

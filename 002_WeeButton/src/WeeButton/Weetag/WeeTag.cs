@@ -90,7 +90,6 @@ namespace WeeButton.Weetag
             set { idString_ = value; NotifyPropertyChanged("IdString"); }
         }
 
-        [Browsable(false)]
         public UInt32 ID
         {
             get { return id_; }
