@@ -49,9 +49,8 @@ namespace AldeRo.User_Interface
         {
             InitializeComponent();
 
-            // Stores the caller's list itself. The Clear calls in buttonGo_Click and ExportRod
-            // empty the caller's list while this field still refers to it.
-            AllDevices_ = allDevices;
+            // A copy: the Clear calls in buttonGo_Click and ExportRod leave the caller's list alone.
+            AllDevices_ = new List<OneWireContainer>(allDevices);
 
             tempRefDateTime_ = new List<DateTime>(3);
             CompleteData_ = new List<IButtonData>(10);
@@ -128,7 +127,7 @@ namespace AldeRo.User_Interface
                 RetrieveParemetersButton.Enabled = true;
 
                 //Initialise les champs de texte à la fin du worker
-                iButtonsTextBox.Text = AllDevices_[0].Name;
+                iButtonsTextBox.Text = AllDevices_.Count > 0 ? AllDevices_[0].Name : "";
                 DateTime tempRef = System.DateTime.Now;
                 // Full month name in the current culture, followed by the year.
                 dateTextBox.Text = tempRef.ToString("MMMM") + " " + tempRef.Year;
@@ -645,6 +644,17 @@ namespace AldeRo.User_Interface
             }
 
 
+            // The rod database is read with en-CA numbers: constants shown in another culture (a
+            // decimal comma) are written so.
+            foreach (XElement calib in aux7.Descendants().Where(x => x.Name.LocalName.StartsWith("Calib")))
+            {
+                double value;
+                if (double.TryParse(calib.Value, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+                {
+                    calib.Value = value.ToString(CultureInfo.GetCultureInfo("en-CA"));
+                }
+            }
+
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Rod Xml | *.xml";
             sfd.Title = rodIdTextBox.Text;
@@ -672,8 +682,9 @@ namespace AldeRo.User_Interface
         /// </summary>
         private void CalculateConstants()
         {
-            // CompleteData_ is empty until a Go run finishes reading. A Cancel also empties it.
-            if (CompleteData_.Count == 0)
+            // CompleteData_ is empty until a Go run finishes reading. A Cancel also empties it, and
+            // a logger with no samples leaves it short of the device list.
+            if (CompleteData_.Count == 0 || CompleteData_.Count != AllDevices_.Count)
             {
                 System.Windows.Forms.MessageBox.Show("Please press <Go!>");
                 return;
@@ -688,8 +699,7 @@ namespace AldeRo.User_Interface
             if (AllDevices_.Count != 0)
             {
                 // CompleteData_[n] is read as the data of AllDevices_[n]. Both are filled in the
-                // same order by the worker. A logger skipped there shifts every later entry down
-                // one index.
+                // same order by the worker, and the count test above ensures none was skipped.
                 for (int iterator = 0; iterator < AllDevices_.Count; iterator++)
                 {
                     int cmpt;
@@ -804,8 +814,8 @@ namespace AldeRo.User_Interface
 
             if (AllDevices_.Count > 0)
             {
-                // ToString uses the current culture. The exported Calib values are these texts, so
-                // their decimal separator follows the machine's settings.
+                // ToString uses the current culture, as the reference temperatures do. ExportRod
+                // writes the Calib values as en-CA numbers.
                 iButton1T1TextBox.Text = ConstantValues_[0, 0].ToString();
                 iButton1T2TextBox.Text = ConstantValues_[0, 1].ToString();
                 iButton1T3TextBox.Text = ConstantValues_[0, 2].ToString();
@@ -980,7 +990,7 @@ namespace AldeRo.User_Interface
                 lb_SensorRodiButtonStatus.Items.Clear();
                 percentageDone.Text = "0 %";
                 // Clears whichever list AllDevices_ refers to now, which is the constructor's
-                // argument on the first press. The field is then replaced by the adapter's list.
+                // copy on the first press. The field is then replaced by the adapter's list.
                 AllDevices_.Clear();
 
                 IButtonAdapter.Instance_.FindConnectedDevices();

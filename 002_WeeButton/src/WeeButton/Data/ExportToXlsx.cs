@@ -225,7 +225,7 @@ namespace WeeButton.Data
 
             try
             {
-                XMLSrc = XElement.Load(ProgramFiles() + @"\Alpha Mach\LorneTix\SensorRodDBase.xml");
+                XMLSrc = XElement.Load(ProgramFiles() + @"\Vendor\LorneTix\SensorRodDBase.xml");
             }
             catch
             {

@@ -199,10 +199,11 @@ namespace WeeButton.User_Interface
             IButtonAdapter.Instance_.FindConnectedDevices();
             AllDevices_ = IButtonAdapter.Instance_.GetIButtonList();
             FindDatabase();
-            // RunWorkerAsync throws InvalidOperationException if the worker is still busy, so
-            // opening this view again before it finishes fails here. The empty-list message comes
-            // after the start, so the worker runs even when no device is found.
-            BackgroundWorker_.RunWorkerAsync();
+            // A worker still busy (real-time view, or the pass of an earlier opening) reads the
+            // rod again when it ends. The empty-list message comes after the start, so the worker
+            // runs even when no device is found.
+            if (!BackgroundWorker_.IsBusy)
+                BackgroundWorker_.RunWorkerAsync();
             if (AllDevices_.Count == 0)
                 MessageBox.Show(ProgramOptions.Instance_.IButtonDownlMan_.GetString("SENSOR_ROD_ERROR_CONNECT", ProgramOptions.Instance_.Culture_));
         }

@@ -202,6 +202,11 @@ namespace WeeButton.User_Interface
                 this.buttonArrow10.Enabled = false;
                 this.closeRodLayout.Enabled = true;
             }
+            // A pass cut short (a logger gone, the list refreshed under it) leaves readings out: they show as 0.
+            while (this.TemperatureList_.Count < this.AllDevices_.Count)
+            {
+                this.TemperatureList_.Add(0.0);
+            }
             double sum = 0.0;
             for (int i = 0; i < this.TemperatureList_.Count; i++)
             {
@@ -214,7 +219,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN1.ForeColor = Color.White;
                 this.lblRodiButton_1.Text = this.TemperatureList_[0].ToString() + " °C";
                 this.lblRodiButton_1.ForeColor = Color.White;
-                this.pbRodiButton1.Value = (int) this.TemperatureList_[0];
+                this.pbRodiButton1.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[0]));
             }
             if (this.AllDevices_.Count > 1)
             {
@@ -222,7 +227,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN2.ForeColor = Color.White;
                 this.lblRodiButton_2.Text = this.TemperatureList_[1].ToString() + " °C";
                 this.lblRodiButton_2.ForeColor = Color.White;
-                this.pbRodiButton2.Value = (int) this.TemperatureList_[1];
+                this.pbRodiButton2.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[1]));
             }
             if (this.AllDevices_.Count > 2)
             {
@@ -230,7 +235,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN3.ForeColor = Color.White;
                 this.lblRodiButton_3.Text = this.TemperatureList_[2].ToString() + " °C";
                 this.lblRodiButton_3.ForeColor = Color.White;
-                this.pbRodiButton3.Value = (int) this.TemperatureList_[2];
+                this.pbRodiButton3.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[2]));
             }
             if (this.AllDevices_.Count > 3)
             {
@@ -238,7 +243,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN4.ForeColor = Color.White;
                 this.lblRodiButton_4.Text = this.TemperatureList_[3].ToString() + " °C";
                 this.lblRodiButton_4.ForeColor = Color.White;
-                this.pbRodiButton4.Value = (int) this.TemperatureList_[3];
+                this.pbRodiButton4.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[3]));
             }
             if (this.AllDevices_.Count > 4)
             {
@@ -246,7 +251,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN5.ForeColor = Color.White;
                 this.lblRodiButton_5.Text = this.TemperatureList_[4].ToString() + " °C";
                 this.lblRodiButton_5.ForeColor = Color.White;
-                this.pbRodiButton5.Value = (int) this.TemperatureList_[4];
+                this.pbRodiButton5.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[4]));
             }
             if (this.AllDevices_.Count > 5)
             {
@@ -254,7 +259,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN6.ForeColor = Color.White;
                 this.lblRodiButton_6.Text = this.TemperatureList_[5].ToString() + " °C";
                 this.lblRodiButton_6.ForeColor = Color.White;
-                this.pbRodiButton6.Value = (int) this.TemperatureList_[5];
+                this.pbRodiButton6.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[5]));
             }
             if (this.AllDevices_.Count > 6)
             {
@@ -262,7 +267,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN7.ForeColor = Color.White;
                 this.lblRodiButton_7.Text = this.TemperatureList_[6].ToString() + " °C";
                 this.lblRodiButton_7.ForeColor = Color.White;
-                this.pbRodiButton7.Value = (int) this.TemperatureList_[6];
+                this.pbRodiButton7.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[6]));
             }
             if (this.AllDevices_.Count > 7)
             {
@@ -270,7 +275,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN8.ForeColor = Color.White;
                 this.lblRodiButton_8.Text = this.TemperatureList_[7].ToString() + " °C";
                 this.lblRodiButton_8.ForeColor = Color.White;
-                this.pbRodiButton8.Value = (int) this.TemperatureList_[7];
+                this.pbRodiButton8.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[7]));
             }
             if (this.AllDevices_.Count > 8)
             {
@@ -278,7 +283,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN9.ForeColor = Color.White;
                 this.lblRodiButton_9.Text = this.TemperatureList_[8].ToString() + " °C";
                 this.lblRodiButton_9.ForeColor = Color.White;
-                this.pbRodiButton9.Value = (int) this.TemperatureList_[8];
+                this.pbRodiButton9.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[8]));
             }
             if (this.AllDevices_.Count > 9)
             {
@@ -286,7 +291,7 @@ namespace WeeButton.User_Interface
                 this.lbiButtonSN10.ForeColor = Color.White;
                 this.lblRodiButton_10.Text = this.TemperatureList_[9].ToString() + " °C";
                 this.lblRodiButton_10.ForeColor = Color.White;
-                this.pbRodiButton10.Value = (int) this.TemperatureList_[9];
+                this.pbRodiButton10.Value = Math.Max(0, Math.Min(40, (int) this.TemperatureList_[9]));
             }
             this.closeRodLayout.Enabled = true;
             Application.DoEvents();
@@ -566,7 +571,10 @@ namespace WeeButton.User_Interface
                 this.RealTimeView_ = true;
                 this.BackgroundWorker_.CancelAsync();
                 Thread.Sleep(500);
-                this.BackgroundWorker_.RunWorkerAsync();
+                if (!this.BackgroundWorker_.IsBusy)
+                {
+                    this.BackgroundWorker_.RunWorkerAsync();
+                }
                 this.label19.ForeColor = Color.Green;
                 this.label19.Text = "ON";
                 this.updateDatabaseButton.Enabled = true;
@@ -634,7 +642,7 @@ namespace WeeButton.User_Interface
             {
                 using (WebClient client = new WebClient())
                 {
-                    client.DownloadFile("http://www.vendor.example/SensorRodDBase.xml", ProgramFiles()  + "\\Vendor\\LorneTix\\SensorRodDBase.xml");
+                    File.WriteAllBytes(ProgramFiles()  + "\\Vendor\\LorneTix\\SensorRodDBase.xml", client.DownloadData("http://www.vendor.example/SensorRodDBase.xml"));
                     MessageBox.Show("Database \"SensorRodDBase.xml\" updated. Please restart the program.");
                 }
             }

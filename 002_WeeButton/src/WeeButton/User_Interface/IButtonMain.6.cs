@@ -329,6 +329,7 @@ namespace WeeButton.User_Interface
             }
 
             toolStripProgressBar1.Value = 0;
+            progressBar1.Value = 0;
 
             System.Windows.Forms.SaveFileDialog exportFileSelect = new System.Windows.Forms.SaveFileDialog();
             exportFileSelect.Filter = "SpreadSheet | *.xlsx";
@@ -540,12 +541,6 @@ namespace WeeButton.User_Interface
                     if (password == RodPasswordHardcode)
                     {
                         RodPasswordApproved = true;
-
-                        CalibrationRodForm calibrationForm = new CalibrationRodForm(AllDevices_);
-
-                        calibrationForm.ShowDialog();
-                        
-
                     }
                     else
                     {
@@ -555,7 +550,13 @@ namespace WeeButton.User_Interface
                 }
             }
 
-           
+            // Once the password is accepted, every click opens the dialog.
+            if (RodPasswordApproved)
+            {
+                CalibrationRodForm calibrationForm = new CalibrationRodForm(AllDevices_);
+
+                calibrationForm.ShowDialog();
+            }
         }
     }
 }

@@ -364,8 +364,8 @@ namespace WeeButton.User_Interface
 
             FindDatabase();
 
-            // Every rod progress bar gets the same 0..40 range. A value above 40 would throw when
-            // assigned to Value.
+            // Every rod progress bar gets the same 0..40 range; readings outside it show as a full
+            // or an empty bar.
             pbRodiButton1.Maximum = pbRodiButton2.Maximum = pbRodiButton3.Maximum = pbRodiButton4.Maximum = pbRodiButton5.Maximum = 40;
             pbRodiButton6.Maximum = pbRodiButton7.Maximum = pbRodiButton8.Maximum = pbRodiButton9.Maximum = pbRodiButton10.Maximum = 40;
             label19.ForeColor = Color.Red;
