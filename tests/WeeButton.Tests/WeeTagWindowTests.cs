@@ -421,12 +421,13 @@ namespace WeeButton.Tests
 
     /// <summary>
     /// Runs the window on this thread with its message loop; a timer answers the dialogs it opens:
-    /// a message box is closed and its text kept, the password box gets "wt", any other dialog is
-    /// closed and its type name kept.
+    /// a message box is closed and its text kept, the password box gets "wt", a file dialog is
+    /// saved as it opens while Save is set, any other dialog is closed and its type name kept.
     /// </summary>
     internal sealed class Session : IDisposable
     {
         public readonly List<string> Said = new List<string>();
+        public bool Save;
         private readonly SynchronizationContext previous = SynchronizationContext.Current;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
@@ -447,6 +448,11 @@ namespace WeeButton.Tests
                     {
                         form.Controls.OfType<TextBox>().First().Text = "wt";
                         form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (Save && form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        Save = false;
+                        form.BeginInvoke((Action)(() => form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick()));
                     }
                     else
                     {

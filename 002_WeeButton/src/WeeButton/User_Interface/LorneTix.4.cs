@@ -174,7 +174,7 @@ namespace WeeButton.User_Interface
         {
             Excel.Workbook xFile;
 
-            string folderName = @"\Export";
+            string folderName = "Export";
             string fileName = "WeeFile_Data_" + DateTime.Now.ToString("yyyy_MM_dd") + ".xlsx";
 
             string path = Path.Combine(Service_ProgramPath_Get(), folderName);
@@ -274,7 +274,7 @@ namespace WeeButton.User_Interface
         private void Export_Excel_ExportProcess()
         {
             Application_LabelBoxDownloadNote_Text_Set("Please wait, it may take few seconds");
-            System_DoUserAction("Exporting to Text file...", new Action(System_New_Thread_ExportXLS));
+            System_DoUserAction("Exporting to Excel file...", new Action(System_New_Thread_ExportXLS));
         }
 
         #region Excel_Format

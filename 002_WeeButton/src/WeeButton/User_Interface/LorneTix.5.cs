@@ -55,7 +55,6 @@ namespace WeeButton.User_Interface
 
         private void Export_Excel_CellFormula(Worksheet sheet, int r1, int c1, int r2, int c2, string formula)
         {
-            WeeButton.Commands.Command.Calibration(currentWeetag);
             Range range = sheet.Range[sheet.Cells[r1, c1], sheet.Cells[r2, c2]];
             range.FormulaR1C1 = formula;
         }

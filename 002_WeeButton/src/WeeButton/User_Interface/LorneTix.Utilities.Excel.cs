@@ -130,18 +130,18 @@ namespace WeeButton.User_Interface {
                                 !float.IsNaN(P3a) &&
                                 !float.IsNaN(P3b) &&
                                 !float.IsNaN(P4a)) {
-                                // A row also carries pressure only when PSR is nonzero and the row
+                                // A row also carries pressure only when PSR is at least TSR and the row
                                 // counter b is a multiple of PSR / TSR (integer division). With
                                 // PSR = 60 and TSR = 10 that is rows b = 0, 6, 12 and so on. Such
                                 // a row consumes two list entries, temperature at a and pressure
                                 // at a + 1, so a advances by two.
-                                if (currentWeetag.MissionParameters.PSR != 0 && b % (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR) == 0) {
+                                if (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR != 0 && b % (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR) == 0) {
                                     sheet.Cells[r, 1].Value = (b + 1);
-                                    // The timestamp is start + TSR * a seconds, where a is the
-                                    // list index within the page. With TSR = 10 and a = 3 it is
+                                    // The timestamp is start + TSR * b seconds, where b is the
+                                    // row counted across pages. With TSR = 10 and b = 3 it is
                                     // start + 30 s. ToLocalTime treats an Unspecified start date
                                     // as UTC.
-                                    sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * a).ToLocalTime();
+                                    sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * b).ToLocalTime();
                                     sheet.Cells[r, 3].Value = Math.Round(DalsaBexLibrary.ConvertTemperatureValue(currentWeetag, l_Donne_Page_Brute[a].Donne_Brute), 3);
                                     sheet.Cells[r, 4].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();
                                     // The pressure conversion receives both the raw temperature
@@ -151,20 +151,20 @@ namespace WeeButton.User_Interface {
                                     sheet.Cells[r, 6].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();
                                 } else {
                                     sheet.Cells[r, 1].Value = (b + 1);//temps
-                                    sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * a).ToLocalTime();
+                                    sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * b).ToLocalTime();
                                     sheet.Cells[r, 3].Value = Math.Round(DalsaBexLibrary.ConvertTemperatureValue(currentWeetag, l_Donne_Page_Brute[a].Donne_Brute), 3);//temp converti 
                                     sheet.Cells[r, 4].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();//temp brute
                                 }
-                            } else if (currentWeetag.MissionParameters.PSR != 0 && b % (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR) == 0) {
+                            } else if (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR != 0 && b % (currentWeetag.MissionParameters.PSR / currentWeetag.MissionParameters.TSR) == 0) {
                                 sheet.Cells[r, 1].Value = (b + 1);
-                                sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * a).ToLocalTime();
+                                sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * b).ToLocalTime();
                                 sheet.Cells[r, 3].Value = l_Donne_Page_Brute[a].Donne_Brute.ToString();
                                 sheet.Cells[r, 4].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();
                                 sheet.Cells[r, 5].Value = l_Donne_Page_Brute[a].Donne_Brute.ToString();
                                 sheet.Cells[r, 6].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();
                             } else {
                                 sheet.Cells[r, 1].Value = (b + 1);
-                                sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * a).ToLocalTime();
+                                sheet.Cells[r, 2].Value = currentWeetag.MissionParameters.MissionStartDate.AddSeconds(currentWeetag.MissionParameters.TSR * b).ToLocalTime();
                                 sheet.Cells[r, 3].Value = l_Donne_Page_Brute[a].Donne_Brute.ToString();
                                 sheet.Cells[r, 4].Value = l_Donne_Page_Brute[a++].Donne_Brute.ToString();
                             }

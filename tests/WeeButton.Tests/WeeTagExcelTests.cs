@@ -1,0 +1,144 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+using OfficeOpenXml;
+using WeeButton.Utilities;
+using WeeButton.Weetag;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace WeeButton.Tests
+{
+    /// <summary>
+    /// The tag stand-in on a port of its own, playing a copy of the sample tag file.
+    /// </summary>
+    public sealed class WeeTagExcelStandIn : IDisposable
+    {
+        private const string Port = "/dev/ttyUSB73";
+        private readonly string pid;
+
+        public WeeTagExcelStandIn()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs/TagStandIn/start.sh")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WeeTagExcelTests")).FullName;
+            File.Copy(Path.Combine(root, "stubs/TagStandIn/tags.xml"), Path.Combine(folder, "tags.xml"), true);
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+            {
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
+            }
+            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(root, "stubs/TagStandIn/start.sh"), Path.Combine(folder, "tags.xml")) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["TAGSTANDIN_PORT"] = Port;
+            using (Process script = Process.Start(start))
+            {
+                pid = script.StandardOutput.ReadToEnd().Trim();
+                script.WaitForExit();
+            }
+            WeeTagWindowTests.DonglePort(Port);
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", pid).WaitForExit();
+            for (int i = 0; i < 50 && File.Exists(Port); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Excel export of the WeeTag window: a tag downloaded from the stand-in, exported and read
+    /// back with EPPlus; and the rows written for a pressure rate below the temperature rate.
+    /// </summary>
+    [Collection("WeeTag")]
+    public class WeeTagExcelTests : IClassFixture<WeeTagExcelStandIn>
+    {
+        private static readonly DateTime Start = new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        [Fact]
+        public void ExportOfADownloadedTagWritesTheHeaderAndOneRowAMeasureTimedOnAcrossPages()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Export", "WeeFile_Data_" + DateTime.Now.ToString("yyyy_MM_dd") + ".xlsx");
+            File.Delete(file);
+            using (Session s = new Session())
+            {
+                var w = s.Open("buttonWeeTagRF");
+                Call(w, "pbRefreshWeeTagList_Click", null, EventArgs.Empty);
+                s.Until(() => w.WeeTagList.Any(t => t.ID == 0x1A2B0001) && !Get<bool>(w, "flag_Busy"));
+                WeeTag tag = w.WeeTagList.Single(t => t.ID == 0x1A2B0001);
+                Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, w.WeeTagList.IndexOf(tag)));
+                s.Until(() => tag.Status == "STOP" && !Get<bool>(w, "flag_Busy"));
+                Get<RadioButton>(w, "buttonDownload").PerformClick();
+                s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerDownload").IsBusy, 120);
+
+                s.Save = true;
+                Get<Button>(w, "buttonXls").PerformClick();
+                s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerAll").IsBusy && !Get<BackgroundWorker>(w, "backgroundWorkerExportXLS").IsBusy, 60);
+                Assert.Empty(s.Said);
+            }
+
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets["0x1A2B0001"];
+                Assert.Equal(new object[] { "WeeTag Info", "0x1A2B0001", 1800.0, 433.0, " # ", "Date/Time Stamp", "Temperature (°C)" },
+                    new[] { "A8", "B13", "B34", "B36", "A59", "B59", "C59" }.Select(cell => sheet.Cells[cell].Value));
+                Assert.Equal(60 + 433, sheet.Dimension.End.Row);
+                ushort[] raw = { 2184, 2220, 2238, 2220, 2147, 2037, 1926, 1851, 1888, 1963, 2074, 2147 };
+                for (int n = 0; n < 433; n++)
+                {
+                    Assert.Equal(n + 1.0, sheet.Cells[61 + n, 1].Value);
+                    Assert.Equal(Start.AddSeconds(1800 * n).ToLocalTime(), sheet.Cells[61 + n, 2].GetValue<DateTime>());
+                    Assert.Equal(raw[n % 12].ToString(), sheet.Cells[61 + n, 4].Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// PSR 600 s below TSR 1800 s: the tag writes no pressure measure, so every row is a
+        /// temperature, on two pages.
+        /// </summary>
+        [Fact]
+        public void APressureRateBelowTheTemperatureRateGivesTemperatureRows()
+        {
+            WeeTag tag = new WeeTag(0x1A2B0009);
+            tag.MissionParameters.TSR = 1800;
+            tag.MissionParameters.PSR = 600;
+            tag.MissionParameters.MissionStartDate = Start;
+            // words 2000 2000 2000 2000, then 2000 2000 (two packed a 3 bytes)
+            tag.MissionResults.Tab_Page.Add(new DalsaBex_Page(new byte[] { 0xD0, 0x07, 0x7D, 0xD0, 0x07, 0x7D }, tag));
+            tag.MissionResults.Tab_Page.Add(new DalsaBex_Page(new byte[] { 0xD0, 0x07, 0x7D }, tag));
+            object window = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeeButton.User_Interface.LorneTix));
+            typeof(WeeButton.User_Interface.LorneTix).GetField("currentWeetag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, tag);
+            Excel.Worksheet sheet = (Excel.Worksheet)new Excel.Application().Workbooks.Add(Type.Missing).Worksheets[1];
+
+            Call(window, "Export_Excel_WriteData", sheet);
+
+            for (int n = 0; n < 6; n++)
+            {
+                Assert.Equal(Start.AddSeconds(1800 * n).ToLocalTime(), sheet.Cells[61 + n, 2].Value);
+                Assert.Equal("2000", sheet.Cells[61 + n, 4].Value);
+                Assert.Null(sheet.Cells[61 + n, 6].Value);
+            }
+            Assert.Null(sheet.Cells[67, 1].Value);
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+    }
+}
