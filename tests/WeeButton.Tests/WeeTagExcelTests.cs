@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 
 using OfficeOpenXml;
 using WeeButton.Utilities;
@@ -15,7 +16,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace WeeButton.Tests
 {
     /// <summary>
-    /// The tag stand-in on a port of its own, playing a copy of the sample tag file.
+    /// The tag stand-in on a port of its own, playing a copy of the sample tag file where the dive
+    /// tag stopped on 2026-12-13 (1729 rows, 2075 measures: its fifth page ends between the
+    /// temperature and the pressure of a row).
     /// </summary>
     public sealed class WeeTagExcelStandIn : IDisposable
     {
@@ -30,7 +33,11 @@ namespace WeeButton.Tests
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WeeTagExcelTests")).FullName;
-            File.Copy(Path.Combine(root, "stubs/TagStandIn/tags.xml"), Path.Combine(folder, "tags.xml"), true);
+            XDocument tags = XDocument.Load(Path.Combine(root, "stubs/TagStandIn/tags.xml"));
+            XElement mission = tags.Root.Elements("WeeTag").Single(t => (string)t.Attribute("id") == "1A2B0002").Element("Mission");
+            mission.SetAttributeValue("state", "0");
+            mission.SetAttributeValue("end", "2026-12-13T00:00:00Z");
+            tags.Save(Path.Combine(folder, "tags.xml"));
             if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
             {
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
@@ -56,8 +63,8 @@ namespace WeeButton.Tests
     }
 
     /// <summary>
-    /// Excel export of the WeeTag window: a tag downloaded from the stand-in, exported and read
-    /// back with EPPlus; and the rows written for a pressure rate below the temperature rate.
+    /// Excel export of the WeeTag window: a dive tag downloaded from the stand-in, exported and
+    /// read back with EPPlus; and the rows written for a pressure rate below the temperature rate.
     /// </summary>
     [Collection("WeeTag")]
     public class WeeTagExcelTests : IClassFixture<WeeTagExcelStandIn>
@@ -65,20 +72,25 @@ namespace WeeButton.Tests
         private static readonly DateTime Start = new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc);
 
         [Fact]
-        public void ExportOfADownloadedTagWritesTheHeaderAndOneRowAMeasureTimedOnAcrossPages()
+        public void ExportOfADownloadedDiveTagWritesTheHeaderAndOneRowASampleTimedOnAcrossPages()
         {
             string file = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Export", "WeeFile_Data_" + DateTime.Now.ToString("yyyy_MM_dd") + ".xlsx");
             File.Delete(file);
+            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "WeeTags_Downloaded", "0x1A2B0002.txt"));
             using (Session s = new Session())
             {
                 var w = s.Open("buttonWeeTagRF");
                 Call(w, "pbRefreshWeeTagList_Click", null, EventArgs.Empty);
-                s.Until(() => w.WeeTagList.Any(t => t.ID == 0x1A2B0001) && !Get<bool>(w, "flag_Busy"));
-                WeeTag tag = w.WeeTagList.Single(t => t.ID == 0x1A2B0001);
+                s.Until(() => w.WeeTagList.Any(t => t.ID == 0x1A2B0002) && !Get<bool>(w, "flag_Busy"));
+                WeeTag tag = w.WeeTagList.Single(t => t.ID == 0x1A2B0002);
                 Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, w.WeeTagList.IndexOf(tag)));
-                s.Until(() => tag.Status == "STOP" && !Get<bool>(w, "flag_Busy"));
-                Get<RadioButton>(w, "buttonDownload").PerformClick();
-                s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerDownload").IsBusy, 120);
+                s.Until(() => tag.Status == "STOP" && !Get<BackgroundWorker>(w, "backgroundWorkerWeeTagSelect").IsBusy && !Get<bool>(w, "flag_Busy"));
+                // downloaded twice: the second download replaces the first one's pages
+                for (int i = 0; i < 2; i++)
+                {
+                    Get<RadioButton>(w, "buttonDownload").PerformClick();
+                    s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerDownload").IsBusy && !Get<bool>(w, "flag_Busy"), 120);
+                }
 
                 s.Save = true;
                 Get<Button>(w, "buttonXls").PerformClick();
@@ -88,16 +100,20 @@ namespace WeeButton.Tests
 
             using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
             {
-                ExcelWorksheet sheet = package.Workbook.Worksheets["0x1A2B0001"];
-                Assert.Equal(new object[] { "WeeTag Info", "0x1A2B0001", 1800.0, 433.0, " # ", "Date/Time Stamp", "Temperature (°C)" },
-                    new[] { "A8", "B13", "B34", "B36", "A59", "B59", "C59" }.Select(cell => sheet.Cells[cell].Value));
-                Assert.Equal(60 + 433, sheet.Dimension.End.Row);
-                ushort[] raw = { 2184, 2220, 2238, 2220, 2147, 2037, 1926, 1851, 1888, 1963, 2074, 2147 };
-                for (int n = 0; n < 433; n++)
+                ExcelWorksheet sheet = package.Workbook.Worksheets["0x1A2B0002"];
+                Assert.Equal(new object[] { "WeeTag Info", "0x1A2B0002", 600.0, 3000.0, 2075.0, " # ", "Date/Time Stamp" },
+                    new[] { "A8", "B13", "B34", "B35", "B36", "A59", "B59" }.Select(cell => sheet.Cells[cell].Value));
+                Assert.StartsWith("Temperature (", sheet.Cells["C59"].Text);
+                Assert.NotNull(sheet.Cells["E59"].Value);
+                Assert.Equal(60 + 1729, sheet.Dimension.End.Row);
+                ushort[] temperature = { 2328, 2346, 2364, 2381, 2364, 2328 };
+                ushort[] pressure = { 213, 816, 1718, 2719, 1718, 615 };
+                for (int n = 0; n < 1729; n++)
                 {
                     Assert.Equal(n + 1.0, sheet.Cells[61 + n, 1].Value);
-                    Assert.Equal(Start.AddSeconds(1800 * n).ToLocalTime(), sheet.Cells[61 + n, 2].GetValue<DateTime>());
-                    Assert.Equal(raw[n % 12].ToString(), sheet.Cells[61 + n, 4].Value);
+                    Assert.Equal(Start.AddSeconds(600 * n).ToLocalTime(), sheet.Cells[61 + n, 2].GetValue<DateTime>());
+                    Assert.Equal(temperature[n % 6].ToString(), sheet.Cells[61 + n, 4].Value);
+                    Assert.Equal(n % 5 == 0 ? pressure[n / 5 % 6].ToString() : null, sheet.Cells[61 + n, 6].Value);
                 }
             }
         }
@@ -113,7 +129,7 @@ namespace WeeButton.Tests
             tag.MissionParameters.TSR = 1800;
             tag.MissionParameters.PSR = 600;
             tag.MissionParameters.MissionStartDate = Start;
-            // words 2000 2000 2000 2000, then 2000 2000 (two packed a 3 bytes)
+            // words 2000 2000 2000 2000, then 2000 2000 (two packed in 3 bytes)
             tag.MissionResults.Tab_Page.Add(new DalsaBex_Page(new byte[] { 0xD0, 0x07, 0x7D, 0xD0, 0x07, 0x7D }, tag));
             tag.MissionResults.Tab_Page.Add(new DalsaBex_Page(new byte[] { 0xD0, 0x07, 0x7D }, tag));
             object window = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeeButton.User_Interface.LorneTix));

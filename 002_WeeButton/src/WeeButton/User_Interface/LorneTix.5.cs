@@ -516,6 +516,11 @@ namespace WeeButton.User_Interface
                 DalsaBexLibrary.FileAppendText(path, fileName, Export_Text_WriteHeader(), 0);
             }
 
+            // A full download reads again the pages the Excel export writes; a resume adds to them.
+            if (page < 2)
+            {
+                currentWeetag.MissionResults.Tab_Page.Clear();
+            }
             // Download Pages
             flag_PAGE = WeeButton.Commands.Command.DownloadPages(currentWeetag, page);
             // If the page download fails, the reached page is saved so the next run on this file

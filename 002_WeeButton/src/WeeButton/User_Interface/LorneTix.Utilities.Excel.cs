@@ -102,12 +102,13 @@ namespace WeeButton.User_Interface {
 					P3b = currentWeetag.Calibration.PressureConstant[7],
 					P4a = currentWeetag.Calibration.PressureConstant[8];
 			
-            List<DalsaBex_Mesure_Brute> l_Donne_Page_Brute;
-            // b and r run on across pages, so the reading number and the sheet row keep counting,
-            // while a restarts at 0 for each page.
+            List<DalsaBex_Mesure_Brute> l_Donne_Page_Brute = new List<DalsaBex_Mesure_Brute>();
+            // The measures of all pages are gathered in one list, written once the last page is in,
+            // as a pressure row may begin at the end of a page and end on the next; b and r count
+            // the rows and sheet rows, a the measures of the list.
             foreach (DalsaBex_Page Page_Temporaire in currentWeetag.MissionResults.Tab_Page) {
-                if (Page_Temporaire.Nombre_Total_Mesure > 0) {
-                    l_Donne_Page_Brute = Page_Temporaire.Extraire_Toutes_Donnees_Page(currentWeetag);
+                l_Donne_Page_Brute.AddRange(Page_Temporaire.Extraire_Toutes_Donnees_Page(currentWeetag));
+                if (Page_Temporaire == currentWeetag.MissionResults.Tab_Page[currentWeetag.MissionResults.Tab_Page.Count - 1]) {
                     a = 0;
                     // The do-while reads the list before testing its length, so an empty list has
                     // to be skipped here.
