@@ -59,6 +59,8 @@ namespace WeeButton.Tests
             {
                 System.Threading.Thread.Sleep(100);
             }
+            // without its port the dongle is gone for the windows opened later
+            WeeButton.Device.CC2511Dongle.Instance_.DetectConnectedDongle();
         }
     }
 
