@@ -97,31 +97,30 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Reads the cell values of an .xlsx file.
+        /// Reads the cell values of an .xlsx file; its sheets keep their formats when saved again.
         /// </summary>
         public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
             object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
             object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
         {
             Workbook workbook = new Workbook(application_);
-            using (ExcelPackage package = new ExcelPackage(new FileInfo(Filename)))
+            ExcelPackage package = new ExcelPackage(new MemoryStream(File.ReadAllBytes(Filename)));
+            foreach (ExcelWorksheet source in package.Workbook.Worksheets)
             {
-                foreach (ExcelWorksheet source in package.Workbook.Worksheets)
+                Worksheet sheet = workbook.Worksheets.AddSheet(source.Name, workbook.Worksheets.Count);
+                sheet.Source = source;
+                if (source.Dimension == null)
                 {
-                    Worksheet sheet = workbook.Worksheets.AddSheet(source.Name, workbook.Worksheets.Count);
-                    if (source.Dimension == null)
+                    continue;
+                }
+                for (int r = source.Dimension.Start.Row; r <= source.Dimension.End.Row; r++)
+                {
+                    for (int c = source.Dimension.Start.Column; c <= source.Dimension.End.Column; c++)
                     {
-                        continue;
-                    }
-                    for (int r = source.Dimension.Start.Row; r <= source.Dimension.End.Row; r++)
-                    {
-                        for (int c = source.Dimension.Start.Column; c <= source.Dimension.End.Column; c++)
+                        object value = source.Cells[r, c].Value;
+                        if (value != null)
                         {
-                            object value = source.Cells[r, c].Value;
-                            if (value != null)
-                            {
-                                sheet.Values[Tuple.Create(r, c)] = value;
-                            }
+                            sheet.Values[Tuple.Create(r, c)] = value;
                         }
                     }
                 }
@@ -165,7 +164,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 foreach (Worksheet sheet in worksheets_.Items)
                 {
-                    sheet.WriteTo(package.Workbook.Worksheets.Add(sheet.Name));
+                    sheet.WriteTo(sheet.Source == null ? package.Workbook.Worksheets.Add(sheet.Name) : package.Workbook.Worksheets.Add(sheet.Name, sheet.Source));
                 }
                 package.Save();
             }
@@ -296,6 +295,8 @@ namespace Microsoft.Office.Interop.Excel
         internal readonly Dictionary<Tuple<int, int>, object> Values = new Dictionary<Tuple<int, int>, object>();
         internal readonly Dictionary<Tuple<int, int>, string> Formulas = new Dictionary<Tuple<int, int>, string>();
         internal readonly List<Action<ExcelWorksheet>> Formats = new List<Action<ExcelWorksheet>>();
+        // The sheet of the file it was read from (Workbooks.Open), copied with its formats on save.
+        internal ExcelWorksheet Source;
         private readonly Range all_;
         private readonly Range columns_;
 
