@@ -227,6 +227,8 @@ namespace WeeButton.User_Interface
 			Application_UserOption_Save();
 
 			Communication.Linker_dispose();
+			// A closed window no longer takes the link's packets: from a worker, its Invoke throws.
+			Communication.OnReceive_UpdateInterface -= new ReceiveInfoEventHandler(Communication_OnReceive_UpdateInterface);
 
 			System_Timer_Stop();
 
