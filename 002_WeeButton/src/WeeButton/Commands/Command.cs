@@ -910,7 +910,7 @@ namespace WeeButton.Commands
                 TotalStep = 3;
             }
 
-            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
+            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownloadAfterCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
 
             flag = DoSubCommand(weetag, 5, new Command.subCommand(SubCommand.ACK_Strobe));
             if (!flag)
@@ -930,9 +930,9 @@ namespace WeeButton.Commands
                 }
                 Step++;
             }
-            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
+            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownloadAfterCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
 
-            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
+            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownloadAfterCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
 
             if (WeeButton.Utilities.UserInterface.LorneTix.checkBoxPressureCalibration.Checked)
             {
@@ -952,7 +952,7 @@ namespace WeeButton.Commands
                 return false;
             }
             Step++;
-            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
+            WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownloadAfterCalibration.ReportProgress((Int16)(Step * 100 / TotalStep));
 
             flag = DoSubCommand(weetag, 1, 5, new Command.subCommandPart(SubCommand.SetCalibration));
             System.Console.Write("Debug crash calib: result = DoSubCommand(weetag,... result = " + flag.ToString());

@@ -423,7 +423,7 @@ namespace WeeButton.User_Interface
 
                         // The start epoch comes from the QA settings, so each tag in an automatic
                         // run gets its own start.
-                        UserInterface.LorneTix.Mission_Parameters.MissionStartEpoch = Application_MissionQA_StartEpoch_get(); //each calibration in timer will have unique epoch
+                        UserInterface.LorneTix.Mission_Parameters.MissionStartEpoch = Application_Mission_QA_StartEpoch_get(); //each calibration in timer will have unique epoch
 
                         UserInterface.LorneTix.flag_Mission = Command.InitMission(currentWeetag);
                     }

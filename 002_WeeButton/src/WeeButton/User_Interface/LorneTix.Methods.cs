@@ -196,10 +196,9 @@ namespace WeeButton.User_Interface
             XElement contacts = XElement.Load(filename);
 
             // Each call appends another entry under the existing root, and earlier entries are
-            // kept. Entries added here store the ID under Pittag_ID, while the new-document method
-            // stores it under RFID_Pittag_ID. Anything reading these files must accept both names.
+            // kept.
             contacts.Add(new XElement("Calibration_reference_respective_to_PitTagID",
-        new XElement("Pittag_ID", currentWeetag.Calibration.PitTag_ID.ToString("X")),
+        new XElement("RFID_Pittag_ID", currentWeetag.Calibration.PitTag_ID.ToString("X")),
         new XElement("TemperatureConst1", currentWeetag.Calibration.TemperatureConstant[0]),
         new XElement("TemperatureConst2", currentWeetag.Calibration.TemperatureConstant[1]),
         new XElement("TemperatureConst3", currentWeetag.Calibration.TemperatureConstant[2]),

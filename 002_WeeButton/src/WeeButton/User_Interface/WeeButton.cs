@@ -527,9 +527,9 @@ namespace WeeButton.User_Interface
                 return;
             }
 
-            // A first constant of 0 or of uint.MaxValue (as a float) is treated as no calibration.
+            // A first constant of 0, of uint.MaxValue (as a float) or NaN (erased) is treated as no calibration.
             // Only element 0 is tested; elements 1 to 3 are shown whatever they hold.
-            if (currentWeetag != null && currentWeetag.Calibration.TemperatureConstant[0] != 0.0f && currentWeetag.Calibration.TemperatureConstant[0] != (float)uint.MaxValue)                
+            if (currentWeetag != null && currentWeetag.Calibration.TemperatureConstant[0] != 0.0f && currentWeetag.Calibration.TemperatureConstant[0] != (float)uint.MaxValue && !float.IsNaN(currentWeetag.Calibration.TemperatureConstant[0]))                
             {
                 // Temperature constants go through decimal, unlike the pressure ones. The cast
                 // throws OverflowException for NaN, infinity or values outside decimal's range.
