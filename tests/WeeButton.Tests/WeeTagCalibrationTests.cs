@@ -28,7 +28,11 @@ namespace WeeButton.Tests
     /// </summary>
     public class WeeTagCalibrationTestsFixture : IDisposable
     {
-        public readonly string TagFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        /// <summary>
+        /// The class's temporary folder, removed at the end.
+        /// </summary>
+        public readonly string Temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        public readonly string TagFile;
         public readonly List<string> Said = new List<string>();
         public TagWindow Window;
         public string DialogPath;
@@ -44,6 +48,8 @@ namespace WeeButton.Tests
             {
                 root = Path.GetDirectoryName(root);
             }
+            Directory.CreateDirectory(Temp);
+            TagFile = Path.Combine(Temp, "tags.xml");
             ResetTags(false);
             // Mono reads its registry folder once and keeps the keys it has read: the dongle's
             // entry of an earlier class in this process stays, so its port is used again.
@@ -256,7 +262,7 @@ namespace WeeButton.Tests
                 ui.Join(20000);
             }
             Process.Start("kill", standIn).WaitForExit();
-            File.Delete(TagFile);
+            Directory.Delete(Temp, true);
         }
     }
 
@@ -371,7 +377,7 @@ namespace WeeButton.Tests
         [Fact]
         public void ParametersSavedToXmlLoadBack()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string file = Path.Combine(w.Temp, "parameters.xml");
             DateTime day = new DateTime(2026, 12, 3, 14, 15, 16);
             w.Ui(() =>
             {
@@ -444,7 +450,7 @@ namespace WeeButton.Tests
             tag.Calibration.PitTag_ID = 0x80031F0800000200;
             typeof(TagWindow).GetField("currentWeetag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, tag);
             typeof(TagWindow).GetField("calibData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, "");
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string file = Path.Combine(w.Temp, "results.xml");
 
             WeeTagCalibrationTestsFixture.Method("SaveCalibrationRefToXML_newDoc").Invoke(window, new object[] { file });
             tag.Calibration.PitTag_ID++;
@@ -526,7 +532,7 @@ namespace WeeButton.Tests
         /// </summary>
         private string Calibrate(Action start = null)
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string folder = Path.Combine(w.Temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Path.Combine(folder, "D:", "Users", "Defaut", "Documents", "Dropbox", "production", "Transfert_Production"));
             string previous = Environment.CurrentDirectory;
             Environment.CurrentDirectory = folder;
