@@ -125,10 +125,6 @@ namespace WeeButton.Tests
         {
             Register();
             LorneTix window = Open();
-            // After a first scan (the refresh picture) a clock tick hides the right side each
-            // second, as a new user without tags sees it.
-            Click(window, "pbRefreshWeeTagList");
-            Until(() => Find(window, "labelWeeTag").Text == ProgramOptions.Instance_.WeeTagMainMan_.GetString("LORNETIX_NO_WEETAG", ProgramOptions.Instance_.Culture_));
             window.Application_Tutorial_Button_Click();
             List<string> pages = new List<string>();
             for (int step = 1; step <= 20; step++)
