@@ -5,6 +5,8 @@
 set -u
 cd "$(dirname "$0")"
 dotnet build WeeButton.slnx -nologo -v q || exit 1
+# Mono's file dialogs open on ~/Desktop and stop on a message box where it is missing.
+mkdir -p "$HOME/Desktop"
 status=0
 for class in $(sed -n 's/^ *public \(sealed \)\?class \([A-Za-z]*Tests\)\b.*/\2/p' tests/WeeButton.Tests/*.cs | sort -u); do
     echo "== $class"
