@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
-using Microsoft.Win32;
 using WeeButton.Commands;
-using WeeButton.Device;
 using WeeButton.User_Interface;
 using TagWindow = WeeButton.User_Interface.LorneTix;
 using WeeButton.Weetag;
@@ -21,300 +17,60 @@ using Xunit;
 namespace WeeButton.Tests
 {
     /// <summary>
-    /// The WeeTag window opened from the start window on the tag stand-in (its sample tag file with
-    /// missions made for calibration), run on its own UI thread as the program runs it; that
-    /// thread's message boxes are closed and their texts kept, the debug window's password prompt
-    /// gets "wt", a file dialog gets DialogPath.
+    /// The calibration jobs of the WeeTag window on the tag stand-in (the missions' fixture, its tags
+    /// holding missions made for calibration), then the fits, the results file and the PitTag CRC.
     /// </summary>
-    public class WeeTagCalibrationTestsFixture : IDisposable
-    {
-        /// <summary>
-        /// The class's temporary folder, removed at the end.
-        /// </summary>
-        public readonly string Temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        public readonly string TagFile;
-        public readonly List<string> Said = new List<string>();
-        public TagWindow Window;
-        public string DialogPath;
-        private readonly string root;
-        private readonly string standIn;
-        private readonly Thread ui;
-        private DeviceChoice start;
-
-        public WeeTagCalibrationTestsFixture()
-        {
-            root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
-            Directory.CreateDirectory(Temp);
-            TagFile = Path.Combine(Temp, "tags.xml");
-            ResetTags(false);
-            // Mono reads its registry folder once and keeps the keys it has read: the dongle's
-            // entry of an earlier class in this process stays, so its port is used again.
-            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-            {
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
-            }
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB\VID_0451&PID_16A6\TagStandIn\Device Parameters");
-            ProcessStartInfo info = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "TagStandIn", "start.sh") + "\" \"" + TagFile + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            };
-            info.EnvironmentVariables["TAGSTANDIN_PORT"] = (key == null) ? "/dev/ttyUSB73" : (string)key.GetValue("PortName");
-            using (Process process = Process.Start(info))
-            {
-                standIn = process.StandardOutput.ReadToEnd().Trim();
-                process.WaitForExit();
-            }
-            CC2511Dongle.Instance_.DetectConnectedDongle();
-
-            ui = new Thread(() =>
-            {
-                // Mono posts every WinForms SynchronizationContext callback (the workers' Completed)
-                // to one control, made on the first thread that made a control: make it this one's.
-                Control invoker = new Control();
-                invoker.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
-                start = new DeviceChoice();
-                start.Shown += delegate
-                {
-                    ((Button)start.Controls.Find("buttonWeeTagRF", true)[0]).PerformClick();
-                    Window = Application.OpenForms.OfType<TagWindow>().First();
-                    // The tags are heard when asked: the refresh picture under the list.
-                    Method("pbRefreshWeeTagList_Click").Invoke(Window, new object[] { null, EventArgs.Empty });
-                };
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += delegate { Answer(); };
-                timer.Start();
-                Application.Run(start);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Until(() => Window != null && Window.WeeTagList.Count == 3, 40);
-        }
-
-        /// <summary>
-        /// The sample tag file, the first and third tags holding a stopped mission of 400 measures a
-        /// minute apart from 2026-12-01 00:00 UTC: raw count 1000 for the first hundred, then 1600,
-        /// 2200 and 2800; the second (pressure) 540 rows: temperature 1000, 1800, 2600 for 180 rows
-        /// each, pressure 500, 1500, 2500 for 60 rows each, in turn. The third tag's temperature
-        /// constants are erased when erased is true.
-        /// </summary>
-        public void ResetTags(bool erased)
-        {
-            XDocument doc = XDocument.Load(Path.Combine(root, "stubs", "TagStandIn", "tags.xml"));
-            foreach (XElement tag in doc.Root.Elements("WeeTag"))
-            {
-                bool dive = (string)tag.Attribute("id") == "1A2B0002";
-                int rows = dive ? 540 : 400;
-                tag.Element("Mission").ReplaceWith(new XElement("Mission", new XAttribute("state", 0), new XAttribute("start", "2026-12-01T00:00:00Z"),
-                    new XAttribute("end", new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc).AddMinutes(rows - 1).ToString("s") + "Z"), new XAttribute("tsr", 60), new XAttribute("psr", dive ? 60 : 0)));
-                tag.Element("Temperature").Value = string.Join(" ", Enumerable.Range(0, rows).Select(r => dive ? 1000 + 800 * (r / 180) : 1000 + 600 * (r / 100)));
-                if (dive)
-                {
-                    tag.Element("Pressure").Value = string.Join(" ", Enumerable.Range(0, rows).Select(r => 500 + 1000 * (r / 60 % 3)));
-                }
-            }
-            if (erased)
-            {
-                doc.Root.Elements("WeeTag").Last().Element("Calibration").SetAttributeValue("temperature", "NaN NaN NaN NaN");
-            }
-            doc.Save(TagFile);
-        }
-
-        private void Answer()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToList())
-            {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text != null)
-                {
-                    lock (Said)
-                    {
-                        Said.Add((string)text.GetValue(form));
-                    }
-                    form.Close();
-                }
-                else if (form.Text == "Reserved function")
-                {
-                    form.Controls.OfType<TextBox>().First().Text = "wt";
-                    form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                }
-                else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && DialogPath != null)
-                {
-                    string path = DialogPath;
-                    form.BeginInvoke((Action)delegate
-                    {
-                        form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                        form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                        DialogPath = null;
-                    });
-                }
-                else if (form is WelcomeAndUserInfo)
-                {
-                    form.Close();
-                }
-            }
-        }
-
-        public static void Until(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    throw new TimeoutException("the window did not get there in " + seconds + " s");
-                }
-                Thread.Sleep(100);
-            }
-        }
-
-        public T Ui<T>(Func<T> f)
-        {
-            return (T)Window.Invoke(f);
-        }
-
-        public void Ui(Action a)
-        {
-            Window.Invoke(a);
-        }
-
-        /// <summary>
-        /// Starts a handler of the window on the UI thread and waits until no job runs and no file
-        /// dialog is left.
-        /// </summary>
-        public void Do(string handler)
-        {
-            Window.BeginInvoke((Action)delegate { Method(handler).Invoke(Window, new object[] { null, EventArgs.Empty }); });
-            Thread.Sleep(300);
-            Until(() => DialogPath == null && Ui(() => !Busy()), 120);
-        }
-
-        private bool Busy()
-        {
-            return (bool)Get("flag_Busy")
-                || Application.OpenForms.Cast<Form>().Any(f => f.Visible && !f.InvokeRequired && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
-                || typeof(TagWindow).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                    .Where(f => f.FieldType == typeof(System.ComponentModel.BackgroundWorker))
-                    .Any(f => f.Name != "backgroundWorkerAutoWeeID" && ((System.ComponentModel.BackgroundWorker)f.GetValue(Window)).IsBusy);
-        }
-
-        /// <summary>
-        /// Double-clicks the tag's row of the grid, as the user selects a tag, and waits for what it starts.
-        /// </summary>
-        public void Select(string id)
-        {
-            // A tag not heard for a while leaves the list until the next scan: ask for one.
-            if (!Ui(() => Window.WeeTagList.Any(t => t.IdString == id)))
-            {
-                Window.BeginInvoke((Action)delegate { Method("pbRefreshWeeTagList_Click").Invoke(Window, new object[] { null, EventArgs.Empty }); });
-                Until(() => Ui(() => Window.WeeTagList.Any(t => t.IdString == id)), 30);
-            }
-            int row = Ui(() => Window.WeeTagList.IndexOf(Window.WeeTagList.First(t => t.IdString == id)));
-            Window.BeginInvoke((Action)delegate { Window.Application_DataGrid_DoubleClick(null, new DataGridViewCellEventArgs(0, row)); });
-            Thread.Sleep(300);
-            Until(() => Ui(() => !Busy()), 120);
-        }
-
-        public object Get(string field)
-        {
-            return typeof(TagWindow).GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Window);
-        }
-
-        public T Control<T>(string name) where T : Control
-        {
-            return (T)Get(name);
-        }
-
-        public static MethodInfo Method(string name)
-        {
-            return typeof(TagWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-        }
-
-        public XElement Tag(string id)
-        {
-            return XDocument.Load(TagFile).Root.Elements("WeeTag").First(t => (string)t.Attribute("id") == id);
-        }
-
-        public void Dispose()
-        {
-            if (start != null)
-            {
-                start.BeginInvoke((Action)delegate
-                {
-                    // The window first, then every form of this thread (the debug window only hides
-                    // when closed): none is left for the other classes' dialogs.
-                    try
-                    {
-                        Window.Close();
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
-                        {
-                            form.Dispose();
-                        }
-                    }
-                    finally
-                    {
-                        Application.ExitThread();
-                    }
-                });
-                ui.Join(20000);
-            }
-            Process.Start("kill", standIn).WaitForExit();
-            Directory.Delete(Temp, true);
-        }
-    }
-
     [Collection("WeeTag")]
-    public class WeeTagCalibrationTests : IClassFixture<WeeTagCalibrationTestsFixture>
+    public class WeeTagCalibrationTests : IClassFixture<WeeTagMissionTestsFixture>, IDisposable
     {
         private static readonly DateTime MissionStart = new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc);
         private static readonly double[] K = { -1E-09, 5E-06, -0.035, 75 };
         private static readonly double[] C = { 2E-12, -3E-09, 1E-11, 4E-07, -5E-06, 1E-04, 1E-07, 0.1, 79.8 };
-        private readonly WeeTagCalibrationTestsFixture w;
+        private readonly WeeTagMissionTestsFixture w;
+        private readonly string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
-        public WeeTagCalibrationTests(WeeTagCalibrationTestsFixture fixture)
+        public WeeTagCalibrationTests(WeeTagMissionTestsFixture fixture)
         {
             w = fixture;
             w.Said.Clear();
+            Directory.CreateDirectory(temp);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(temp, true);
         }
 
         [Fact]
         public void TheDebugWindowOpensTheCalibrationPageOfAnUncalibratedTag()
         {
-            w.ResetTags(true);
+            ResetTags(true);
             w.Select("0x1A2B0003");
-            w.Ui(() => ((ToolStripMenuItem)w.Get("debugWindowToolStripMenuItem1")).PerformClick());
+            ((ToolStripMenuItem)w.Get("debugWindowToolStripMenuItem1")).PerformClick();
             DebugWindow debug = (DebugWindow)w.Get("cDebugWindow");
-            if (w.Ui(() => w.Control<Panel>("panelCalibration").Visible))
+            if (Control<Panel>("panelCalibration").Visible)
             {
-                w.Ui(() => w.Control<Button>("buttonCloseCalibration").PerformClick());
+                Control<Button>("buttonCloseCalibration").PerformClick();
             }
 
-            w.Ui(() => ((Button)debug.Controls.Find("buttonCalibrationPage", true)[0]).PerformClick());
+            ((Button)debug.Controls.Find("buttonCalibrationPage", true)[0]).PerformClick();
 
-            Assert.True(w.Ui(() => debug.Visible && w.Control<Panel>("panelCalibration").Visible && !w.Control<RadioButton>("buttonMission").Visible));
-            Assert.Equal("N/A", w.Ui(() => w.Control<Label>("labelFixT1").Text));
+            Assert.True(debug.Visible && Control<Panel>("panelCalibration").Visible && !Control<RadioButton>("buttonMission").Visible);
+            Assert.Equal("N/A", Control<Label>("labelFixT1").Text);
             Assert.Empty(w.Said);
         }
 
         [Fact]
         public void CalibrateFitsAndWritesTheConstantsStartsTheQaMissionSavesTheResultsAndStepsThePitTagId()
         {
-            w.ResetTags(false);
+            ResetTags(false);
             w.Select("0x1A2B0001");
             DateTime qa = DateTime.Today.AddDays(7);
             FillTemperaturePage("80031F0800000200", "60");
-            w.Ui(() =>
-            {
-                w.Control<TextBox>("textBoxTempShutDown").Text = "-5";
-                w.Control<DateTimePicker>("dateTimePickerMissionDateQA").Value = qa.AddHours(12);
-                w.Control<DateTimePicker>("dateTimePickerMissionHeureQA").Value = qa.AddHours(8.5);
-                w.Control<DateTimePicker>("dateTimePickerCalendar").Value = qa.AddDays(5);
-            });
+            Control<TextBox>("textBoxTempShutDown").Text = "-5";
+            Control<DateTimePicker>("dateTimePickerMissionDateQA").Value = qa.AddHours(12);
+            Control<DateTimePicker>("dateTimePickerMissionHeureQA").Value = qa.AddHours(8.5);
+            Control<DateTimePicker>("dateTimePickerCalendar").Value = qa.AddDays(5);
             int progress = 0;
             w.Window.backgroundWorkerDownloadAfterCalibration.ProgressChanged += delegate { progress++; };
 
@@ -333,7 +89,7 @@ namespace WeeButton.Tests
                 ((DateTime)mission.Attribute("start")).ToUniversalTime(), (int)mission.Attribute("tsr"), (string)tag.Element("Memo").Attribute("part0") });
             XElement results = XElement.Parse(File.ReadAllText(Directory.GetFiles(folder, "*CalibResults_" + DateTime.Now.ToString("dd_MMM_yyyy") + ".xml", SearchOption.AllDirectories).Single()));
             Assert.Equal("80031F0800000200", (string)results.Element("RFID_Pittag_ID"));
-            Assert.Equal("80031F0800000201", w.Ui(() => w.Control<TextBox>("txtCalibration_PitTagID").Text));
+            Assert.Equal("80031F0800000201", Control<TextBox>("txtCalibration_PitTagID").Text);
             Assert.True(progress > 0);
             Assert.Empty(w.Said);
         }
@@ -345,24 +101,21 @@ namespace WeeButton.Tests
         [Fact]
         public void PressureCalibrationFitsTheNineTermModelToThePressureReferences()
         {
-            w.ResetTags(false);
+            ResetTags(false);
             w.Select("0x1A2B0002");
             int[] rows = { 14, 74, 134, 194, 254, 314, 374, 434, 494 };
             double[] reference = new double[9];
-            w.Ui(() =>
+            OpenPage();
+            for (int i = 0; i < 9; i++)
             {
-                OpenPage();
-                for (int i = 0; i < 9; i++)
-                {
-                    SetReferenceTime("P" + (i + 1), rows[i]);
-                    reference[i] = Pressure(C, 4095 - (1000 + 800 * (i / 3)), 500 + 1000 * (i % 3));
-                    w.Control<TextBox>("textBoxP" + (i + 1)).Text = reference[i].ToString("R", CultureInfo.CurrentCulture);
-                }
-                w.Control<TextBox>("textBoxBattRef").Text = "3.0";
-                w.Control<TextBox>("textBoxBattShutdown").Text = "2.2";
-                w.Control<TextBox>("txtCalibration_PitTagID").Text = "80031F0800000300";
-                w.Control<TextBox>("textBoxMissionQA_TSR").Text = "0";
-            });
+                SetReferenceTime("P" + (i + 1), rows[i]);
+                reference[i] = Pressure(C, 4095 - (1000 + 800 * (i / 3)), 500 + 1000 * (i % 3));
+                Control<TextBox>("textBoxP" + (i + 1)).Text = reference[i].ToString("R", CultureInfo.CurrentCulture);
+            }
+            Control<TextBox>("textBoxBattRef").Text = "3.0";
+            Control<TextBox>("textBoxBattShutdown").Text = "2.2";
+            Control<TextBox>("txtCalibration_PitTagID").Text = "80031F0800000300";
+            Control<TextBox>("textBoxMissionQA_TSR").Text = "0";
 
             Calibrate();
 
@@ -374,57 +127,51 @@ namespace WeeButton.Tests
         [Fact]
         public void ParametersSavedToXmlLoadBack()
         {
-            string file = Path.Combine(w.Temp, "parameters.xml");
+            string file = Path.Combine(temp, "parameters.xml");
             DateTime day = new DateTime(2026, 12, 3, 14, 15, 16);
-            w.Ui(() =>
-            {
-                OpenPage();
-                w.Control<TextBox>("textBoxT2").Text = "12.5";
-                w.Control<TextBox>("textBoxP1").Text = "101.3";
-                w.Control<DateTimePicker>("dateTimePickerDateP3").Value = day.Date;
-                w.Control<DateTimePicker>("dateTimePickerTimeT4").Value = day;
-                w.Control<TextBox>("txtCalibration_PitTagID").Text = "80031F0800000200";
-            });
-            w.DialogPath = file;
+            OpenPage();
+            Control<TextBox>("textBoxT2").Text = "12.5";
+            Control<TextBox>("textBoxP1").Text = "101.3";
+            Control<DateTimePicker>("dateTimePickerDateP3").Value = day.Date;
+            Control<DateTimePicker>("dateTimePickerTimeT4").Value = day;
+            Control<TextBox>("txtCalibration_PitTagID").Text = "80031F0800000200";
+            w.SavePath = file;
             w.Do("buttonSaveParameters_Click");
             XElement saved = XElement.Load(file);
-            w.Ui(() =>
-            {
-                w.Control<TextBox>("textBoxT2").Text = "";
-                w.Control<TextBox>("textBoxP1").Text = "";
-                w.Control<DateTimePicker>("dateTimePickerDateP3").Value = day.AddYears(-1);
-                w.Control<DateTimePicker>("dateTimePickerTimeT4").Value = day.AddHours(-3);
-                w.Control<TextBox>("txtCalibration_PitTagID").Text = "";
-            });
+            Control<TextBox>("textBoxT2").Text = "";
+            Control<TextBox>("textBoxP1").Text = "";
+            Control<DateTimePicker>("dateTimePickerDateP3").Value = day.AddYears(-1);
+            Control<DateTimePicker>("dateTimePickerTimeT4").Value = day.AddHours(-3);
+            Control<TextBox>("txtCalibration_PitTagID").Text = "";
 
-            w.DialogPath = file;
+            w.SavePath = file;
             w.Do("buttonUploadParameters_Click");
 
             Assert.Equal(new object[] { "Calibration", 44, "80031F0800000200", "03/12/2026", "   14:15:16" }, new object[] { saved.Name.LocalName, saved.Elements().Count(),
                 (string)saved.Element("RFID_Pittag_ID"), (string)saved.Element("PressDate3"), (string)saved.Element("TempTime4") });
-            Assert.Equal(new object[] { "12.5", "101.3", true, day.Date, day.TimeOfDay, "80031F0800000200" }, w.Ui(() => new object[] { w.Control<TextBox>("textBoxT2").Text,
-                w.Control<TextBox>("textBoxP1").Text, w.Control<CheckBox>("checkBoxPressureCalibration").Checked, w.Control<DateTimePicker>("dateTimePickerDateP3").Value,
-                w.Control<DateTimePicker>("dateTimePickerTimeT4").Value.TimeOfDay, w.Control<TextBox>("txtCalibration_PitTagID").Text }));
+            Assert.Equal(new object[] { "12.5", "101.3", true, day.Date, day.TimeOfDay, "80031F0800000200" }, new object[] { Control<TextBox>("textBoxT2").Text,
+                Control<TextBox>("textBoxP1").Text, Control<CheckBox>("checkBoxPressureCalibration").Checked, Control<DateTimePicker>("dateTimePickerDateP3").Value,
+                Control<DateTimePicker>("dateTimePickerTimeT4").Value.TimeOfDay, Control<TextBox>("txtCalibration_PitTagID").Text });
             Assert.Empty(w.Said);
         }
 
         [Fact]
         public void AutomaticCalibrationCalibratesEachSelectedTagUntilStopped()
         {
-            w.ResetTags(false);
+            ResetTags(false);
             w.Select("0x1A2B0001");
             CheckBox automatic = (CheckBox)((DebugWindow)w.Get("cDebugWindow")).Controls.Find("checkBoxAutoCalibrate", true)[0];
             FillTemperaturePage("80031F0800000200", "0");
-            w.Ui(() => automatic.Checked = true);
+            automatic.Checked = true;
             try
             {
                 Calibrate();
-                bool[] on = w.Ui(() => new[] { w.Window.flag_Calibration_Automatic, w.Control<Button>("buttonStopAutoCalibrate").Visible, w.Control<Button>("buttonCalibrate").Visible });
+                bool[] on = new[] { w.Window.flag_Calibration_Automatic, Control<Button>("buttonStopAutoCalibrate").Visible, Control<Button>("buttonCalibrate").Visible };
                 Calibrate(() => w.Select("0x1A2B0003"));
                 string second = (string)w.Tag("1A2B0003").Element("Calibration").Attribute("pitTagId");
                 w.Do("buttonStopAutoCalibrate_Click");
-                bool[] off = w.Ui(() => new[] { w.Window.flag_Calibration_Automatic, w.Control<Button>("buttonStopAutoCalibrate").Visible, w.Control<Button>("buttonCalibrate").Visible });
-                w.ResetTags(false);
+                bool[] off = new[] { w.Window.flag_Calibration_Automatic, Control<Button>("buttonStopAutoCalibrate").Visible, Control<Button>("buttonCalibrate").Visible };
+                ResetTags(false);
                 w.Select("0x1A2B0003");
 
                 Assert.Equal(new[] { true, true, false }, on);
@@ -435,7 +182,7 @@ namespace WeeButton.Tests
             }
             finally
             {
-                w.Ui(() => automatic.Checked = false);
+                automatic.Checked = false;
             }
         }
 
@@ -447,11 +194,11 @@ namespace WeeButton.Tests
             tag.Calibration.PitTag_ID = 0x80031F0800000200;
             typeof(TagWindow).GetField("currentWeetag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, tag);
             typeof(TagWindow).GetField("calibData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, "");
-            string file = Path.Combine(w.Temp, "results.xml");
+            string file = Path.Combine(temp, "results.xml");
 
-            WeeTagCalibrationTestsFixture.Method("SaveCalibrationRefToXML_newDoc").Invoke(window, new object[] { file });
+            Method("SaveCalibrationRefToXML_newDoc").Invoke(window, new object[] { file });
             tag.Calibration.PitTag_ID++;
-            WeeTagCalibrationTestsFixture.Method("SaveCalibrationRefToXML_existingDoc").Invoke(window, new object[] { file });
+            Method("SaveCalibrationRefToXML_existingDoc").Invoke(window, new object[] { file });
 
             XElement results = XElement.Load(file);
             Assert.Equal(new[] { "80031F0800000200", "80031F0800000201" }, results.DescendantsAndSelf("Calibration_reference_respective_to_PitTagID").Select(e => (string)e.Element("RFID_Pittag_ID")));
@@ -500,6 +247,47 @@ namespace WeeButton.Tests
         }
 
         /// <summary>
+        /// The sample tags, the first and third holding a stopped mission of 400 measures a minute
+        /// apart from 2026-12-01 00:00 UTC: raw count 1000 for the first hundred, then 1600, 2200 and
+        /// 2800; the second (pressure) 540 rows: temperature 1000, 1800, 2600 for 180 rows each,
+        /// pressure 500, 1500, 2500 for 60 rows each, in turn. The third tag's temperature constants
+        /// are erased when erased is true.
+        /// </summary>
+        private void ResetTags(bool erased)
+        {
+            w.Tags();
+            w.Tags(root =>
+            {
+                foreach (XElement tag in root.Elements("WeeTag"))
+                {
+                    bool dive = (string)tag.Attribute("id") == "1A2B0002";
+                    int rows = dive ? 540 : 400;
+                    tag.Element("Mission").ReplaceWith(new XElement("Mission", new XAttribute("state", 0), new XAttribute("start", "2026-12-01T00:00:00Z"),
+                        new XAttribute("end", MissionStart.AddMinutes(rows - 1).ToString("s") + "Z"), new XAttribute("tsr", 60), new XAttribute("psr", dive ? 60 : 0)));
+                    tag.Element("Temperature").Value = string.Join(" ", Enumerable.Range(0, rows).Select(r => dive ? 1000 + 800 * (r / 180) : 1000 + 600 * (r / 100)));
+                    if (dive)
+                    {
+                        tag.Element("Pressure").Value = string.Join(" ", Enumerable.Range(0, rows).Select(r => 500 + 1000 * (r / 60 % 3)));
+                    }
+                }
+                if (erased)
+                {
+                    root.Elements("WeeTag").Last().Element("Calibration").SetAttributeValue("temperature", "NaN NaN NaN NaN");
+                }
+            });
+        }
+
+        private T Control<T>(string name) where T : Control
+        {
+            return (T)w.Get(name);
+        }
+
+        private static MethodInfo Method(string name)
+        {
+            return typeof(TagWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        }
+
+        /// <summary>
         /// Pressure of the nine-term model, c[8 - k] the constant of {1, P, P², S, SP, SP², S², S²P, S²P²}[k].
         /// </summary>
         private static double Pressure(double[] c, double s, double p)
@@ -520,7 +308,7 @@ namespace WeeButton.Tests
 
         private static object Call(TagWindow window, string method, params object[] args)
         {
-            return WeeTagCalibrationTestsFixture.Method(method).Invoke(window, args);
+            return Method(method).Invoke(window, args);
         }
 
         /// <summary>
@@ -529,7 +317,7 @@ namespace WeeButton.Tests
         /// </summary>
         private string Calibrate(Action start = null)
         {
-            string folder = Path.Combine(w.Temp, Guid.NewGuid().ToString());
+            string folder = Path.Combine(temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Path.Combine(folder, "D:", "Users", "Defaut", "Documents", "Dropbox", "production", "Transfert_Production"));
             string previous = Environment.CurrentDirectory;
             Environment.CurrentDirectory = folder;
@@ -546,7 +334,7 @@ namespace WeeButton.Tests
 
         private void OpenPage()
         {
-            if (!w.Control<Panel>("panelCalibration").Visible)
+            if (!Control<Panel>("panelCalibration").Visible)
             {
                 w.Window.Application_Calibration_Click(null, EventArgs.Empty);
             }
@@ -555,8 +343,8 @@ namespace WeeButton.Tests
         private void SetReferenceTime(string point, int row)
         {
             DateTime at = MissionStart.AddMinutes(row).ToLocalTime();
-            w.Control<DateTimePicker>("dateTimePickerDate" + point).Value = at.Date;
-            w.Control<DateTimePicker>("dateTimePickerTime" + point).Value = at;
+            Control<DateTimePicker>("dateTimePickerDate" + point).Value = at.Date;
+            Control<DateTimePicker>("dateTimePickerTime" + point).Value = at;
         }
 
         /// <summary>
@@ -566,23 +354,20 @@ namespace WeeButton.Tests
         private void FillTemperaturePage(string pitTagId, string qaTsr)
         {
             int[] rows = { 60, 160, 260, 330 };
-            w.Ui(() =>
+            OpenPage();
+            for (int i = 0; i < 4; i++)
             {
-                OpenPage();
-                for (int i = 0; i < 4; i++)
-                {
-                    SetReferenceTime("T" + (i + 1), rows[i]);
-                    double m = 1000 + 600 * i;
-                    w.Control<TextBox>("textBoxT" + (i + 1)).Text = (K[0] * m * m * m + K[1] * m * m + K[2] * m + K[3]).ToString(CultureInfo.CurrentCulture);
-                    w.Control<TextBox>("textBoxP" + (i + 1)).Text = "";
-                }
-                w.Control<TextBox>("textBoxTempShutDown").Text = "-2";
-                w.Control<TextBox>("textBoxBattRef").Text = "3.0";
-                w.Control<TextBox>("textBoxBattShutdown").Text = "2.2";
-                w.Control<TextBox>("txtCalibration_PitTagID").Text = pitTagId;
-                w.Control<TextBox>("textBoxMissionQA_TSR").Text = qaTsr;
-                w.Control<TextBox>("textBoxMissionQA_PSR").Text = "0";
-            });
+                SetReferenceTime("T" + (i + 1), rows[i]);
+                double m = 1000 + 600 * i;
+                Control<TextBox>("textBoxT" + (i + 1)).Text = (K[0] * m * m * m + K[1] * m * m + K[2] * m + K[3]).ToString(CultureInfo.CurrentCulture);
+                Control<TextBox>("textBoxP" + (i + 1)).Text = "";
+            }
+            Control<TextBox>("textBoxTempShutDown").Text = "-2";
+            Control<TextBox>("textBoxBattRef").Text = "3.0";
+            Control<TextBox>("textBoxBattShutdown").Text = "2.2";
+            Control<TextBox>("txtCalibration_PitTagID").Text = pitTagId;
+            Control<TextBox>("textBoxMissionQA_TSR").Text = qaTsr;
+            Control<TextBox>("textBoxMissionQA_PSR").Text = "0";
         }
     }
 }

@@ -25,7 +25,7 @@ namespace WeeButton.Tests
     /// The WeeTag window on the tag stand-in (a copy of its sample tag file), on the test thread,
     /// whose messages are pumped while a test waits (Mono hands the worker completions of every
     /// window to the first thread that made a control); message boxes are closed and their texts
-    /// kept, a file dialog saves to SavePath.
+    /// kept, a file dialog saves to (or opens) SavePath, the password prompt gets "wt".
     /// </summary>
     public class WeeTagMissionTestsFixture : IDisposable
     {
@@ -83,8 +83,8 @@ namespace WeeButton.Tests
         }
 
         /// <summary>
-        /// Closes the message boxes (keeping their texts) and the welcome form, and answers a file
-        /// dialog with SavePath.
+        /// Closes the message boxes (keeping their texts) and the welcome form, answers a file
+        /// dialog with SavePath and the password prompt with "wt".
         /// </summary>
         private void Answer()
         {
@@ -106,8 +106,13 @@ namespace WeeButton.Tests
                     form.BeginInvoke((Action)delegate
                     {
                         form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                        form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     });
+                }
+                else if (form.Text == "Reserved function")
+                {
+                    form.Controls.OfType<TextBox>().First().Text = "wt";
+                    form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 }
                 else if (form is WelcomeAndUserInfo)
                 {
