@@ -54,7 +54,7 @@ namespace WeeButton.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Button>(button), new object[] { EventArgs.Empty });
         }
 
-        private void Until(Func<bool> done, double seconds)
+        private void Until(Func<bool> done, double seconds, bool must = true)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)
@@ -62,7 +62,7 @@ namespace WeeButton.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.True(done());
+            Assert.True(done() || !must);
         }
 
         private string Shown()
@@ -114,43 +114,96 @@ namespace WeeButton.Tests
         [Fact]
         public void RepliesWithABadChecksumAreAskedAgain()
         {
-            string peerPath = Path.Combine(Path.GetTempPath(), "peer-" + Guid.NewGuid().ToString("N"));
-            socat_ = Process.Start("socat", "pty,raw,echo=0,link=COM42 pty,raw,echo=0,link=" + peerPath);
-            Until(() => File.Exists("COM42") && File.Exists(peerPath), 5);
-            File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
-            using (SerialPort peer = new SerialPort(peerPath) { ReadTimeout = 3000 })
+            using (SerialPort peer = Peer())
             {
-                peer.Open();
-                Func<int, string> receive = count =>
-                {
-                    byte[] frame = new byte[count];
-                    for (int done = 0; done < count; done += peer.Read(frame, done, count - done))
-                    {
-                    }
-                    return BitConverter.ToString(frame).Replace("-", " ");
-                };
-                Action<string> reply = text =>
-                {
-                    byte[] frame = text.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
-                    peer.Write(frame, 0, frame.Length);
-                };
-
                 OpenAndConnect();
                 Get<System.Windows.Forms.Timer>("timer1").Stop();
 
-                Assert.Equal("CA 00 01 20 00 DE", receive(6));
-                reply("CA 00 01 20 03 11 00 FA 00");
-                Assert.Equal("CA 00 01 20 00 DE", receive(6));
+                Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
+                Reply(peer, "CA 00 01 20 03 11 00 FA 00");
+                Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
                 Assert.Equal("", Shown());
-                reply("CA 00 01 20 03 11 00 FA D0");
+                Reply(peer, "CA 00 01 20 03 11 00 FA D0");
                 Until(() => Shown() == "25.0 °C", 3);
 
                 Get<TextBox>("textBox_SetTemp").Text = "-5";
                 Click("button_SetTemp");
-                Assert.Equal("CA 00 01 F0 02 FF CE 3F", receive(8));
-                reply("CA 00 01 F0 03 11 FF CE 00");
-                Assert.Equal("CA 00 01 F0 02 FF CE 3F", receive(8));
+                Assert.Equal("CA 00 01 F0 02 FF CE 3F", Receive(peer, 8));
+                Reply(peer, "CA 00 01 F0 03 11 FF CE 00");
+                Assert.Equal("CA 00 01 F0 02 FF CE 3F", Receive(peer, 8));
             }
+        }
+
+        /// <summary>
+        /// Three set points, the first already due, the second 3 s ahead, the third tomorrow: while
+        /// they are set the 1 s tick sends each once when its time has passed and reads no
+        /// temperature; cleared, the reading comes back.
+        /// </summary>
+        [Fact]
+        public void TimedSetPointsAreSentOnceEachWhenDue()
+        {
+            using (SerialPort peer = Peer())
+            {
+                OpenAndConnect();
+                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
+                timer.Stop();
+                DateTime now = DateTime.Now;
+                DateTime[] at = { now.AddMinutes(-1), now.AddSeconds(3), now.AddDays(1) };
+                string[] temperatures = { "10", "-5", "30" };
+                for (int i = 0; i < 3; i++)
+                {
+                    Get<TextBox>("textBox_Alarm" + (i + 1)).Text = temperatures[i];
+                    Get<DateTimePicker>("datePicker_Alarm" + (i + 1)).Value = at[i];
+                    Get<DateTimePicker>("TimePicker_Alarm" + (i + 1)).Value = at[i];
+                }
+                Click("button_SetAlarm");
+                peer.DiscardInBuffer();
+                timer.Start();
+
+                Assert.Equal("CA 00 01 F0 02 00 64 A8", Receive(peer, 8));
+                Assert.True(DateTime.Now < at[1]);
+                Assert.Equal("CA 00 01 F0 02 FF CE 3F", Receive(peer, 8));
+                Assert.True(DateTime.Now > at[1]);
+                Until(() => peer.BytesToRead > 0, 2.5, false);
+                Assert.Equal(0, peer.BytesToRead);
+
+                Click("button_ClearAlarm");
+                Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
+            }
+        }
+
+        /// <summary>
+        /// A scripted bath: a pseudo-terminal pair, one end linked as COM42 and named in the WMI
+        /// answer, the other opened here.
+        /// </summary>
+        private SerialPort Peer()
+        {
+            string peerPath = Path.Combine(Path.GetTempPath(), "peer-" + Guid.NewGuid().ToString("N"));
+            socat_ = Process.Start("socat", "pty,raw,echo=0,link=COM42 pty,raw,echo=0,link=" + peerPath);
+            Until(() => File.Exists("COM42") && File.Exists(peerPath), 5);
+            File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
+            SerialPort peer = new SerialPort(peerPath) { ReadTimeout = 3000 };
+            peer.Open();
+            return peer;
+        }
+
+        /// <summary>
+        /// The next count bytes the window sends, pumping its messages while they come.
+        /// </summary>
+        private string Receive(SerialPort peer, int count)
+        {
+            Until(() => peer.BytesToRead >= count, 5);
+            byte[] frame = new byte[count];
+            for (int done = 0; done < count; done += peer.Read(frame, done, count - done))
+            {
+            }
+            return BitConverter.ToString(frame).Replace("-", " ");
+        }
+
+        private static void Reply(SerialPort peer, string text)
+        {
+            byte[] frame = text.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
+            peer.Write(frame, 0, frame.Length);
         }
     }
 }
