@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,47 +19,15 @@ namespace WeeButton.Tests
     /// tag stopped on 2026-12-13 (1729 rows, 2075 measures: its fifth page ends between the
     /// temperature and the pressure of a row).
     /// </summary>
-    public sealed class WeeTagExcelStandIn : IDisposable
+    public sealed class WeeTagExcelStandIn : WeeTagWindowStandIn
     {
-        private const string Port = "/dev/ttyUSB73";
-        private readonly string pid;
-
-        public WeeTagExcelStandIn()
+        public WeeTagExcelStandIn() : base("/dev/ttyUSB73", tags =>
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs/TagStandIn/start.sh")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            }
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WeeTagExcelTests")).FullName;
-            XDocument tags = XDocument.Load(Path.Combine(root, "stubs/TagStandIn/tags.xml"));
             XElement mission = tags.Root.Elements("WeeTag").Single(t => (string)t.Attribute("id") == "1A2B0002").Element("Mission");
             mission.SetAttributeValue("state", "0");
             mission.SetAttributeValue("end", "2026-12-13T00:00:00Z");
-            tags.Save(Path.Combine(folder, "tags.xml"));
-            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-            {
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
-            }
-            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(root, "stubs/TagStandIn/start.sh"), Path.Combine(folder, "tags.xml")) { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["TAGSTANDIN_PORT"] = Port;
-            using (Process script = Process.Start(start))
-            {
-                pid = script.StandardOutput.ReadToEnd().Trim();
-                script.WaitForExit();
-            }
-            WeeTagWindowTests.DonglePort(Port);
-        }
-
-        public void Dispose()
+        })
         {
-            Process.Start("kill", pid).WaitForExit();
-            for (int i = 0; i < 50 && File.Exists(Port); i++)
-            {
-                System.Threading.Thread.Sleep(100);
-            }
-            // without its port the dongle is gone for the windows opened later
-            WeeButton.Device.CC2511Dongle.Instance_.DetectConnectedDongle();
         }
     }
 

@@ -26,25 +26,31 @@ namespace WeeButton.Tests
 
     /// <summary>
     /// The tag stand-in (stubs/TagStandIn/start.sh) on its own port, playing a copy of the sample
-    /// tag file, entered in the registry the process reads.
+    /// tag file (changed as a subclass gives), entered in the registry the process reads.
     /// </summary>
-    public sealed class WeeTagWindowStandIn : IDisposable
+    public class WeeTagWindowStandIn : IDisposable
     {
-        public const string Port = "/dev/ttyUSB71";
         public readonly string Tags;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "WeeTagWindowTests");
+        public readonly string Port;
         private readonly string pid;
 
-        public WeeTagWindowStandIn()
+        public WeeTagWindowStandIn() : this("/dev/ttyUSB71", null)
         {
+        }
+
+        protected WeeTagWindowStandIn(string port, Action<XDocument> change)
+        {
+            Port = port;
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs/TagStandIn/start.sh")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
-            Directory.CreateDirectory(folder);
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), GetType().Name)).FullName;
             Tags = Path.Combine(folder, "tags.xml");
-            File.Copy(Path.Combine(root, "stubs/TagStandIn/tags.xml"), Tags, true);
+            XDocument tags = XDocument.Load(Path.Combine(root, "stubs/TagStandIn/tags.xml"));
+            change?.Invoke(tags);
+            tags.Save(Tags);
 
             // start.sh enters the dongle in the registry of MONO_REGISTRY_PATH: a folder of the
             // tests', not the machine's.
@@ -53,7 +59,7 @@ namespace WeeButton.Tests
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
             }
             ProcessStartInfo start = new ProcessStartInfo(Path.Combine(root, "stubs/TagStandIn/start.sh"), Tags) { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["TAGSTANDIN_PORT"] = Port;
+            start.EnvironmentVariables["TAGSTANDIN_PORT"] = port;
             using (Process script = Process.Start(start))
             {
                 pid = script.StandardOutput.ReadToEnd().Trim();
@@ -61,12 +67,18 @@ namespace WeeButton.Tests
             }
             // Mono reads MONO_REGISTRY_PATH and each key once a process: the port is entered in
             // the registry this process reads too.
-            WeeTagWindowTests.DonglePort(Port);
+            WeeTagWindowTests.DonglePort(port);
         }
 
         public void Dispose()
         {
             Process.Start("kill", pid).WaitForExit();
+            for (int i = 0; i < 50 && File.Exists(Port); i++)
+            {
+                Thread.Sleep(100);
+            }
+            // without its port the dongle is gone for the windows opened later
+            CC2511Dongle.Instance_.DetectConnectedDongle();
         }
     }
 
@@ -286,7 +298,7 @@ namespace WeeButton.Tests
             finally
             {
                 File.Delete(notATerminal);
-                DonglePort(WeeTagWindowStandIn.Port);
+                DonglePort(standIn.Port);
             }
         }
 
