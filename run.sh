@@ -9,6 +9,8 @@ ROOT="$PWD"
 mkdir -p run
 [ -f run/devices.xml ] || cp stubs/OneWire/devices.xml run/devices.xml
 [ -f run/SensorRodDBase.xml ] || cp programfiles/Vendor/LorneTix/SensorRodDBase.xml run/SensorRodDBase.xml
+# The program's own files under ProgramFiles() (options, rod database), which it rewrites.
+[ -d run/programfiles ] || cp -r programfiles run/programfiles
 export ONEWIRE_DEVICES="$ROOT/run/devices.xml"
 # The RF dongle and the WeeTags: the tag stand-in on a pseudo-terminal (run/tags.xml).
 TAGPID=$(stubs/TagStandIn/start.sh) || TAGPID=
@@ -31,5 +33,5 @@ export WMI_DEVICES="$ROOT/run/wmi.xml"
 BATHPID=$(stubs/BathStandIn/start.sh) || BATHPID=
 # The stand-ins stop with the program.
 trap 'kill $TAGPID $SMTP $BATHPID $RODPID 2> /dev/null' EXIT
-# ProgramFiles() reads these: the program's own files (options, rod database) are in programfiles/.
-LD_PRELOAD="$ROOT/bin/libptyshim.so" env "ProgramFiles=$ROOT/programfiles" "ProgramFiles(x86)=$ROOT/programfiles" mono bin/WeeButton.exe "$@"
+# ProgramFiles() reads these: the program's own files (options, rod database) are in run/programfiles/.
+LD_PRELOAD="$ROOT/bin/libptyshim.so" env "ProgramFiles=$ROOT/run/programfiles" "ProgramFiles(x86)=$ROOT/run/programfiles" mono bin/WeeButton.exe "$@"

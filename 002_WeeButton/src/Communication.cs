@@ -847,12 +847,12 @@ public static class Communication
 		}
 	}
 
+	private static bool monoReceiver_;
+
 	/// <summary>
 	/// DataReceived handler. Each packet starts with a length byte, which is consumed and not
 	/// queued. A length above 64 discards the whole input buffer.
 	/// </summary>
-	private static bool monoReceiver_;
-
 	private static void Linker_Receive(object sender, SerialDataReceivedEventArgs e)
 	{
 		// In RF mode, a set flag_0x1A skips exactly one DataReceived event and then clears itself.
@@ -1109,7 +1109,27 @@ public static class Communication
 		if (System.Type.GetType("Mono.Runtime") != null && !monoReceiver_)
 		{
 			monoReceiver_ = true;
-			new Thread(() => { try { while (true) { if (Communication.port_.IsOpen && Communication.port_.BytesToRead > 0) Linker_Receive(Communication.port_, null); else Thread.Sleep(5); } } catch (System.IO.IOException) { monoReceiver_ = false; } }) { IsBackground = true }.Start();
+			new Thread(() =>
+			{
+				try
+				{
+					while (true)
+					{
+						if (Communication.port_.IsOpen && Communication.port_.BytesToRead > 0)
+						{
+							Linker_Receive(Communication.port_, null);
+						}
+						else
+						{
+							Thread.Sleep(5);
+						}
+					}
+				}
+				catch (System.IO.IOException)
+				{
+					monoReceiver_ = false;
+				}
+			}) { IsBackground = true }.Start();
 		}
 		return true;
 	}

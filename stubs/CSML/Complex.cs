@@ -1,16 +1,13 @@
-// Stand-in for CSML's Complex: one matrix entry, real part Re and imaginary part Im.
+// Stand-in for CSML's Complex: one matrix entry, its real part Re (the part the callers read).
 namespace CSML
 {
     public class Complex
     {
-        public Complex(double re, double im)
+        public Complex(double re)
         {
             Re = re;
-            Im = im;
         }
 
         public double Re { get; set; }
-
-        public double Im { get; set; }
     }
 }

@@ -46,7 +46,7 @@ namespace CSML
                     throw new IndexOutOfRangeException("Matrix index [" + i + ", " + j + "] is outside "
                         + RowCount + "x" + ColumnCount + ".");
                 }
-                return new Complex(values_[i - 1, j - 1], 0.0);
+                return new Complex(values_[i - 1, j - 1]);
             }
         }
 

@@ -3,13 +3,17 @@
  * Mono's SerialPort.Open() sets DTR/RTS and reads the modem status with the
  * TIOCM* ioctls, which a pseudo-terminal rejects ("Inappropriate ioctl for device").
  * This wraps ioctl(): when one of those requests fails on a pty, it is answered here
- * (DSR, CTS and CD always on, DTR/RTS as last set); every other call goes to the real ioctl.
+ * (DSR, CTS and CD always on, DTR/RTS as last set). A baud rate without a termios constant
+ * (43000 for the RFID cable) Mono sets as a custom divisor through TIOCGSERIAL/TIOCSSERIAL,
+ * which a pty rejects too: there it is taken as set. Every other call goes to the real ioctl.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <linux/serial.h>
 #include <stdarg.h>
 #include <stddef.h>
+#include <string.h>
 #include <sys/ioctl.h>
 #include <sys/stat.h>
 #include <sys/sysmacros.h>
@@ -75,6 +79,15 @@ int ioctl(int fd, unsigned long request, ...)
     {
         errno = saved_errno;
         return fake_modem_ioctl(fd, request, (int *)arg);
+    }
+    if (result == -1 && errno == ENOTTY && arg != NULL && (request == TIOCGSERIAL || request == TIOCSSERIAL) && is_pty(fd))
+    {
+        errno = saved_errno;
+        if (request == TIOCGSERIAL)
+        {
+            memset(arg, 0, sizeof(struct serial_struct));
+        }
+        return 0;
     }
     return result;
 }

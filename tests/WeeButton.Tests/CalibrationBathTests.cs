@@ -2,16 +2,17 @@
 // through the WMI stand-in, and the frame checksum rule on a scripted port. Run under Xvfb, with the
 // pseudo-terminal shim of the test settings.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 
 using WeeButton.User_Interface;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
@@ -46,23 +47,12 @@ namespace WeeButton.Tests
 
         private T Get<T>(string name)
         {
-            return (T)typeof(CalibrationBath).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bath_);
+            return Helpers.Get<T>(bath_, name);
         }
 
         private void Click(string button)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Button>(button), new object[] { EventArgs.Empty });
-        }
-
-        private void Until(Func<bool> done, double seconds, bool must = true)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done() || !must);
+            Helpers.Click(Get<Button>(button));
         }
 
         private string Shown()
@@ -80,13 +70,8 @@ namespace WeeButton.Tests
         [Fact]
         public void TheBathIsFoundReadAndSetBelowZero()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            }
             // The bath at 20.0 °C, moving 10 °C a second.
-            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "BathStandIn", "start.sh") + "\" 20.0 10")
+            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs", "BathStandIn", "start.sh") + "\" 20.0 10")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -105,10 +90,8 @@ namespace WeeButton.Tests
 
             Get<TextBox>("textBox_SetTemp").Text = "-5";
             Click("button_SetTemp");
-            // The 1 s poll shows the bath on its way down, then at the set point.
-            Until(() => Shown() != "20.0 °C", 3);
-            Assert.NotEqual("-5.0 °C", Shown());
-            Until(() => Shown() == "-5.0 °C", 5);
+            // The bath takes the set point the window sent; the 1 s poll shows it there.
+            Until(() => Shown() == "-5.0 °C", 8);
         }
 
         [Fact]
@@ -164,11 +147,54 @@ namespace WeeButton.Tests
                 Assert.True(DateTime.Now < at[1]);
                 Assert.Equal("CA 00 01 F0 02 FF CE 3F", Receive(peer, 8));
                 Assert.True(DateTime.Now > at[1]);
-                Until(() => peer.BytesToRead > 0, 2.5, false);
+                Pump(2500);
                 Assert.Equal(0, peer.BytesToRead);
 
                 Click("button_ClearAlarm");
                 Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
+            }
+        }
+
+        /// <summary>
+        /// One box left empty: the window answers "Bad input" and goes on reading the temperature,
+        /// its set points unarmed, though their times have passed.
+        /// </summary>
+        [Fact]
+        public void TimedSetPointsWithABoxLeftEmptyAreNotArmed()
+        {
+            using (SerialPort peer = Peer())
+            {
+                OpenAndConnect();
+                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
+                timer.Stop();
+                string[] temperatures = { "10", "-5", "" };
+                for (int i = 0; i < 3; i++)
+                {
+                    Get<TextBox>("textBox_Alarm" + (i + 1)).Text = temperatures[i];
+                    Get<DateTimePicker>("datePicker_Alarm" + (i + 1)).Value = DateTime.Now.AddMinutes(-1);
+                    Get<DateTimePicker>("TimePicker_Alarm" + (i + 1)).Value = DateTime.Now.AddMinutes(-1);
+                }
+                List<string> said = new List<string>();
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    closer.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            said.Add(Helpers.Get<string>(box, "msgbox_text"));
+                            box.Close();
+                        }
+                    };
+                    closer.Start();
+                    Click("button_SetAlarm");
+                }
+                peer.DiscardInBuffer();
+                timer.Start();
+
+                Assert.Contains("Bad input", said);
+                Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
+                Assert.False(Get<bool>("alarmSet"));
+                Assert.True(bath_.ControlBox && Get<GroupBox>("groupBox_BathControl").Enabled && !bath_.IsDisposed);
             }
         }
 

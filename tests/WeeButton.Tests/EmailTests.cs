@@ -5,12 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Threading;
 using System.Windows.Forms;
 
 using WeeButton.User_Interface;
 using WeeButton.Weetag;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
@@ -37,12 +37,7 @@ namespace WeeButton.Tests
 
         public EmailTests()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
-            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "SmtpStandIn", "start.sh") + "\" \"" + mail + "\"")
+            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs", "SmtpStandIn", "start.sh") + "\" \"" + mail + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -104,7 +99,7 @@ namespace WeeButton.Tests
             Register();
             LorneTix window = Open();
             Until(() => window.UserName == "Bo Ek");
-            ((ToolStripMenuItem)typeof(LorneTix).GetField("sendTechnicalSupportRequestToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).PerformClick();
+            Helpers.Click(Get<ToolStripMenuItem>(window, "sendTechnicalSupportRequestToolStripMenuItem"));
             WindowEmailInfo request = Application.OpenForms.OfType<WindowEmailInfo>().Single(form => form.Visible);
             Box(request, "textBoxSubject").Text = "Tag not found";
             Box(request, "textBoxDescription").Text = "The scan finds no tag.";
@@ -188,7 +183,7 @@ namespace WeeButton.Tests
 
         private static bool Flag(LorneTix window)
         {
-            return (bool)typeof(LorneTix).GetField("flag_Tutorial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+            return Get<bool>(window, "flag_Tutorial");
         }
 
         private static Control Find(Control form, string name)
@@ -203,7 +198,7 @@ namespace WeeButton.Tests
 
         private static void Click(Control form, string name)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find(form, name), new object[] { EventArgs.Empty });
+            Helpers.Click(Find(form, name));
         }
 
         /// <summary>
@@ -213,17 +208,6 @@ namespace WeeButton.Tests
         {
             Until(() => Directory.GetFiles(mail, "*.eml").Length > 0);
             return File.ReadAllText(Directory.GetFiles(mail, "*.eml").Single());
-        }
-
-        private static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
     }
 }

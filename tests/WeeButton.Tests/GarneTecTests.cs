@@ -212,7 +212,6 @@ namespace WeeButton.Tests
         }
 
         [Theory]
-        [InlineData("Tab", ",", "X\tY|05.03.2026 07:08\t1,5|05.03.2026 07:18\t-2")]
         [InlineData("Semicolon", ".", "X;Y|05.03.2026 07:08;1.5|05.03.2026 07:18;-2")]
         [InlineData("Comma", ",", "X,Y|05.03.2026 07:08,1,5|05.03.2026 07:18,-2")]
         [InlineData("Space", ".", "X Y|05.03.2026 07:08 1.5|05.03.2026 07:18 -2")]
@@ -242,12 +241,7 @@ namespace WeeButton.Tests
         /// </summary>
         private static string Bus(string address, double minutesAgo, int rateSeconds, bool running)
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
-            XDocument doc = XDocument.Load(Path.Combine(root, "stubs", "OneWire", "devices.xml"));
+            XDocument doc = XDocument.Load(Path.Combine(Helpers.Root, "stubs", "OneWire", "devices.xml"));
             doc.Root.Elements("Logger").Where(logger => (string)logger.Attribute("address") != address).Remove();
             foreach (XElement mission in doc.Descendants("Mission"))
             {

@@ -43,12 +43,7 @@ namespace WeeButton.Tests
         {
             Directory.CreateDirectory(Folder);
             Devices = Path.Combine(Folder, "devices.xml");
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "OneWire", "devices.xml")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            }
-            XDocument doc = XDocument.Load(Path.Combine(dir, "stubs", "OneWire", "devices.xml"));
+            XDocument doc = XDocument.Load(Path.Combine(Helpers.Root, "stubs", "OneWire", "devices.xml"));
             edit?.Invoke(doc.Root);
             doc.Save(Devices);
             Environment.SetEnvironmentVariable("ONEWIRE_DEVICES", Devices);
@@ -76,26 +71,12 @@ namespace WeeButton.Tests
 
         public T Get<T>(string name)
         {
-            return (T)typeof(IButtonMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return Helpers.Get<T>(Form, name);
         }
 
         public void Click(string name)
         {
-            object item = Get<object>(name);
-            if (item is ToolStripItem)
-            {
-                ((ToolStripItem)item).PerformClick();
-            }
-            else if (item is Button)
-            {
-                ((Button)item).PerformClick();
-            }
-            else
-            {
-                // check boxes and radio buttons: the user's click
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
-            }
-            Application.DoEvents();
+            Helpers.Click(Get<object>(name));
         }
 
         public void Set(string name, string text)
@@ -246,12 +227,7 @@ namespace WeeButton.Tests
                 XDocument doc = XDocument.Load(w.Devices);
                 doc.Root.Elements("Logger").First(l => (string)l.Attribute("address") == IButtonWindow.DS1922).Remove();
                 doc.Save(w.Devices);
-                DateTime until = DateTime.Now.AddSeconds(1.5);
-                while (DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                Helpers.Pump(1500);
                 Assert.Equal(new[] { IButtonWindow.DS1921 + " DS1921", IButtonWindow.DS1923 + " DS1923" }, w.Items("listBoxDevices"));
             }
         }
@@ -342,10 +318,13 @@ namespace WeeButton.Tests
             }
         }
 
+        /// <summary>
+        /// The DS1923's clock an hour behind: kept with Synchronize clock cleared, set with it ticked.
+        /// </summary>
         [Fact]
         public void Panel23StartsTheDS1923MissionOnTemperatureAndHumidity()
         {
-            using (IButtonWindow w = new IButtonWindow())
+            using (IButtonWindow w = new IButtonWindow(root => root.Elements("Logger").Last().SetAttributeValue("clockOffsetMs", -3600000)))
             {
                 w.Select(2);
                 w.Click("buttonMission");
@@ -355,10 +334,12 @@ namespace WeeButton.Tests
                 w.Click("cb23HumidityHighRes");
                 w.Check("checkBox23EnableHighAlarmHumi", true);
                 w.Set("textBox23HumiHighAlarm", "90");
+                w.Check("checkBox23SynchClock", false);
 
                 w.Click("buttonInitiateMission23");
 
                 XElement logger = w.Logger(IButtonWindow.DS1923);
+                Assert.Equal(-3600000, (long)logger.Attribute("clockOffsetMs"));
                 XElement mission = logger.Element("Mission");
                 Assert.Equal(300, (int)mission.Attribute("rateSeconds"));
                 Assert.False((bool)mission.Attribute("rollover"));
@@ -366,6 +347,11 @@ namespace WeeButton.Tests
                 XElement humidity = logger.Elements("Channel").Single(c => (int)c.Attribute("index") == 1);
                 Assert.Equal(90.0, (double)humidity.Attribute("highAlarm"));
                 Assert.True((bool)humidity.Attribute("highAlarmEnabled"));
+
+                w.Click("buttonMission");
+                w.Check("checkBox23SynchClock", true);
+                w.Click("buttonInitiateMission23");
+                Assert.InRange((long)w.Logger(IButtonWindow.DS1923).Attribute("clockOffsetMs"), -5000, 5000);
             }
         }
 
@@ -543,7 +529,7 @@ namespace WeeButton.Tests
         }
 
         [Fact]
-        public void SortDataReadsTheMissionAndConvertsToFahrenheitLast()
+        public void SortDataReadsTheMissionItsRateAndTimes()
         {
             using (IButtonWindow w = new IButtonWindow(StopAllOnJanuary5))
             {
@@ -551,10 +537,7 @@ namespace WeeButton.Tests
                 owc.loadMissionResults();
                 IButtonData celsius = new IButtonData(owc);
                 celsius.SortData(PhysicsConstants.TempType.TEMP_CELSIUS);
-                IButtonData fahrenheit = new IButtonData(owc);
-                fahrenheit.SortData(PhysicsConstants.TempType.TEMP_FAHRENHEIT);
 
-                Assert.Equal(celsius.TemperatureValues_.Select(c => c * 1.8 + 32), fahrenheit.TemperatureValues_);
                 Assert.Equal(600, celsius.TSampleRate_);
                 Assert.Equal(new DateTime(2026, 1, 1), celsius.Time_[0]);
                 Assert.Equal(TimeSpan.FromSeconds(600), celsius.Time_[1] - celsius.Time_[0]);

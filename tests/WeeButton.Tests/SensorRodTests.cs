@@ -22,6 +22,7 @@ using WeeButton.Data;
 using WeeButton.Device;
 using WeeButton.User_Interface;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
@@ -51,11 +52,7 @@ namespace WeeButton.Tests
         public SensorRodTests()
         {
             saved_ = Variables.Select(Environment.GetEnvironmentVariable).ToArray();
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "run.sh")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            }
+            string root = Root;
             Directory.CreateDirectory(Path.Combine(folder_, "Vendor", "LorneTix"));
             devices_ = Path.Combine(folder_, "devices.xml");
             database_ = folder_ + "/\\Vendor\\LorneTix\\SensorRodDBase.xml";
@@ -153,42 +150,17 @@ namespace WeeButton.Tests
             return folder_ + "-" + name;
         }
 
-        private static T Get<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// The user's click on a menu item, button or radio button of the form.
         /// </summary>
         private static void Click(object owner, string name)
         {
-            object item = Get<object>(owner, name);
-            if (item is ToolStripItem)
-            {
-                ((ToolStripItem)item).PerformClick();
-            }
-            else
-            {
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
-            }
-            Application.DoEvents();
+            Helpers.Click(Get<object>(owner, name));
         }
 
         private string Text(string name)
         {
             return Get<Control>(form_, name).Text;
-        }
-
-        private void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out; " + string.Join("; ", errors_.Concat<object>(seen_)));
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>
@@ -197,7 +169,7 @@ namespace WeeButton.Tests
         private void Passes(int count)
         {
             int target = passes_ + count;
-            Pump(() => passes_ >= target);
+            Until(() => passes_ >= target, 60);
         }
 
         private List<string> Rod()
@@ -263,7 +235,7 @@ namespace WeeButton.Tests
         {
             Click(calibration, "buttonGo");
             Assert.Contains("MessageBoxForm: Tous les ibuttons sont arrêtés", seen_);
-            Pump(() => !Get<BackgroundWorker>(calibration, "bw_").IsBusy);
+            Until(() => !Get<BackgroundWorker>(calibration, "bw_").IsBusy, 60);
             Application.DoEvents();
         }
 
@@ -330,7 +302,7 @@ namespace WeeButton.Tests
             Assert.Equal(new[] { 0, 21, 30 }, new[] { "pbRodiButton1", "pbRodiButton2", "pbRodiButton3" }.Select(b => Get<ProgressBar>(form_, b).Value));
 
             Click(form_, "activateToolStripMenuItem");
-            Pump(() => !Get<BackgroundWorker>(form_, "BackgroundWorker_").IsBusy);
+            Until(() => !Get<BackgroundWorker>(form_, "BackgroundWorker_").IsBusy, 60);
             Application.DoEvents();
 
             Assert.Equal("OFF", Text("label19"));
@@ -424,7 +396,7 @@ namespace WeeButton.Tests
                 Assert.Equal(File.ReadAllText(served), File.ReadAllText(database_));
                 server.Stop();
                 Click(form_, "updateDatabaseButton");
-                Pump(() => seen_.Count == 2);
+                Until(() => seen_.Count == 2, 60);
 
                 Assert.Equal(new[] { "MessageBoxForm: Database \"SensorRodDBase.xml\" updated. Please restart the program.", "MessageBoxForm: Can't connect to website" }, seen_);
                 Assert.Equal(File.ReadAllText(served), File.ReadAllText(database_));
@@ -452,7 +424,7 @@ namespace WeeButton.Tests
             Assert.Equal(DS1921, Text("lbiButtonSN2"));
             Assert.Empty(errors_);
             Click(form_, "activateToolStripMenuItem");
-            Pump(() => !Get<BackgroundWorker>(form_, "BackgroundWorker_").IsBusy);
+            Until(() => !Get<BackgroundWorker>(form_, "BackgroundWorker_").IsBusy, 60);
         }
 
         [Fact]
@@ -560,7 +532,7 @@ namespace WeeButton.Tests
 
             Click(calibration, "buttonGo");
             Click(calibration, "buttonCancel");
-            Pump(() => !Get<BackgroundWorker>(calibration, "bw_").IsBusy);
+            Until(() => !Get<BackgroundWorker>(calibration, "bw_").IsBusy, 60);
             Application.DoEvents();
 
             Assert.Equal("Operation Cancelled", Get<Label>(calibration, "readyLabel").Text);
@@ -569,6 +541,26 @@ namespace WeeButton.Tests
             Click(calibration, "quitToolStripMenuItem");
 
             Assert.True(calibration.IsDisposed);
+            Assert.Empty(errors_);
+        }
+
+        /// <summary>
+        /// Reading the loggers is over long before the user's Cancel.
+        /// </summary>
+        [Fact]
+        public void CalibrationCancelAfterGoHasFinishedClearsTheDataSoCalculateAsksForGoAgain()
+        {
+            IButtonAdapter.Instance_.FindConnectedDevices();
+            CalibrationRodForm calibration = OpenCalibration(IButtonAdapter.Instance_.GetIButtonList());
+            Go(calibration);
+
+            Click(calibration, "buttonCancel");
+            Click(calibration, "calculateConstantsButton");
+            Until(() => seen_.Count == 2, 60);
+
+            Assert.Equal("Operation Cancelled", Get<Label>(calibration, "readyLabel").Text);
+            Assert.Equal("MessageBoxForm: Please press <Go!>", seen_[1]);
+            Assert.False(calibration.IsDisposed);
             Assert.Empty(errors_);
         }
 
@@ -582,7 +574,7 @@ namespace WeeButton.Tests
             Go(calibration);
 
             Click(calibration, "calculateConstantsButton");
-            Pump(() => seen_.Count == 2);
+            Until(() => seen_.Count == 2, 60);
 
             Assert.Equal("MessageBoxForm: Please press <Go!>", seen_[1]);
             Assert.Equal("0", Get<TextBox>(calibration, "iButton1T1TextBox").Text);
@@ -607,7 +599,7 @@ namespace WeeButton.Tests
 
             answers_.Enqueue("wrong");
             Click(form_, "RodCalibrationToolStripMenu");
-            Pump(() => seen_.Count == 2);
+            Until(() => seen_.Count == 2, 60);
             answers_.Enqueue("basque");
             Click(form_, "RodCalibrationToolStripMenu");
             Click(form_, "RodCalibrationToolStripMenu");

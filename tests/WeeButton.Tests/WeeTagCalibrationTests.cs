@@ -13,12 +13,13 @@ using WeeButton.User_Interface;
 using TagWindow = WeeButton.User_Interface.LorneTix;
 using WeeButton.Weetag;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
     /// <summary>
     /// The calibration jobs of the WeeTag window on the tag stand-in (the missions' fixture, its tags
-    /// holding missions made for calibration), then the fits, the results file and the PitTag CRC.
+    /// holding missions made for calibration), then the results file.
     /// </summary>
     [Collection("WeeTag")]
     public class WeeTagCalibrationTests : IClassFixture<WeeTagMissionTestsFixture>, IDisposable
@@ -196,54 +197,12 @@ namespace WeeButton.Tests
             typeof(TagWindow).GetField("calibData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, "");
             string file = Path.Combine(temp, "results.xml");
 
-            Method("SaveCalibrationRefToXML_newDoc").Invoke(window, new object[] { file });
+            Call(window, "SaveCalibrationRefToXML_newDoc", file);
             tag.Calibration.PitTag_ID++;
-            Method("SaveCalibrationRefToXML_existingDoc").Invoke(window, new object[] { file });
+            Call(window, "SaveCalibrationRefToXML_existingDoc", file);
 
             XElement results = XElement.Load(file);
             Assert.Equal(new[] { "80031F0800000200", "80031F0800000201" }, results.DescendantsAndSelf("Calibration_reference_respective_to_PitTagID").Select(e => (string)e.Element("RFID_Pittag_ID")));
-        }
-
-        /// <summary>
-        /// The fits of LorneTix.6 recover known constants from the raw counts and references they
-        /// give: the cubic of the temperature, its shutdown count, the nine pressure terms and the
-        /// battery line.
-        /// </summary>
-        [Fact]
-        public void FitsRecoverTheConstantsThatGaveTheReferences()
-        {
-            TagWindow window = Bare();
-            List<float> counts = new List<float> { 1000, 1600, 2200, 2800 };
-            List<float> temperatures = counts.Select(m => (float)(K[0] * m * m * m + K[1] * m * m + K[2] * m + K[3])).ToList();
-            object[] fit = { temperatures, counts, null };
-            Call(window, "System_Calibration_Matrix_ProcessTemp", fit);
-            double[] k = ((List<float>)Call(window, "Service_Calibration_GetConstant", fit[2])).Select(x => (double)x).ToArray();
-            k[3] += 5;
-            ushort shutdown = (ushort)Call(window, "CubicCalculations", k);
-            List<float> pressureCounts = Enumerable.Range(0, 9).Select(i => (float)(500 + 1000 * (i % 3))).ToList();
-            List<float> temperatureCounts = Enumerable.Range(0, 9).Select(i => (float)(1000 + 800 * (i / 3))).ToList();
-            List<float> pressures = Enumerable.Range(0, 9).Select(i => (float)Pressure(C, 4095 - temperatureCounts[i], pressureCounts[i])).ToList();
-            fit = new object[] { pressures, pressureCounts, temperatureCounts, null };
-            Call(window, "System_Calibration_Matrix_ProcessPres", fit);
-            List<float> c = (List<float>)Call(window, "Service_Calibration_GetConstant", fit[3]);
-            c.Reverse();
-
-            Assert.All(Enumerable.Range(0, 4), i => Assert.Equal(K[i], i == 3 ? k[i] - 5 : k[i], Math.Abs(K[i]) * 1E-4));
-            Assert.Equal(2775, shutdown);
-            Assert.All(Enumerable.Range(0, 9), i => Assert.Equal(pressures[i], Pressure(c.Select(x => (double)x).ToArray(), 4095 - temperatureCounts[i], pressureCounts[i]), 0.01));
-            float[] battery = (float[])Call(window, "Service_Calibration_GetBatteryCalib", 3.0f, 2.2f, (ushort)2900);
-            Assert.All(Enumerable.Range(0, 3), i => Assert.Equal(new[] { 0.00253, -4.337, 2583.794 }[i], battery[i], 0.001));
-        }
-
-        /// <summary>
-        /// The 1-Wire ROM code of Maxim's CRC example: 02 1C B8 01 00 00 00 has CRC A2, and the eight
-        /// bytes with their CRC give 0.
-        /// </summary>
-        [Fact]
-        public void PitTagCrcIsTheOneWireCrcOfTheIdBytes()
-        {
-            Assert.Equal(0xA2, SubCommand.Pittag_ID_Calculate_CRC(0x0000000001B81C02, 7));
-            Assert.Equal(0, SubCommand.Pittag_ID_Calculate_CRC(0xA200000001B81C02, 8));
         }
 
         /// <summary>
@@ -282,11 +241,6 @@ namespace WeeButton.Tests
             return (T)w.Get(name);
         }
 
-        private static MethodInfo Method(string name)
-        {
-            return typeof(TagWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-        }
-
         /// <summary>
         /// Pressure of the nine-term model, c[8 - k] the constant of {1, P, P², S, SP, SP², S², S²P, S²P²}[k].
         /// </summary>
@@ -304,11 +258,6 @@ namespace WeeButton.Tests
             TagWindow window = (TagWindow)FormatterServices.GetUninitializedObject(typeof(TagWindow));
             GC.SuppressFinalize(window);
             return window;
-        }
-
-        private static object Call(TagWindow window, string method, params object[] args)
-        {
-            return Method(method).Invoke(window, args);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using OfficeOpenXml;
 using WeeButton.Utilities;
 using WeeButton.Weetag;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace WeeButton.Tests
@@ -50,20 +51,20 @@ namespace WeeButton.Tests
             {
                 var w = s.Open("buttonWeeTagRF");
                 Call(w, "pbRefreshWeeTagList_Click", null, EventArgs.Empty);
-                s.Until(() => w.WeeTagList.Any(t => t.ID == 0x1A2B0002) && !Get<bool>(w, "flag_Busy"));
+                Until(() => w.WeeTagList.Any(t => t.ID == 0x1A2B0002) && !Get<bool>(w, "flag_Busy"));
                 WeeTag tag = w.WeeTagList.Single(t => t.ID == 0x1A2B0002);
                 Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, w.WeeTagList.IndexOf(tag)));
-                s.Until(() => tag.Status == "STOP" && !Get<BackgroundWorker>(w, "backgroundWorkerWeeTagSelect").IsBusy && !Get<bool>(w, "flag_Busy"));
+                Until(() => tag.Status == "STOP" && !Get<BackgroundWorker>(w, "backgroundWorkerWeeTagSelect").IsBusy && !Get<bool>(w, "flag_Busy"));
                 // downloaded twice: the second download replaces the first one's pages
                 for (int i = 0; i < 2; i++)
                 {
                     Get<RadioButton>(w, "buttonDownload").PerformClick();
-                    s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerDownload").IsBusy && !Get<bool>(w, "flag_Busy"), 120);
+                    Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerDownload").IsBusy && !Get<bool>(w, "flag_Busy"), 120);
                 }
 
                 s.Save = true;
                 Get<Button>(w, "buttonXls").PerformClick();
-                s.Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerAll").IsBusy && !Get<BackgroundWorker>(w, "backgroundWorkerExportXLS").IsBusy, 60);
+                Until(() => !Get<BackgroundWorker>(w, "backgroundWorkerAll").IsBusy && !Get<BackgroundWorker>(w, "backgroundWorkerExportXLS").IsBusy, 60);
                 Assert.Empty(s.Said);
             }
 
@@ -114,16 +115,6 @@ namespace WeeButton.Tests
                 Assert.Null(sheet.Cells[61 + n, 6].Value);
             }
             Assert.Null(sheet.Cells[67, 1].Value);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
     }
 }

@@ -18,6 +18,7 @@ using WeeButton.Utilities;
 using WeeButton.Weetag;
 using Xunit;
 using TagWindow = WeeButton.User_Interface.LorneTix;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
@@ -44,11 +45,7 @@ namespace WeeButton.Tests
             {
                 throw new InvalidOperationException("The tests open the stand-in's pseudo-terminal: they need LD_PRELOAD=<repo>/bin/libptyshim.so (set by the test project's run settings).");
             }
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "WeeButton.slnx")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
+            string root = Root;
             sample = Path.Combine(root, "stubs", "TagStandIn", "tags.xml");
             File.Copy(sample, TagFile);
             // Mono takes its registry folder once (a folder of this run's own unless one is taken
@@ -122,20 +119,6 @@ namespace WeeButton.Tests
         }
 
         /// <summary>
-        /// Pumps the window's messages until done holds.
-        /// </summary>
-        public static void Until(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "the window did not get there in " + seconds + " s");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>
         /// Runs a handler of the window (or of another object), then waits until no job of the
         /// window runs any more. The workers it starts end on this thread, as on the program's
         /// (xunit gives a test its own synchronization context).
@@ -182,8 +165,7 @@ namespace WeeButton.Tests
 
         public object Get(string field, object target = null)
         {
-            target = target ?? Window;
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(target);
+            return Helpers.Get<object>(target ?? Window, field);
         }
 
         public DebugWindow Debug
@@ -319,7 +301,7 @@ namespace WeeButton.Tests
             ((DateTimePicker)w.Get("dateTimePickerCalendar")).Value = DateTime.Today.AddDays(5);
             ((DateTimePicker)w.Get("dateTimePickerMissionDateQA")).Value = qa.Date;
             ((DateTimePicker)w.Get("dateTimePickerMissionHeureQA")).Value = qa;
-            object[] got = { call("Application_Mission_TemperatureSampleRate_get"), string.Join(":", boxes.Select(box => box.Text)), call("Application_MissionQA_StartEpoch_get") };
+            object[] got = { call("Application_Mission_TemperatureSampleRate_get"), string.Join(":", boxes.Select(box => box.Text)), call("Application_Mission_QA_StartEpoch_get") };
 
             Assert.Equal(new object[] { (ushort)65520, "18:12:0", DalsaBexLibrary.Date2Epoch(qa.ToUniversalTime()) }, got);
         }
@@ -415,7 +397,7 @@ namespace WeeButton.Tests
             ((TextBox)w.Get("textBoxTestId", w.Debug)).Text = "1234";
             ((NumericUpDown)w.Get("numericUpDownCmd", w.Debug)).Value = 3;
             w.Do("buttonTest_Click", w.Debug);
-            WeeTagMissionTestsFixture.Until(() => (string)w.Tag("34333231").Element("Mission").Attribute("state") == "0", 10);
+            Until(() => (string)w.Tag("34333231").Element("Mission").Attribute("state") == "0", 10);
             w.Debug.Hide();
 
             Assert.Single(Command.download.Data);

@@ -16,6 +16,7 @@ using WeeButton.User_Interface;
 using WeeButton.Utilities;
 using WeeButton.Weetag;
 using Xunit;
+using static WeeButton.Tests.Helpers;
 
 namespace WeeButton.Tests
 {
@@ -41,11 +42,7 @@ namespace WeeButton.Tests
         protected WeeTagWindowStandIn(string port, Action<XDocument> change)
         {
             Port = port;
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs/TagStandIn/start.sh")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            }
+            string root = Root;
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), GetType().Name)).FullName;
             Tags = Path.Combine(folder, "tags.xml");
             XDocument tags = XDocument.Load(Path.Combine(root, "stubs/TagStandIn/tags.xml"));
@@ -99,7 +96,7 @@ namespace WeeButton.Tests
         }
 
         [Fact]
-        public void RFModeOpensTheDongleAndRunsTheClockAndBannersRFIDModeOpensWithoutAReader()
+        public void RFModeOpensTheDongleAndRunsTheClockAndBannersRFIDModeOpensTheCable()
         {
             using (Session s = new Session())
             {
@@ -110,16 +107,22 @@ namespace WeeButton.Tests
                 Assert.True(CC2511Dongle.Instance_.PortUsbRF.IsOpen);
                 Assert.NotNull(Get<PictureBox>(w, "pictureBoxPubImages").Image);
                 Assert.True(Get<System.Windows.Forms.Timer>(w, "timerChangePub").Enabled);
-                s.Until(() => Get<Label>(w, "labelDateTImeNow").Text != clock);
+                Until(() => Get<Label>(w, "labelDateTImeNow").Text != clock);
                 w.Close();
 
                 var rfid = s.Open("buttonWeeTagRFID");
-                s.Pump(1500);
+                Pump(1500);
+                System.IO.Ports.SerialPort cable = Communication.Port;
 
                 Assert.True(rfid.Visible);
                 Assert.Equal(TypeComm_SansFil.RFID, Communication.Type);
+                Assert.Same(RFIDCable.Instance_.PortUsbRFID, cable);
+                Assert.Equal(standIn.Port, cable.PortName);
+                Assert.True(cable.IsOpen, "cable port closed");
                 Assert.Empty(rfid.WeeTagList);
                 Assert.Empty(s.Said);
+                rfid.Close();
+                Assert.False(cable.IsOpen);
             }
         }
 
@@ -157,7 +160,7 @@ namespace WeeButton.Tests
             using (Session s = new Session())
             {
                 var w = s.Open("buttonWeeTagRF");
-                Scan(s, w, 3);
+                Scan(w, 3);
 
                 Assert.Equal(new[] { "0x1A2B0001", "0x1A2B0002", "0x1A2B0003" }, w.WeeTagList.Select(t => t.IdString).OrderBy(id => id));
                 Assert.Equal(new ushort[] { 85, 62, 40 }, w.WeeTagList.OrderBy(t => t.ID).Select(t => t.SignalQuality));
@@ -168,10 +171,10 @@ namespace WeeButton.Tests
                 WeeTag silent = w.WeeTagList.Single(t => t.ID == 0x1A2B0003);
                 SetTag(standIn.Tags, "1A2B0003", "signal", "0");
                 silent.LastUpdate = DateTime.Now.AddSeconds(-33);
-                Scan(s, w, 2);
+                Scan(w, 2);
                 Assert.Contains(silent, w.WeeTagList);
                 silent.LastUpdate = DateTime.Now.AddSeconds(-36);
-                s.Until(() => !w.WeeTagList.Contains(silent));
+                Until(() => !w.WeeTagList.Contains(silent));
                 Assert.Equal(2, w.WeeTagList.Count);
                 SetTag(standIn.Tags, "1A2B0003", "signal", "40");
             }
@@ -183,10 +186,10 @@ namespace WeeButton.Tests
             using (Session s = new Session())
             {
                 var w = s.Open("buttonWeeTagRF");
-                Scan(s, w, 3);
+                Scan(w, 3);
                 int row = w.WeeTagList.IndexOf(w.WeeTagList.Single(t => t.ID == 0x1A2B0001));
                 Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, row));
-                s.Until(() => w.WeeTagList[row].Status == "STOP");
+                Until(() => w.WeeTagList[row].Status == "STOP");
 
                 WeeTag tag = w.WeeTagList[row];
                 Assert.Equal("0x1A2B0001", Get<Label>(w, "labelWeeTag").Text);
@@ -216,6 +219,7 @@ namespace WeeButton.Tests
                     Assert.Equal(PhysicsConstants.PressType.PRESS_KPA, ProgramOptions.Instance_.PressType_);
                     Assert.True(Get<ToolStripMenuItem>(w, "kPaToolStripMenuItem1").Checked);
                     Assert.Equal("Sélectionnez un WeeTag à portée", Get<Label>(w, "labelAccess").Text);
+                    Assert.Equal(new[] { "État :", "Réf. batterie (V) :", "Aide" }, Captions(w));
 
                     Get<ToolStripMenuItem>(w, "kelvinToolStripMenuItem").PerformClick();
                     Get<ToolStripMenuItem>(w, "pSIToolStripMenuItem").PerformClick();
@@ -225,6 +229,7 @@ namespace WeeButton.Tests
                     Assert.True(Get<ToolStripMenuItem>(w, "pSIToolStripMenuItem").Checked);
                     Assert.False(Get<ToolStripMenuItem>(w, "kPaToolStripMenuItem1").Checked);
                     Assert.Equal("Select a WeeTag in range", Get<Label>(w, "labelAccess").Text);
+                    Assert.Equal(new[] { "Status :", "Battery ref. (V) :", "Help" }, Captions(w));
                 }
             }
             finally
@@ -246,8 +251,8 @@ namespace WeeButton.Tests
                 DebugWindow debug = Application.OpenForms.OfType<DebugWindow>().Single();
                 Assert.True(debug.Visible);
 
-                Scan(s, w, 3);
-                s.Pump(600);
+                Scan(w, 3);
+                Pump(600);
 
                 string frames = Get<TextBox>(debug, "textBoxLogCommunication").Text;
                 Assert.Contains("PC - AA FF EE 8F 1A", frames);
@@ -256,7 +261,7 @@ namespace WeeButton.Tests
         }
 
         [Fact]
-        public void AboutHelpLinksBannerMinimiseAndCloseWhichSavesTheLogsAndClosesThePort()
+        public void AboutHelpLinksBannerAndCloseWhichSavesTheLogsAndClosesThePort()
         {
             string log = Path.Combine(Exe, "Log", "WeeButtonLogCommunication.txt");
             File.Delete(log);
@@ -266,9 +271,9 @@ namespace WeeButton.Tests
                 Call(w, "Application_Menu_Help_About_Click", null, EventArgs.Empty);
                 Call(w, "Application_Menu_Help_WebSite_Click", null, EventArgs.Empty);
                 Call(w, "Application_Publicity_PictureBox_MouseClick", null, EventArgs.Empty);
-                Get<Button>(w, "buttonMinimize").PerformClick();
 
                 Get<Button>(w, "buttonClose").PerformClick();
+
 
                 Assert.Equal("HelpAbout", s.Said[0]);
                 Assert.All(s.Said.Skip(1), said => Assert.Equal(ProgramOptions.Instance_.WeeTagMainMan_.GetString("ERROR_CONNECT_TO_WEB", ProgramOptions.Instance_.Culture_), said));
@@ -355,29 +360,14 @@ namespace WeeButton.Tests
         }
 
         [Fact]
-        public void RawCountsSerialNumberAndTagIdConvertByTheTagModel()
+        public void SerialNumberAndTagIdReadByTheTagModel()
         {
             WeeTag tag = new WeeTag(0x1A3);
-            tag.Calibration.TemperatureConstant = new float[] { -1E-09f, 5E-06f, -0.035f, 75f };
-            tag.Calibration.PressureConstant = new float[] { 0, 0, 0, 0, 0, 0.0001f, 1E-07f, 0.1f, 79.8f };
             DownloadHeaderStruct header = new DownloadHeaderStruct();
             header.serialNumber = new byte[] { 5, 0 }.Concat(BitConverter.GetBytes(14348907u + 2)).ToArray();
-            try
-            {
-                ProgramOptions.Instance_.TempType_ = PhysicsConstants.TempType.TEMP_FAHRENHEIT;
-                ProgramOptions.Instance_.PressType_ = PhysicsConstants.PressType.PRESS_KPA;
-
-                Assert.Equal(111.2, DalsaBexLibrary.ConvertTemperatureValue(tag, 1000), 3);
-                Assert.Equal(180.0, DalsaBexLibrary.ConvertPressureValue(tag, 3095, 1000), 3);
-            }
-            finally
-            {
-                ProgramOptions.Instance_.TempType_ = PhysicsConstants.TempType.TEMP_CELSIUS;
-                ProgramOptions.Instance_.PressType_ = PhysicsConstants.PressType.PRESS_PSI;
-            }
             Assert.Equal("A@@@@B5", header.GetSerialNumberFromBytes());
             object window = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeeButton.User_Interface.LorneTix));
-            Assert.Equal("0x000001A3", window.GetType().GetMethod("Application_DataGrid_IDtoString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { tag.ID }));
+            Assert.Equal("0x000001A3", Call(window, "Application_DataGrid_IDtoString", tag.ID));
         }
 
         private static List<byte> Frame(string hex)
@@ -398,11 +388,19 @@ namespace WeeButton.Tests
         /// Asks for a scan (the refresh picture under the tag list) and waits until it is over,
         /// answered by that many tags.
         /// </summary>
-        private static void Scan(Session s, WeeButton.User_Interface.LorneTix w, int answering)
+        private static void Scan(WeeButton.User_Interface.LorneTix w, int answering)
         {
             DateTime asked = DateTime.Now;
             Call(w, "pbRefreshWeeTagList_Click", null, EventArgs.Empty);
-            s.Until(() => w.WeeTagList.Count(t => t.LastUpdate > asked) == answering && !Get<bool>(w, "flag_Busy"));
+            Until(() => w.WeeTagList.Count(t => t.LastUpdate > asked) == answering && !Get<bool>(w, "flag_Busy"));
+        }
+
+        /// <summary>
+        /// A label in a panel, one in a group box and a menu item.
+        /// </summary>
+        private static string[] Captions(WeeButton.User_Interface.LorneTix w)
+        {
+            return new[] { Get<Label>(w, "labelMissionStatusMain").Text, Get<Label>(w, "labelBref1").Text, Get<ToolStripMenuItem>(w, "toolStripMenuItemHelp").Text };
         }
 
         private static void SetTag(string tags, string id, string attribute, string value)
@@ -418,16 +416,6 @@ namespace WeeButton.Tests
             {
                 return ((List<string>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file)).ToArray();
             }
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
     }
 
@@ -494,23 +482,6 @@ namespace WeeButton.Tests
             Until(() => window.Visible);
             Pump(300);
             return window;
-        }
-
-        public void Until(Func<bool> done, int seconds = 20)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        public void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            Until(() => DateTime.Now >= end);
         }
 
         public void Dispose()

@@ -1033,7 +1033,8 @@ namespace AldeRo.User_Interface
                 bw_.CancelAsync();
                 readyLabel.Text = "Operation Cancelled";
                 percentageDone.Text = "";
-                bw_.ReportProgress(0);
+                // A finished worker takes no more progress.
+                if (bw_.IsBusy) bw_.ReportProgress(0);
                 CompleteData_.Clear();
             }
         }

@@ -168,7 +168,29 @@ namespace WeeButton.User_Interface
                 Instance_._serialPort.Open();
                 // Mono never raises DataReceived: a thread hands each arrival to Read until the port closes.
                 SerialPort port = Instance_._serialPort;
-                if (Type.GetType("Mono.Runtime") != null) new System.Threading.Thread(() => { try { while (true) { if (port.BytesToRead > 0) Read(port, null); else System.Threading.Thread.Sleep(5); } } catch (InvalidOperationException) { } }) { IsBackground = true }.Start();
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    new System.Threading.Thread(() =>
+                    {
+                        try
+                        {
+                            while (true)
+                            {
+                                if (port.BytesToRead > 0)
+                                {
+                                    Read(port, null);
+                                }
+                                else
+                                {
+                                    System.Threading.Thread.Sleep(5);
+                                }
+                            }
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
+                    }) { IsBackground = true }.Start();
+                }
             }
             catch
             {
@@ -388,8 +410,10 @@ namespace WeeButton.User_Interface
 
         private void button_SetAlarm_Click(object sender, EventArgs e)
         {
-            alarmSet = true;
             Alarm_Parameters_Get();
+            // After "Bad input" the timed set points stay unarmed.
+            if (_setTemp.Count < 3) return;
+            alarmSet = true;
             // Hiding the control box stops the window being closed from the title bar while alarms
             // are armed, and the manual controls are locked too.
             this.ControlBox = false;

@@ -142,10 +142,6 @@ namespace WeeButton.User_Interface
         /// </summary>
         private void Append(StringBuilder log, string text)
         {
-            if (text == null)
-            {
-                return;
-            }
             lock (logLock)
             {
                 if (log.Length > 0 && log[log.Length - 1] != '\n' && !text.StartsWith("\r") && !text.StartsWith("\n"))
@@ -232,10 +228,6 @@ namespace WeeButton.User_Interface
         /// </summary>
         private void buttonDownloadRaw_Click(object sender, EventArgs e)
         {
-            if (cLorneTix == null)
-            {
-                return;
-            }
             cLorneTix.pageInput = (int)numericUpDownPage.Value;
             cLorneTix.System_Download_Raw();
         }
@@ -245,15 +237,6 @@ namespace WeeButton.User_Interface
         /// </summary>
         private void buttonTest_Click(object sender, EventArgs e)
         {
-            if (cLorneTix == null)
-            {
-                return;
-            }
-            if (textBoxTestId.Text.Length != 4)
-            {
-                MessageBox.Show("The ID is 4 characters.", "TEST");
-                return;
-            }
             TEST_ID = textBoxTestId.Text;
             CMD = (byte)numericUpDownCmd.Value;
             cLorneTix.Application_Thread_TEST_New();

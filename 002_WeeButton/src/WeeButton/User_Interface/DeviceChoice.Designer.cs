@@ -103,5 +103,8 @@ namespace WeeButton.User_Interface
         private System.Windows.Forms.Button buttonIButton;
         private System.Windows.Forms.Button buttonWeeTagRF;
         private System.Windows.Forms.Button buttonWeeTagRFID;
+        private System.Windows.Forms.Button buttonNewMission;
+        private System.Windows.Forms.Button buttonAnalyzeMission;
+        private System.Windows.Forms.Button buttonOptions;
     }
 }

@@ -45,10 +45,6 @@ namespace WeeButton.User_Interface
         }
 
         // GarneTec mission dialogs, each modal with the start window as owner.
-        private Button buttonNewMission;
-        private Button buttonAnalyzeMission;
-        private Button buttonOptions;
-
         private void buttonNewMission_Click(object sender, EventArgs e)
         {
             using (GarneTec.NewMissionForm form = new GarneTec.NewMissionForm())

@@ -430,7 +430,7 @@ namespace WeeButton.User_Interface
             int samplingRate = (int)Convert.ToDouble(textBox22SR.Text);
             // There is one enable flag per channel, in channel order: index 0 is
             // MissionTemperatureChannel.
-            owc.startNewMission(samplingRate, pubdownDelay, checkBox22Rollover.Checked, true, new bool[] { form_num_samples > 0 });
+            owc.startNewMission(samplingRate, pubdownDelay, checkBox22Rollover.Checked, checkBox22SynchClock.Checked, new bool[] { form_num_samples > 0 });
         }
 
         private void MissionIButton23(OneWireContainer41 owc)
@@ -545,7 +545,7 @@ namespace WeeButton.User_Interface
             int samplingRate = (int)Convert.ToDouble(textBox23SR.Text);
             // The flags follow the channel constants: index 0 is temperature and index 1 is
             // humidity.
-            owc.startNewMission(samplingRate, pubdownDelay, checkBox23RollOver.Checked, false, new bool[] { form_num_samples > 0, humidity_set_samples > 0 });
+            owc.startNewMission(samplingRate, pubdownDelay, checkBox23RollOver.Checked, checkBox23SynchClock.Checked, new bool[] { form_num_samples > 0, humidity_set_samples > 0 });
         }
 
         private void buttonRefresh_Click(object sender, System.EventArgs e)

@@ -226,10 +226,9 @@ namespace WeeButton.User_Interface
 
 			Application_UserOption_Save();
 
+			// A closed window no longer takes the link's packets: from a worker, its Invoke throws.
 			Communication.OnReceive_UpdateInterface -= Communication_OnReceive_UpdateInterface;
 			Communication.Linker_dispose();
-			// A closed window no longer takes the link's packets: from a worker, its Invoke throws.
-			Communication.OnReceive_UpdateInterface -= new ReceiveInfoEventHandler(Communication_OnReceive_UpdateInterface);
 
 			System_Timer_Stop();
 

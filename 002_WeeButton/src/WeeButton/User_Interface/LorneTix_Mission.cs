@@ -450,7 +450,7 @@ namespace WeeButton.User_Interface
             Int64 pTimeOfTimeTicks = pTimeOfTime.Ticks;
             DateTime dateToConvert = this.dateTimePickerCalendar.Value.ToUniversalTime() - this.dateTimePickerCalendar.Value.ToUniversalTime().TimeOfDay; // Get date without time
             DateTime timeToConvert = this.dateTimePickerClock.Value.ToUniversalTime();                                 // Get time
-            DateTime theResult = TimeOperations.CombineDateTimes(this.dateTimePickerMissionDateQA.Value, this.dateTimePickerMissionHeureQA.Value).ToUniversalTime();
+            DateTime theResult = dateToConvert.Add(timeToConvert.TimeOfDay);
             uint StartSeconds = (uint)(theResult - new DateTime(1970, 1, 1)).TotalSeconds;
 
             // dateToConvert + timeToConvert = start time UTC in Second from 01/01/1970

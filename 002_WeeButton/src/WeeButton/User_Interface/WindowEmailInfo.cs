@@ -39,16 +39,6 @@ namespace WeeButton.User_Interface
 
         private void buttonSend_Click(object sender, EventArgs e)
         {
-            if (cLorneTix == null)
-            {
-                return;
-            }
-            if (textBoxDescription.Text.Trim().Length == 0)
-            {
-                MessageBox.Show("Please describe the problem.", Text);
-                return;
-            }
-
             List<string> attachments = null;
             if (checkBoxAttachLogs.Checked)
             {
