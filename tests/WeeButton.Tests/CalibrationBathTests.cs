@@ -127,21 +127,9 @@ namespace WeeButton.Tests
         {
             using (SerialPort peer = Peer())
             {
-                OpenAndConnect();
-                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
-                timer.Stop();
                 DateTime now = DateTime.Now;
                 DateTime[] at = { now.AddMinutes(-1), now.AddSeconds(3), now.AddDays(1) };
-                string[] temperatures = { "10", "-5", "30" };
-                for (int i = 0; i < 3; i++)
-                {
-                    Get<TextBox>("textBox_Alarm" + (i + 1)).Text = temperatures[i];
-                    Get<DateTimePicker>("datePicker_Alarm" + (i + 1)).Value = at[i];
-                    Get<DateTimePicker>("TimePicker_Alarm" + (i + 1)).Value = at[i];
-                }
-                Click("button_SetAlarm");
-                peer.DiscardInBuffer();
-                timer.Start();
+                SetAlarms(peer, new[] { "10", "-5", "30" }, at);
 
                 Assert.Equal("CA 00 01 F0 02 00 64 A8", Receive(peer, 8));
                 Assert.True(DateTime.Now < at[1]);
@@ -164,38 +152,49 @@ namespace WeeButton.Tests
         {
             using (SerialPort peer = Peer())
             {
-                OpenAndConnect();
-                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
-                timer.Stop();
-                string[] temperatures = { "10", "-5", "" };
-                for (int i = 0; i < 3; i++)
-                {
-                    Get<TextBox>("textBox_Alarm" + (i + 1)).Text = temperatures[i];
-                    Get<DateTimePicker>("datePicker_Alarm" + (i + 1)).Value = DateTime.Now.AddMinutes(-1);
-                    Get<DateTimePicker>("TimePicker_Alarm" + (i + 1)).Value = DateTime.Now.AddMinutes(-1);
-                }
-                List<string> said = new List<string>();
-                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    closer.Tick += delegate
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
-                        {
-                            said.Add(Helpers.Get<string>(box, "msgbox_text"));
-                            box.Close();
-                        }
-                    };
-                    closer.Start();
-                    Click("button_SetAlarm");
-                }
-                peer.DiscardInBuffer();
-                timer.Start();
+                DateTime past = DateTime.Now.AddMinutes(-1);
+                List<string> said = SetAlarms(peer, new[] { "10", "-5", "" }, new[] { past, past, past });
 
                 Assert.Contains("Bad input", said);
                 Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
                 Assert.False(Get<bool>("alarmSet"));
                 Assert.True(bath_.ControlBox && Get<GroupBox>("groupBox_BathControl").Enabled && !bath_.IsDisposed);
             }
+        }
+
+        /// <summary>
+        /// Connects to the scripted bath with the 1 s tick held, fills the three timed set points
+        /// and presses the set-alarm button, then lets the tick run; the message boxes are closed
+        /// and their texts returned.
+        /// </summary>
+        private List<string> SetAlarms(SerialPort peer, string[] temperatures, DateTime[] at)
+        {
+            OpenAndConnect();
+            System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
+            timer.Stop();
+            for (int i = 0; i < 3; i++)
+            {
+                Get<TextBox>("textBox_Alarm" + (i + 1)).Text = temperatures[i];
+                Get<DateTimePicker>("datePicker_Alarm" + (i + 1)).Value = at[i];
+                Get<DateTimePicker>("TimePicker_Alarm" + (i + 1)).Value = at[i];
+            }
+            List<string> said = new List<string>();
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        said.Add(Helpers.Get<string>(box, "msgbox_text"));
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                Click("button_SetAlarm");
+            }
+            peer.DiscardInBuffer();
+            timer.Start();
+            return said;
         }
 
         /// <summary>
