@@ -98,8 +98,8 @@ namespace AldeRo.User_Interface
 
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // buttonCancel_Click reports progress 0 after CancelAsync. That call lands in the else
-            // branch and shows the cancel text.
+            // buttonCancel_Click reports progress 0 after CancelAsync while the worker runs. That
+            // call lands in the else branch and shows the cancel text.
             if (!bw_.CancellationPending)
             {
                 percentageDone.Text = e.ProgressPercentage.ToString() + "%";
@@ -1034,7 +1034,10 @@ namespace AldeRo.User_Interface
                 readyLabel.Text = "Operation Cancelled";
                 percentageDone.Text = "";
                 // A finished worker takes no more progress.
-                if (bw_.IsBusy) bw_.ReportProgress(0);
+                if (bw_.IsBusy)
+                {
+                    bw_.ReportProgress(0);
+                }
                 CompleteData_.Clear();
             }
         }
