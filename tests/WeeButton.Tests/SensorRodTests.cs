@@ -164,11 +164,16 @@ namespace WeeButton.Tests
         }
 
         /// <summary>
-        /// Waits for this many more passes of the window's rod worker.
+        /// Waits for this many more passes of the window's rod worker, counted from before the
+        /// click that starts them, if any: a short pass can end within the click's own pumping.
         /// </summary>
-        private void Passes(int count)
+        private void Passes(int count, string click = null)
         {
             int target = passes_ + count;
+            if (click != null)
+            {
+                Click(form_, click);
+            }
             Until(() => passes_ >= target, 60);
         }
 
@@ -215,8 +220,7 @@ namespace WeeButton.Tests
             form_ = new IButtonMain();
             Get<BackgroundWorker>(form_, "BackgroundWorker_").RunWorkerCompleted += (s, e) => passes_++;
             form_.Show();
-            Click(form_, "openLayoutToolStripMenuItem");
-            Passes(1);
+            Passes(1, "openLayoutToolStripMenuItem");
         }
 
         /// <summary>
@@ -275,8 +279,7 @@ namespace WeeButton.Tests
 
             File.Delete(database_);
             Click(form_, "closeRodLayout");
-            Click(form_, "openLayoutToolStripMenuItem");
-            Passes(1);
+            Passes(1, "openLayoutToolStripMenuItem");
 
             Assert.Equal(new[] { DS1921, DS1922, DS1923 }, Rod());
             Assert.Equal("N/A", Text("rodIdTextBox"));
@@ -481,10 +484,9 @@ namespace WeeButton.Tests
                 // the window's rod is untouched by Go, and reads the exported rod as its database
                 Assert.Equal(new[] { DS1922, DS1923, DS1921 }, Rod());
                 File.Copy(Output("rod.xml"), database_, true);
-                Click(form_, "buttonRefreshRod");
+                Passes(1, "buttonRefreshRod");
                 Assert.Equal("SR-0002", Text("rodIdTextBox"));
                 Assert.Equal(new[] { DS1921, DS1922, DS1923 }, Rod());
-                Passes(1);
             }
             finally
             {
