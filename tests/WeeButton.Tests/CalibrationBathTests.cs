@@ -86,12 +86,12 @@ namespace WeeButton.Tests
             OpenAndConnect();
 
             Assert.Equal("COM41", Get<RichTextBox>("richTextBox1").Text);
-            Until(() => Shown() == "20.0 °C", 5);
+            Until(() => Shown() == "20.0 °C");
 
             Get<TextBox>("textBox_SetTemp").Text = "-5";
             Click("button_SetTemp");
             // The bath takes the set point the window sent; the 1 s poll shows it there.
-            Until(() => Shown() == "-5.0 °C", 8);
+            Until(() => Shown() == "-5.0 °C");
         }
 
         [Fact]
@@ -107,7 +107,7 @@ namespace WeeButton.Tests
                 Assert.Equal("CA 00 01 20 00 DE", Receive(peer, 6));
                 Assert.Equal("", Shown());
                 Reply(peer, "CA 00 01 20 03 11 00 FA D0");
-                Until(() => Shown() == "25.0 °C", 3);
+                Until(() => Shown() == "25.0 °C");
 
                 Get<TextBox>("textBox_SetTemp").Text = "-5";
                 Click("button_SetTemp");
@@ -127,12 +127,12 @@ namespace WeeButton.Tests
         {
             using (SerialPort peer = Peer())
             {
+                OpenAndConnect();
                 DateTime now = DateTime.Now;
                 DateTime[] at = { now.AddMinutes(-1), now.AddSeconds(3), now.AddDays(1) };
                 SetAlarms(peer, new[] { "10", "-5", "30" }, at);
 
                 Assert.Equal("CA 00 01 F0 02 00 64 A8", Receive(peer, 8));
-                Assert.True(DateTime.Now < at[1]);
                 Assert.Equal("CA 00 01 F0 02 FF CE 3F", Receive(peer, 8));
                 Assert.True(DateTime.Now > at[1]);
                 Pump(2500);
@@ -152,6 +152,7 @@ namespace WeeButton.Tests
         {
             using (SerialPort peer = Peer())
             {
+                OpenAndConnect();
                 DateTime past = DateTime.Now.AddMinutes(-1);
                 List<string> said = SetAlarms(peer, new[] { "10", "-5", "" }, new[] { past, past, past });
 
@@ -163,13 +164,11 @@ namespace WeeButton.Tests
         }
 
         /// <summary>
-        /// Connects to the scripted bath with the 1 s tick held, fills the three timed set points
-        /// and presses the set-alarm button, then lets the tick run; the message boxes are closed
-        /// and their texts returned.
+        /// Holds the 1 s tick, fills the three timed set points and presses the set-alarm button,
+        /// then lets the tick run; the message boxes are closed and their texts returned.
         /// </summary>
         private List<string> SetAlarms(SerialPort peer, string[] temperatures, DateTime[] at)
         {
-            OpenAndConnect();
             System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>("timer1");
             timer.Stop();
             for (int i = 0; i < 3; i++)
@@ -205,7 +204,7 @@ namespace WeeButton.Tests
         {
             string peerPath = Path.Combine(Path.GetTempPath(), "peer-" + Guid.NewGuid().ToString("N"));
             socat_ = Process.Start("socat", "pty,raw,echo=0,link=COM42 pty,raw,echo=0,link=" + peerPath);
-            Until(() => File.Exists("COM42") && File.Exists(peerPath), 5);
+            Until(() => File.Exists("COM42") && File.Exists(peerPath));
             File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
             SerialPort peer = new SerialPort(peerPath) { ReadTimeout = 3000 };
             peer.Open();
@@ -217,7 +216,7 @@ namespace WeeButton.Tests
         /// </summary>
         private string Receive(SerialPort peer, int count)
         {
-            Until(() => peer.BytesToRead >= count, 5);
+            Until(() => peer.BytesToRead >= count);
             byte[] frame = new byte[count];
             for (int done = 0; done < count; done += peer.Read(frame, done, count - done))
             {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 
 using com.dalsemi.onewire;
-using com.dalsemi.onewire.adapter;
 using com.dalsemi.onewire.container;
 using GarneTec;
 using GarneTec.My;
@@ -44,7 +43,7 @@ namespace WeeButton.Tests
         {
             string path = Bus(address, 65, 600, true);
             DateTime start = DateTime.Now.AddMinutes(30);
-
+            DateTime asked = DateTime.UtcNow;
             List<string> said = Start("buttonNewMission", dialog =>
             {
                 NewMissionForm form = (NewMissionForm)dialog;
@@ -59,7 +58,7 @@ namespace WeeButton.Tests
             XElement logger = XDocument.Load(path).Root.Element("Logger");
             XElement mission = logger.Element("Mission");
             Assert.Equal("Datalogger successfully initialised", said[0]);
-            Assert.InRange(Math.Abs((long)logger.Attribute("clockOffsetMs")), 0, 5000);
+            Assert.InRange(Math.Abs((long)logger.Attribute("clockOffsetMs")), 0, (long)(DateTime.UtcNow - asked).TotalMilliseconds + 1000);
             Assert.Equal(300, (int)mission.Attribute("rateSeconds"));
             Assert.False((bool)mission.Attribute("rollover"));
             Assert.Null(mission.Attribute("stopped"));

@@ -227,8 +227,7 @@ namespace WeeButton.Tests
                 XDocument doc = XDocument.Load(w.Devices);
                 doc.Root.Elements("Logger").First(l => (string)l.Attribute("address") == IButtonWindow.DS1922).Remove();
                 doc.Save(w.Devices);
-                Helpers.Pump(1500);
-                Assert.Equal(new[] { IButtonWindow.DS1921 + " DS1921", IButtonWindow.DS1923 + " DS1923" }, w.Items("listBoxDevices"));
+                Helpers.Until(() => w.Items("listBoxDevices").SequenceEqual(new[] { IButtonWindow.DS1921 + " DS1921", IButtonWindow.DS1923 + " DS1923" }));
             }
         }
 

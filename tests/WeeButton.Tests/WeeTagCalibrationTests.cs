@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -8,7 +7,6 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
-using WeeButton.Commands;
 using WeeButton.User_Interface;
 using TagWindow = WeeButton.User_Interface.LorneTix;
 using WeeButton.Weetag;

@@ -223,7 +223,7 @@ namespace WeeButton.Tests
             Process.Start("kill", standIn).WaitForExit();
             File.Delete(TagFile);
             // Without its port the dongle is gone again for the windows opened after this class.
-            Until(() => !File.Exists(port), 10);
+            Until(() => !File.Exists(port));
             CC2511Dongle.Instance_.DetectConnectedDongle();
         }
     }
@@ -310,12 +310,13 @@ namespace WeeButton.Tests
         public void StopEndsTheSelectedTagsMissionAndReadsItsResults()
         {
             WeeTag tag = w.Select("0x1A2B0002");
+            DateTime asked = DateTime.UtcNow.AddSeconds(-1);
             w.Do("Application_Controls_Stop_Click");
 
             XElement mission = w.Tag("1A2B0002").Element("Mission");
             DateTime end = DateTime.Parse((string)mission.Attribute("end"), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal);
             Assert.Equal("0", (string)mission.Attribute("state"));
-            Assert.InRange(end, DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow);
+            Assert.InRange(end, asked, DateTime.UtcNow);
             Assert.Equal(Mission_States.StoppedWithData, tag.MissionResults.Status.Mission_Status);
             Assert.Equal(end, tag.MissionResults.MissionEndDate);
             long rows = (long)(end - new DateTime(2026, 12, 1)).TotalSeconds / 600 + 1;
@@ -397,7 +398,7 @@ namespace WeeButton.Tests
             ((TextBox)w.Get("textBoxTestId", w.Debug)).Text = "1234";
             ((NumericUpDown)w.Get("numericUpDownCmd", w.Debug)).Value = 3;
             w.Do("buttonTest_Click", w.Debug);
-            Until(() => (string)w.Tag("34333231").Element("Mission").Attribute("state") == "0", 10);
+            Until(() => (string)w.Tag("34333231").Element("Mission").Attribute("state") == "0");
             w.Debug.Hide();
 
             Assert.Single(Command.download.Data);

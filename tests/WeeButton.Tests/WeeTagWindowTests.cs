@@ -70,10 +70,7 @@ namespace WeeButton.Tests
         public void Dispose()
         {
             Process.Start("kill", pid).WaitForExit();
-            for (int i = 0; i < 50 && File.Exists(Port); i++)
-            {
-                Thread.Sleep(100);
-            }
+            Until(() => !File.Exists(Port));
             // without its port the dongle is gone for the windows opened later
             CC2511Dongle.Instance_.DetectConnectedDongle();
         }
@@ -84,7 +81,7 @@ namespace WeeButton.Tests
     /// job; then the rules of the radio link and the tag model, without the stand-in.
     /// </summary>
     [Collection("WeeTag")]
-    public class WeeTagWindowTests : IClassFixture<WeeTagWindowStandIn>
+    public class WeeTagWindowTests : IClassFixture<WeeTagWindowStandIn>, IDisposable
     {
         private readonly WeeTagWindowStandIn standIn;
         private static readonly string Exe = Path.GetDirectoryName(Application.ExecutablePath);
@@ -93,6 +90,11 @@ namespace WeeButton.Tests
         public WeeTagWindowTests(WeeTagWindowStandIn standIn)
         {
             this.standIn = standIn;
+        }
+
+        public void Dispose()
+        {
+            SetTag(standIn.Tags, "1A2B0003", "signal", "40");
         }
 
         [Fact]
@@ -170,13 +172,13 @@ namespace WeeButton.Tests
 
                 WeeTag silent = w.WeeTagList.Single(t => t.ID == 0x1A2B0003);
                 SetTag(standIn.Tags, "1A2B0003", "signal", "0");
-                silent.LastUpdate = DateTime.Now.AddSeconds(-33);
+                // Scan fails after 20 s, so the tag is at most 30 s old in it.
+                silent.LastUpdate = DateTime.Now.AddSeconds(-10);
                 Scan(w, 2);
                 Assert.Contains(silent, w.WeeTagList);
                 silent.LastUpdate = DateTime.Now.AddSeconds(-36);
                 Until(() => !w.WeeTagList.Contains(silent));
                 Assert.Equal(2, w.WeeTagList.Count);
-                SetTag(standIn.Tags, "1A2B0003", "signal", "40");
             }
         }
 
@@ -252,11 +254,10 @@ namespace WeeButton.Tests
                 Assert.True(debug.Visible);
 
                 Scan(w, 3);
-                Pump(600);
 
-                string frames = Get<TextBox>(debug, "textBoxLogCommunication").Text;
-                Assert.Contains("PC - AA FF EE 8F 1A", frames);
-                Assert.Contains("WT - 01-00-2B-1A-44-1A-55-00", frames);
+                TextBox frames = Get<TextBox>(debug, "textBoxLogCommunication");
+                Until(() => frames.Text.Contains("WT - 01-00-2B-1A-44-1A-55-00"));
+                Assert.Contains("PC - AA FF EE 8F 1A", frames.Text);
             }
         }
 
