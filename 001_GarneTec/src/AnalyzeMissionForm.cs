@@ -1104,8 +1104,7 @@ namespace GarneTec
 					double[] t = null;
 					double[] h = null;
 					// Any failure while reading samples is swallowed, leaving zeros or a partial
-					// array. Channel 1 is read by the same index as channel 0, so fewer humidity
-					// samples than temperature samples throws here.
+					// array. Channel 1 is read only for indexes that its own sample count holds.
 					if (hygroLoggerType.getMissionSampleCount(0) > 0) {
 						try {
 							t = new double[hygroLoggerType.getMissionSampleCount(0) - 1 + 1];
@@ -1113,14 +1112,16 @@ namespace GarneTec
 							if (t.Length > 0) {
 								for (int i = 0; i <= t.Length - 1; i++) {
 									t[i] = Math.Round(hygroLoggerType.getMissionSample(0, i), 2);
-									//Round humidity value to prevent results such as 99.999999999995 on value 100 readings
-									double zz = Math.Round(hygroLoggerType.getMissionSample(1, i), 2);
-									// Humidity is capped at 100 after rounding, so sensor
-									// overshoot never shows above full saturation.
-									if (zz > 100) {
-										zz = 100;
+									if (i < h.Length) {
+										//Round humidity value to prevent results such as 99.999999999995 on value 100 readings
+										double zz = Math.Round(hygroLoggerType.getMissionSample(1, i), 2);
+										// Humidity is capped at 100 after rounding, so sensor
+										// overshoot never shows above full saturation.
+										if (zz > 100) {
+											zz = 100;
+										}
+										h[i] = zz;
 									}
-									h[i] = zz;
 								}
 							}
 						} catch (Exception ex) {
