@@ -854,10 +854,9 @@ namespace GarneTec
 					byte[] state = new byte[33];
 					state = owc.readDevice();
 					var dtRightNow = DateTime.Now.ToUniversalTime();
-					// This logger's clock gets DateTime.Ticks (100-nanosecond units since year 1),
-					// not epoch milliseconds as in the Thermochron path. Keep each unit with its
-					// own device family.
-					owc.setClock(dtRightNow.Ticks, state);
+					// This logger's clock gets UTC milliseconds since 1970-01-01 00:00:00, rounded,
+					// as in the Thermochron path.
+					owc.setClock(checked((long)(Math.Round((dtRightNow - new DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds))), state);
 					owc.writeDevice(state);
 					var dtStartOfMission = DateTimePicker1.Value.ToUniversalTime();
 					long lngDelay;
@@ -989,7 +988,7 @@ namespace GarneTec
 					state = owc.readDevice();
 					DateTime dtRightNow;
 					dtRightNow = DateTime.Now.ToUniversalTime();
-					owc.setClock(dtRightNow.Ticks, state);
+					owc.setClock(checked((long)(Math.Round((dtRightNow - new DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds))), state);
 					owc.writeDevice(state);
 					var dtStartOfMission = DateTimePicker1.Value.ToUniversalTime();
 					long lngDelay;

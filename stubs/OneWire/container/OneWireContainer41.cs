@@ -3,8 +3,7 @@
 // members the callers use. Channel 0 is temperature (C), channel 1 humidity (%RH, DS1923 only).
 //
 // readDevice gives a 32-byte buffer of this stand-in's own layout:
-//   0x00-0x07 clock: .NET ticks UTC as read; setClock stores the caller's value as given and
-//             getClock returns it; writeDevice takes values above 10^14 as ticks, others as Unix ms
+//   0x00-0x07 clock: Unix milliseconds, UTC (getClock, setClock; writeDevice sets the device clock)
 //   0x08-0x0F temperature, C (double; last sample while a mission runs, else the last conversion)
 //   0x10-0x13 device sample counter
 //   0x14      configuration byte
@@ -159,7 +158,7 @@ namespace com.dalsemi.onewire.container
             {
                 Logger d = Device;
                 byte[] state = new byte[32];
-                Put(state, Clock, d.DeviceNow.Ticks);
+                Put(state, Clock, (long)(d.DeviceNow - Logger.Epoch).TotalMilliseconds);
                 LogView view = d.View();
                 Mission m = d.Mission;
                 double temperature = d.LastTemperature;
@@ -175,17 +174,13 @@ namespace com.dalsemi.onewire.container
         }
 
         /// <summary>
-        /// Sets the device clock from the buffer (ticks or Unix ms, see the top of this file).
+        /// Sets the device clock from the buffer.
         /// </summary>
         public void writeDevice(byte[] state)
         {
             lock (Bus.Sync)
             {
-                long value = BitConverter.ToInt64(state, Clock);
-                DateTime time = value > 100000000000000L
-                    ? new DateTime(value, DateTimeKind.Utc)
-                    : Logger.Epoch.AddMilliseconds(value);
-                Device.SetClock(time, true);
+                Device.SetClock(Logger.Epoch.AddMilliseconds(BitConverter.ToInt64(state, Clock)), true);
                 Bus.Save();
             }
         }
