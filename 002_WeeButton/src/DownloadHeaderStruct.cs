@@ -90,12 +90,12 @@ class DownloadHeaderStruct
         DateTime dt1 = new DateTime(interval1.Ticks + TimeOperations.timeZone);
 
         if (TimeZoneInfo.Local.IsDaylightSavingTime(dt1))
-            dt1.AddHours(1);
+            dt1 = dt1.AddHours(1);
         
         DateTime dt2 = new DateTime(interval2.Ticks + TimeOperations.timeZone);
 
         if (TimeZoneInfo.Local.IsDaylightSavingTime(dt2))
-            dt2.AddHours(1);
+            dt2 = dt2.AddHours(1);
         
         // Each ToString call overwrites downloadTime with the current time, so the report shows
         // the moment it was formatted.
