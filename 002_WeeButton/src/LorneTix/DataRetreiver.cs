@@ -43,9 +43,9 @@ namespace LorneTix
             packages.Clear();
             PartDownload first = new PartDownload();
             // The window starts 14 measures before index_, or 28 measures before it for a pressure
-            // calibration.
-            if (pressCalib_) first.firstMesureIndex = (uint)index_ - 28;
-            else first.firstMesureIndex = (uint)index_ - 14;
+            // calibration, but never before the first measure.
+            if (pressCalib_) first.firstMesureIndex = index_ >= 28 ? (uint)index_ - 28 : 0;
+            else first.firstMesureIndex = index_ >= 14 ? (uint)index_ - 14 : 0;
             // A page holds 0x155 (341) measures of 12 bits, which is 511.5 bytes, in 32 parts of
             // 16 bytes. Pages and parts are numbered from 1.
             first.pageIndex = (first.firstMesureIndex / 0x155) + 1;
@@ -119,7 +119,7 @@ namespace LorneTix
                 // Offset of value i from byteLocation. floor(i*1.5) gives 0,1,3,4 and ceil(i*1.5)
                 // gives 0,2,3,5. The ceiling form fits a run that begins on an odd measure, whose
                 // value starts in a high nibble.
-                if ((byteIndex / 0x155) % 2 == 0) temp = Convert.ToUInt16(((i * 3) / 2));
+                if ((readIndex % 2) == 0) temp = Convert.ToUInt16(((i * 3) / 2));
                 else temp = Convert.ToUInt16((Math.Ceiling((i * 3) / (double)2)));
 
                 // Two measures share three bytes. An even measure is a byte plus the low nibble of
