@@ -138,7 +138,7 @@ namespace WeeButton.Constants
             tmpdata[0] = RFConstants.CMD_INITMISSION;
 
             // check if button recording
-            tmpdata[1] = (byte)((statusbyte & 0x08) >> 4);
+            tmpdata[1] = (byte)((statusbyte & 0x08) >> 3);
 
             Buffer.BlockCopy(timenow, 0, tmpdata, 2, 4);
             Buffer.BlockCopy(timedelay, 0, tmpdata, 6, 4);
