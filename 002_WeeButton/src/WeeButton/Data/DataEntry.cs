@@ -59,7 +59,7 @@ namespace WeeButton.Data
         {
             int dt = matchedTemp - 30000;
             // The cast truncates any fractional count toward zero.
-            int dp = (int)pressure_;
+            long dp = (long)pressure_;
 
             float psitmp = (calib[0] + calib[1] * dp + calib[2] * (dp * dp) + calib[3] * dt + calib[4] * dt * dp + calib[5] * dt * (dp * dp) + calib[6] * (dt * dt) + calib[7] * (dt * dt) * dp + calib[8] * (dt * dt) * (dp * dp));
             return psitmp;
