@@ -185,7 +185,7 @@ namespace WeeButton.Data
                 {
                     ExcelRange celltemps1 = workSheet1.Cells[i + 34, 1];
                     ExcelRange celltempshumi1 = workSheet1.Cells[i + 34, 2];
-                    ExcelRange humi1 = workSheet1.Cells[i + 34, 3];
+                    ExcelRange humi1 = workSheet1.Cells[i + 34, 4];
 
                     celltemps1.Value = data.Time_[i - 1].ToString();
                     celltempshumi1.Value = data.Time_[i - 1];
