@@ -541,7 +541,7 @@ namespace WeeButton.Data
                         // timestamp on channel 0, not from the mission timestamp. Rollover flags
                         // are not read on this path.
                         InitDate_ = new DateTime(owc41.getMissionSampleTimeStamp(0, 0));
-                        StartUp_ = new DateTime(owc41.getMissionSampleTimeStamp(0, 0) + owc41.getFirstSampleOffset(0));
+                        StartUp_ = new DateTime(owc41.getMissionSampleTimeStamp(0, 0));
                         if (owc41.getMissionChannelEnable(0))
                         {
 
@@ -561,11 +561,11 @@ namespace WeeButton.Data
                             isMissionLoaded_ = true;
                             if (takeTemperature_)
                             {
-                                sampleSize_ = owc41.getMissionSampleCountTotal(0);
+                                sampleSize_ = owc41.getMissionSampleCount(0);
                             }
                             else
                             {
-                                sampleSize_ = owc41.getMissionSampleCountTotal(1);
+                                sampleSize_ = owc41.getMissionSampleCount(1);
                             }
                         }
                         else
