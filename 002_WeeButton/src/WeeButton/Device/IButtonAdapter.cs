@@ -205,9 +205,17 @@ namespace WeeButton.Device
                 MessageBox.Show(ex.Message);
                 return false;
             }
+            finally
+            {
+                if (adapter_ != null)
+                {
+                    adapter_.endExclusive();
+                }
+            }
 
             //Search for new device if list devices is different than owd_list
-            if (owd_list_.Count != owd_list.Count)
+            if (owd_list_.Count != owd_list.Count
+                || !owd_list_.Select(d => d.AddressAsLong).SequenceEqual(owd_list.Select(d => d.AddressAsLong)))
             {
                 memoryBanks_.Clear();
                 owd_list_.Clear();
@@ -220,6 +228,7 @@ namespace WeeButton.Device
             else
             {
                 owd_list_ = owd_list;
+                memoryBanks_ = memoryBanks;
                 return false;
             };
 
