@@ -190,6 +190,7 @@ namespace WeeButton.Device
                 }
                 catch //Make sure that in case there is a read problem it will not crash the program
                 {
+                    MessageBox.Show(ProgramOptions.Instance_.WeeTagMainMan_.GetString("WEERF_ERROR_PORT", ProgramOptions.Instance_.Culture_));
                 }
                 if (portUsbRFID_ != null && portUsbRFID_.IsOpen)
                 {
