@@ -98,8 +98,16 @@ namespace WeeButton.User_Interface
                             OneWireContainer41 ibutton3 = (OneWireContainer41)listBoxDevices.SelectedItem;
                             // readDevice runs before DeviceConfigByte is taken, and that byte
                             // alone picks the export branch below.
-                            ibutton3.readDevice();
-                            byte config3 = ibutton3.DeviceConfigByte;
+                            byte config3;
+                            try
+                            {
+                                ibutton3.readDevice();
+                                config3 = ibutton3.DeviceConfigByte;
+                            }
+                            catch
+                            {
+                                return;
+                            }
 
                             // Each of 0x40, 0x80 and 0x60 shows only the 22 export buttons, and
                             // 0x20 shows only the 23 ones. Any other byte shows no export button.
