@@ -804,7 +804,7 @@ namespace WeeButton.User_Interface
 
                 // typeDetected_InsensorRod holds the kind of the last recognised device in
                 // AllDevices_ order. It stays 0 if none was recognised.
-                if (((typeCounter_InSensorRod == 1) && (typeDetected_InsensorRod == 21)) || (typeDetected_InsensorRod == 22) || (typeDetected_InsensorRod == 23))
+                if ((typeCounter_InSensorRod == 1) && ((typeDetected_InsensorRod == 21) || (typeDetected_InsensorRod == 22) || (typeDetected_InsensorRod == 23)))
                 {
                     switch (typeDetected_InsensorRod)
                     {
