@@ -709,7 +709,7 @@ namespace WeeButton.User_Interface
             Matrix _InvertedTempMediansMatrix = new Matrix();
             _InvertedTempMediansMatrix = Service_Calibration_InvertMatrix(_TempMediansMatrix);
             M = Service_Calibration_MultiplyMatrix(_InvertedTempMediansMatrix, _TempReferenceMatrix);
-            return true;
+            return M.RowCount > 0;
         }
 
 
@@ -726,7 +726,7 @@ namespace WeeButton.User_Interface
             Matrix _InvertedPresMediansMatrix = new Matrix();
             _InvertedPresMediansMatrix = Service_Calibration_InvertMatrix(_PresMediansMatrix);
             M = Service_Calibration_MultiplyMatrix(_InvertedPresMediansMatrix, _PresReferenceMatrix);
-            return true;
+            return M.RowCount > 0;
         }
 
 
@@ -844,7 +844,7 @@ namespace WeeButton.User_Interface
             try
             {
                 // If Inverse throws, for example on a singular matrix such as one built from two
-                // equal medians, an empty matrix is returned. The caller then continues with it.
+                // equal medians, an empty matrix is returned. The caller then stops on it.
                 M = M.Inverse();
                 return M;
             }
@@ -868,9 +868,9 @@ namespace WeeButton.User_Interface
             }
             catch
             {
-                // On failure A is returned unchanged, not a product.
+                // On failure an empty matrix is returned, not a product.
                 MessageBox.Show("Can't Multiply the two Matrix");
-                return A;
+                return new Matrix();
             }
         }
 
