@@ -381,9 +381,10 @@ namespace WeeButton.User_Interface
                 // Any failing append lands here, and appends after it in the block are not
                 // attempted.
                 MessageBox.Show("Could not save communication and action logs.");
+                return;
             }
 
-            // Runs even when saving failed, so the unsaved text then leaves the window as well.
+            // Runs only when saving succeeded, so unsaved text stays in the window.
             Application_Log_ClearScreen();
         }
 
