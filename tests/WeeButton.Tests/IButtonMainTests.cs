@@ -452,6 +452,30 @@ namespace WeeButton.Tests
         }
 
         [Fact]
+        public void AHumidityOnlyExportPutsTheHumidityUnderItsLabel()
+        {
+            using (IButtonWindow w = new IButtonWindow(root =>
+            {
+                StopAllOnJanuary5(root);
+                root.Elements("Logger").Last().Element("Mission").Elements("Log").First().Remove();
+            }))
+            {
+                string xlsx = Path.Combine(w.Folder, "humidity.xlsx");
+                w.Select(2);
+                w.Click("buttonDownload");
+                IButtonWindow.Answering(() => w.Click("btn23DownloadXlsx"), xlsx);
+
+                double[] humidity = StandInLog(IButtonWindow.DS1923).Single();
+                using (ExcelPackage package = new ExcelPackage(new FileInfo(xlsx)))
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets.Single();
+                    Assert.Equal(ProgramOptions.Instance_.WeeTagMainMan_.GetString("EXCEL_LABEL_HUMIDITY", ProgramOptions.Instance_.Culture_), sheet.Cells[34, 4].Value);
+                    Assert.Equal(humidity.Select(v => Math.Round(v, 3)), Enumerable.Range(35, humidity.Length).Select(r => Convert.ToDouble(sheet.Cells[r, 4].Value)));
+                }
+            }
+        }
+
+        [Fact]
         public void FahrenheitAndTheEndDateEstimatesFollowTheEnteredValues()
         {
             using (IButtonWindow w = new IButtonWindow(StopAllOnJanuary5))

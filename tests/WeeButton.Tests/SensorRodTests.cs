@@ -266,6 +266,24 @@ namespace WeeButton.Tests
         }
 
         [Fact]
+        public void MissionOnARodOfSeveralKindsOpensNoPanelWhicheverKindComesLast()
+        {
+            XDocument db = XDocument.Load(database_);
+            XElement ds1922 = db.Descendants("iButton").First(b => (string)b.Element("SN") == DS1922);
+            XElement rod = ds1922.Parent;
+            ds1922.Remove();
+            rod.Add(ds1922);
+            db.Save(database_);
+            OpenRodView();
+            Assert.Equal(new[] { DS1923, DS1921, DS1922 }, Rod());
+
+            Click(form_, "buttonMission");
+
+            Assert.Equal(new[] { "MessageBoxForm: Multiple or no device types found in your SensorRod" }, seen_);
+            Assert.False(Get<Control>(form_, "panelIbuttonMission22").Visible);
+        }
+
+        [Fact]
         public void DatabaseLookupKeepsTheLoggersOfTheRodAndFallsBackToTheEmptyResource()
         {
             XDocument db = XDocument.Load(database_);
@@ -371,6 +389,29 @@ namespace WeeButton.Tests
                 Assert.Equal(0.0005 * 100 + 0.98 * 10 + 0.25, (double)sheet.Cells[27, 3].Value, 9);
                 Assert.Equal(-0.001 * 400 + 1.02 * 20 - 0.4, (double)sheet.Cells[27, 4].Value, 9);
                 Assert.Equal(0.002 * 400 + 0.95 * 20 + 0.5, (double)sheet.Cells[27, 5].Value, 9);
+            }
+            Assert.Empty(seen_);
+        }
+
+        [Fact]
+        public void RodExportAfterARolloverCountsAndDatesTheKeptSamplesOfTheFirstLogger()
+        {
+            Devices(root => Logger(root, DS1922).Element("Mission").SetAttributeValue("stopped", "2026-02-15T00:00:00.000Z"));
+            OpenRodView();
+            string file = Output("rollover.xlsx");
+
+            Click(form_, "buttonDownload");
+            answers_.Enqueue(file);
+            Click(form_, "buttonDownloadRod");
+
+            OneWireContainer41 ds1922 = (OneWireContainer41)Get<List<OneWireContainer>>(form_, "AllDevices_")[0];
+            ds1922.loadMissionResults();
+            Assert.True(ds1922.hasMissionRolloverOccurred());
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets[1];
+                Assert.Equal(new DateTime(ds1922.getMissionSampleTimeStamp(0, 0)).ToString(), sheet.Cells[13, 2].Value);
+                Assert.Equal(ds1922.getMissionSampleCount(0), Convert.ToInt32(sheet.Cells[21, 2].Value));
             }
             Assert.Empty(seen_);
         }

@@ -93,6 +93,38 @@ namespace WeeButton.Tests
             Assert.Empty(w.Said);
         }
 
+        [Fact]
+        public void AReferenceTimeWithinTheFirstMeasuresAveragesFromTheMissionStart()
+        {
+            ResetTags(false);
+            w.Select("0x1A2B0001");
+            FillTemperaturePage("80031F0800000200", "60");
+            SetReferenceTime("T1", 5);
+
+            Calibrate();
+
+            XElement calibration = w.Tag("1A2B0001").Element("Calibration");
+            double[] k = ((string)calibration.Attribute("temperature")).Split(' ').Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+            Assert.All(Enumerable.Range(0, 4), i => Assert.Equal(K[i], k[i], Math.Abs(K[i]) * 1E-4));
+            Assert.Equal("80031F0800000200", (string)calibration.Attribute("pitTagId"));
+            Assert.Empty(w.Said);
+        }
+
+        [Fact]
+        public void AnUnreadableReferenceTemperatureWritesNoConstants()
+        {
+            ResetTags(false);
+            w.Select("0x1A2B0001");
+            string constants = (string)w.Tag("1A2B0001").Element("Calibration").Attribute("temperature");
+            FillTemperaturePage("80031F0800000200", "60");
+            Control<TextBox>("textBoxT2").Text = "twenty";
+
+            Calibrate();
+
+            Assert.Equal(constants, (string)w.Tag("1A2B0001").Element("Calibration").Attribute("temperature"));
+            Assert.Contains("Can't Multiply the two Matrix", w.Said);
+        }
+
         /// <summary>
         /// Nine reference times, three temperatures by three pressures, each 14 rows into its block and
         /// clear of the page ends.
