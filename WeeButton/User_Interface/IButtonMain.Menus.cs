@@ -61,22 +61,23 @@ namespace WeeButton.User_Interface
             statusLabel1.Visible = false;
             statusLabel2.Visible = false;
 
-            // s becomes true if any selected item is exactly OneWireContainer21 or
+            // loggerSelected becomes true if any selected item is exactly OneWireContainer21 or
             // OneWireContainer41. GetType() equality does not accept subclasses. With nothing
-            // selected, s stays false and the handler ends after hiding the panels and labels.
-            bool s = false;
+            // selected, loggerSelected stays false and the handler ends after hiding the panels
+            // and labels.
+            bool loggerSelected = false;
             // The foreach casts every selected item to OneWireContainer, so an item of another
             // type in the list would throw InvalidCastException here.
             foreach (OneWireContainer ds in listBoxDevices.SelectedItems)
             {
                 if (ds.GetType() == typeof(OneWireContainer21) || ds.GetType() == typeof(OneWireContainer41))
                 {
-                    s = true;
+                    loggerSelected = true;
                 }
             }
-            if (s == true)
+            if (loggerSelected == true)
             { 
-                s = false;
+                loggerSelected = false;
                 // RodDetected_ is always false here because the rod path returned above, so only
                 // the selection count decides. Selecting several items, with at least one of them
                 // a logger, gives the warning and clears the selection. A single selected
