@@ -485,10 +485,10 @@ public static class Communication
 		list.Clear();
 		// The header carries STX = 01 in its top two bits and the command in the low six, so cmd
 		// must be below 64. For example, cmd 4 gives 68 (0x44).
-		byte item = (byte)((int)64 + cmd);
+		byte item = (byte)(64 + cmd);
 		// The trailer holds the six-bit CRC above ETX = 3 in the low two bits. The CRC overload
 		// used here reads data[0], so data must hold at least one byte.
-		byte item2 = (byte)(((int)Communication.Transport_Calculate_CRC(cmd, data.ToArray()) << 2) + 3);
+		byte item2 = (byte)((Communication.Transport_Calculate_CRC(cmd, data.ToArray()) << 2) + 3);
 		list.AddRange(BitConverter.GetBytes(id));
 		list.Add(item);
 		list.AddRange(data);
@@ -504,8 +504,8 @@ public static class Communication
 	{
 		List<byte> list = new List<byte>();
 		list.Clear();
-		byte item = (byte)((int)64 + cmd);
-		byte item2 = (byte)(((int)Communication.Transport_Calculate_CRC(cmd) << 2) + 3);
+		byte item = (byte)(64 + cmd);
+		byte item2 = (byte)((Communication.Transport_Calculate_CRC(cmd) << 2) + 3);
 		list.AddRange(BitConverter.GetBytes(id));
 		list.Add(item);
 		list.Add(item2);

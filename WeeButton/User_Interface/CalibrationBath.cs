@@ -299,7 +299,7 @@ namespace WeeButton.User_Interface
             {
                 try
                 {
-                    temp = Convert.ToDouble((string)textBox_SetTemp.Text);
+                    temp = Convert.ToDouble(textBox_SetTemp.Text);
                 }
                 catch
                 {
