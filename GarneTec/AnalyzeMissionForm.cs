@@ -1107,20 +1107,20 @@ namespace GarneTec
 					// array. Channel 1 is read only for indexes that its own sample count holds.
 					if (hygroLoggerType.getMissionSampleCount(0) > 0) {
 						try {
-							t = new double[hygroLoggerType.getMissionSampleCount(0) - 1 + 1];
-							h = new double[hygroLoggerType.getMissionSampleCount(1) - 1 + 1];
+							t = new double[hygroLoggerType.getMissionSampleCount(0)];
+							h = new double[hygroLoggerType.getMissionSampleCount(1)];
 							if (t.Length > 0) {
 								for (int i = 0; i <= t.Length - 1; i++) {
 									t[i] = Math.Round(hygroLoggerType.getMissionSample(0, i), 2);
 									if (i < h.Length) {
 										//Round humidity value to prevent results such as 99.999999999995 on value 100 readings
-										double zz = Math.Round(hygroLoggerType.getMissionSample(1, i), 2);
+										double humidity = Math.Round(hygroLoggerType.getMissionSample(1, i), 2);
 										// Humidity is capped at 100 after rounding, so sensor
 										// overshoot never shows above full saturation.
-										if (zz > 100) {
-											zz = 100;
+										if (humidity > 100) {
+											humidity = 100;
 										}
-										h[i] = zz;
+										h[i] = humidity;
 									}
 								}
 							}
@@ -1292,7 +1292,7 @@ namespace GarneTec
 					double[] t = null;
 					if (thermo4kLoggerType.getMissionSampleCount(0) > 0) {
 						try {
-							t = new double[thermo4kLoggerType.getMissionSampleCount(0) - 1 + 1];
+							t = new double[thermo4kLoggerType.getMissionSampleCount(0)];
 							if (t.Length > 0) {
 								for (int i = 0; i <= t.Length - 1; i++) {
 									t[i] = Math.Round(thermo4kLoggerType.getMissionSample(0, i), 2);
