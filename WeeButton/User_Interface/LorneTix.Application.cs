@@ -747,9 +747,10 @@ namespace WeeButton.User_Interface
 
             System.Net.Mail.SmtpClient SMTP = new System.Net.Mail.SmtpClient();
 
-            string sender = "tech@mailer.example";
+            // The mail account comes from the program's settings (WeeButton.exe.config).
+            string sender = System.Configuration.ConfigurationManager.AppSettings["MailSender"];
             string receiver = "debug@mailer.example";
-            string password = "SMTP_PASSWORD_PLACEHOLDER";
+            string password = System.Configuration.ConfigurationManager.AppSettings["MailPassword"];
 
             System.Net.NetworkCredential networkCredentials = new System.Net.NetworkCredential(sender, password);
 

@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the mail server the WeeTag window sends to (LorneTix.Export_Email_Send: port 587,
-# STARTTLS, AUTH with the code's credentials). Stores each message it receives as an .eml file.
+# STARTTLS, AUTH with the mail account of App.config). Stores each message it receives as an .eml file.
 # Usage: smtp_standin.py <mail folder> <certificate.pem> <key.pem>  (listens on 127.0.0.1:587)
 import base64, os, socket, ssl, sys, threading, time
 
