@@ -723,7 +723,7 @@ public static class Communication
 						}
 						else
 						{
-							ReadMail();
+							// The catch below removes the packet.
 							RFIDCable.Instance_.Activate_PitTag();
 							throw new Exception(" - Ce n'est pas le code d'un WeeTag");
 						}
@@ -871,7 +871,8 @@ public static class Communication
 				Communication.port_.DiscardInBuffer();
 				return;
 			}
-			if (Communication.port_.BytesToRead != 0)
+			// A length byte that arrives alone is followed by its packet in a later read.
+			if (num != 0)
 			{
 				// Waits until all num bytes have arrived. When none is buffered yet, i-- repeats
 				// the slot.
@@ -965,12 +966,14 @@ public static class Communication
 	{
 		List<byte> item = new List<byte>();
 		item = newPacket;
-		Communication.packetMailbox.Add(item);
+		// The serial event thread adds while the processing thread reads and removes: each
+		// mailbox access holds the mailbox's lock.
+		lock (Communication.packetMailbox) Communication.packetMailbox.Add(item);
 	}
 
 	public static void ClearMail()
 	{
-		Communication.packetMailbox.Clear();
+		lock (Communication.packetMailbox) Communication.packetMailbox.Clear();
 	}
 
 	public static bool GotMail()
@@ -989,7 +992,7 @@ public static class Communication
 	public static List<byte> ReadMail()
 	{
 		List<byte> result = new List<byte>();
-		if (Communication.GotMail())
+		lock (Communication.packetMailbox) if (Communication.GotMail())
 		{
 			result = Communication.packetMailbox[0];
 			Communication.packetMailbox.RemoveAt(0);
@@ -1002,12 +1005,12 @@ public static class Communication
 	/// </summary>
 	public static List<byte> PeekMail()
 	{
-		return Communication.packetMailbox[0];
+		lock (Communication.packetMailbox) return Communication.packetMailbox[0];
 	}
 
 	public static void RemoveFirstMail()
 	{
-		if (Communication.packetMailbox.Count > 0)
+		lock (Communication.packetMailbox) if (Communication.packetMailbox.Count > 0)
 		{
 			Communication.packetMailbox.RemoveAt(0);
 		}
