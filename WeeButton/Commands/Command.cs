@@ -397,6 +397,7 @@ namespace WeeButton.Commands
             if (pageIndex < 2) download.log.rowIndex = 0;
             download.log.timeStampLog = weetag.MissionParameters.MissionStartDate.ToLocalTime().AddSeconds((double)download.log.rowIndex * weetag.MissionParameters.TSR);
             if (pageIndex < 2) download.log.lastValuePrecedentPage = 0;
+            if (pageIndex < 2) download.log.seaWordsLeft = 0;
             TotalStep = (ushort)(3 + weetag.MissionResults.PageCount + 3 + 3);
             WeeButton.Utilities.UserInterface.LorneTix.backgroundWorkerDownload.ReportProgress((Int16)(Step * 100 / TotalStep));
 
@@ -510,7 +511,9 @@ namespace WeeButton.Commands
             string exeFolder = Path.Combine(programPath, download.folderName);
             string fileName = download.fileName(weetag);
             int index = 0;
-            bool sea = false;
+            // A shutdown marker at the end of the previous page leaves its elapsed-time pair to
+            // this page.
+            bool sea = (download.log.seaWordsLeft == 2);
             List<string> output = new List<string>();
             output.Clear();
 
@@ -532,13 +535,13 @@ namespace WeeButton.Commands
 
 
             // WeeType 7 with PSR other than 30 uses the dive layout, while type 7 with PSR 30 uses
-            // the standard one. The dive path changes neither rowIndex nor Timestamp here, so the
-            // log values saved at the end stay as they were.
+            // the standard one. The dive path numbers its rows on from rowIndex and hands the
+            // count back; it times its rows itself, so Timestamp stays as it was.
             if((weetag.Calibration.Configuration.WeeType == 7) 
                 && (weetag.MissionParameters.PSR != 30))
             {
 
-                SavePageToTextWeebirdType(weetag, Tab_donnees, output, rowString, index, rowIndex, fileName, exeFolder,out dataOnScreen);
+                SavePageToTextWeebirdType(weetag, Tab_donnees, output, rowString, index, ref rowIndex, fileName, exeFolder,out dataOnScreen);
 
             }
             else
@@ -576,14 +579,25 @@ namespace WeeButton.Commands
                             sea = true;
 
                         }
-                        else if (sea == true)
+                        else if ((sea == true) || (download.log.seaWordsLeft == 1))
                         {
                             // Two words form the elapsed seconds, with the second word shifted
                             // left by 12. Low 100 and high 2 give 2 × 4096 + 100 = 8292 s. The row
-                            // written here carries only its number.
-                            UInt32 timePassed = ((UInt32)(Tab_donnees[index + 1].Donne_Brute << 12) + Tab_donnees[index].Donne_Brute);
+                            // written here carries only its number. A pair cut by the end of the
+                            // page adds its low word here and its high word from the next page.
+                            if ((sea == true) && (index == Tab_donnees.Count - 1))
+                            {
+                                Timestamp = Timestamp.AddSeconds(Tab_donnees[index++].Donne_Brute);
+                                download.log.seaWordsLeft = 1;
+                                sea = false;
+                                dataOnScreen = output;
+                                continue;
+                            }
+                            UInt32 timePassed = (download.log.seaWordsLeft == 1) ? (UInt32)(Tab_donnees[index].Donne_Brute << 12)
+                                              : ((UInt32)(Tab_donnees[index + 1].Donne_Brute << 12) + Tab_donnees[index].Donne_Brute);
                             Timestamp = Timestamp.AddSeconds(timePassed);
-                            index += 2;
+                            index += (download.log.seaWordsLeft == 1) ? 1 : 2;
+                            download.log.seaWordsLeft = 0;
                             rowString = (rowIndex + 1).ToString() + separator;
                             rowIndex++;
                             sea = false;
@@ -649,16 +663,17 @@ namespace WeeButton.Commands
             }
 
             // Saved so the next page continues numbering and timing from here.
+            if (sea == true) download.log.seaWordsLeft = 2;
             download.log.rowIndex = rowIndex;
             download.log.timeStampLog = Timestamp;
         }
 
         /// <summary>
-        /// Dive layout. rowIndexStart and index are value copies, so rows numbered here do not
-        /// advance download.log.rowIndex. output is the caller's list, so lines added here reach
-        /// it.
+        /// Dive layout. rowIndexStart comes back past the rows numbered here, so the next page
+        /// numbers on from it; index is a value copy. output is the caller's list, so lines added
+        /// here reach it.
         /// </summary>
-        static void SavePageToTextWeebirdType(WeeTag weetag, List<DalsaBex_Mesure_Brute> Tab_donnees, List<string> output, string rowString, int index, uint rowIndexStart, string fileName, string exeFolder, out List<string> dataOnScreen)
+        static void SavePageToTextWeebirdType(WeeTag weetag, List<DalsaBex_Mesure_Brute> Tab_donnees, List<string> output, string rowString, int index, ref uint rowIndexStart, string fileName, string exeFolder, out List<string> dataOnScreen)
         {
             ushort stop = 0;
             string separator = "\t";

@@ -66,6 +66,8 @@ namespace WeeButton.Commands
         public uint rowIndex = 0;
         public DateTime timeStampLog = new DateTime(1970, 1, 1);
         public ushort lastValuePrecedentPage = 0;
+        // Words of a shutdown's elapsed-time pair left to the next page: 2 both, 1 the high word.
+        public ushort seaWordsLeft = 0;
         public ushort PageIndex = 0;
     }
 }
