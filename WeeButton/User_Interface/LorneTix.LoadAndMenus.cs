@@ -1100,6 +1100,8 @@ namespace WeeButton.User_Interface
                 this.Invoke(new MethodInvoker(() => Show_Pannel_Corresponding_To_WeeTagType(weetag)));
                 return;
             }
+            // Shown again for the types after a type 7, which hides them.
+            comboBoxPSRratio.Visible = labelPressureSampleRate.Visible = labelpresSampleRatio.Visible = labelPresSRCalc.Visible = true;
 
             if (weetag.Calibration.Configuration.WeeType == 0u)
 			{

@@ -40,7 +40,8 @@ namespace WeeButton.User_Interface
 
             DELAY_UTC = dateTimePickerMissionDateQA.Value.ToUniversalTime() - dateTimePickerMissionDateQA.Value.ToUniversalTime().TimeOfDay;
             DELAY_LOCAL = dateTimePickerMissionHeureQA.Value.ToUniversalTime();
-            DateTime startTimeUTC = DELAY_UTC.Add(DELAY_LOCAL.TimeOfDay);
+            // The QA day at the QA clock's time of day, both local, is the start (in UTC).
+            DateTime startTimeUTC = TimeOperations.CombineDateTimes(dateTimePickerMissionDateQA.Value, dateTimePickerMissionHeureQA.Value).ToUniversalTime();
             UInt32 startEpochTime = (UInt32)(startTimeUTC - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
 
             UInt32 now_Epoch_QA = DalsaBexLibrary.ActualEpochTime();

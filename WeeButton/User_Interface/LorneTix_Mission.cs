@@ -381,12 +381,11 @@ namespace WeeButton.User_Interface
             System.DateTime pTheTime = this.dateTimePickerClockPopUp.Value;
             System.TimeSpan pTimeOfTime = pTheTime.TimeOfDay;
             Int64 pTimeOfTimeTicks = pTimeOfTime.Ticks;
-            // The date comes from the calendar and the time of day from the clock, both in UTC.
-            // The day kept is the UTC day: at UTC+2, 01:00 local on the 5th is 23:00 UTC on the
-            // 4th, so the 4th is used.
+            // The calendar's day at the clock's time of day, both local, is the pop-up time (in
+            // UTC).
             DateTime dateToConvert = this.dateTimePickerCalendarPopUp.Value.ToUniversalTime() - this.dateTimePickerCalendarPopUp.Value.ToUniversalTime().TimeOfDay; // Get date without time
             DateTime timeToConvert = this.dateTimePickerClockPopUp.Value.ToUniversalTime();                                 // Get time
-            DateTime theResult = dateToConvert.Add(timeToConvert.TimeOfDay);
+            DateTime theResult = TimeOperations.CombineDateTimes(this.dateTimePickerCalendarPopUp.Value, this.dateTimePickerClockPopUp.Value).ToUniversalTime();
             // This gives seconds since 1970-01-01 UTC; the cast drops the fraction.
             uint StartSeconds = (uint)(theResult - new DateTime(1970, 1, 1)).TotalSeconds;
             
@@ -450,7 +449,8 @@ namespace WeeButton.User_Interface
             Int64 pTimeOfTimeTicks = pTimeOfTime.Ticks;
             DateTime dateToConvert = this.dateTimePickerCalendar.Value.ToUniversalTime() - this.dateTimePickerCalendar.Value.ToUniversalTime().TimeOfDay; // Get date without time
             DateTime timeToConvert = this.dateTimePickerClock.Value.ToUniversalTime();                                 // Get time
-            DateTime theResult = dateToConvert.Add(timeToConvert.TimeOfDay);
+            // The QA date picker's day at the QA clock's time of day, both local, is the start (in UTC).
+            DateTime theResult = TimeOperations.CombineDateTimes(this.dateTimePickerMissionDateQA.Value, this.dateTimePickerMissionHeureQA.Value).ToUniversalTime();
             uint StartSeconds = (uint)(theResult - new DateTime(1970, 1, 1)).TotalSeconds;
 
             // dateToConvert + timeToConvert = start time UTC in Second from 01/01/1970

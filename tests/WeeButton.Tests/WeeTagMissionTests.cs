@@ -304,6 +304,24 @@ namespace WeeButton.Tests
             object[] got = { call("Application_Mission_TemperatureSampleRate_get"), string.Join(":", boxes.Select(box => box.Text)), call("Application_Mission_QA_StartEpoch_get") };
 
             Assert.Equal(new object[] { (ushort)65520, "18:12:0", DalsaBexLibrary.Date2Epoch(qa.ToUniversalTime()) }, got);
+
+            // 21:00 in Toronto is the next day in UTC
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/Toronto");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                qa = DateTime.Today.AddDays(3).AddHours(21);
+                ((DateTimePicker)w.Get("dateTimePickerMissionDateQA")).Value = qa.Date;
+                ((DateTimePicker)w.Get("dateTimePickerMissionHeureQA")).Value = qa;
+
+                Assert.Equal(DalsaBexLibrary.Date2Epoch(qa.ToUniversalTime()), call("Application_Mission_QA_StartEpoch_get"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
@@ -415,23 +433,9 @@ namespace WeeButton.Tests
         public void PageWordsAndTheirSentinelsMakeTheRows()
         {
             ushort[] words = { 2000, 2010, 4094, 100, 2, 2020, 4093, 4094, 2030 };
-            byte[] page = Enumerable.Repeat((byte)0xFF, 512).ToArray();
-            for (int i = 0; i < words.Length; i++)
-            {
-                int b = i / 2 * 3;
-                page[b + i % 2] = (byte)(i % 2 == 0 ? words[i] : (page[b + 1] & 0x0F) | (words[i] << 4));
-                page[b + 1 + i % 2] = (byte)(i % 2 == 0 ? (page[b + 1] & 0xF0) | (words[i] >> 8) : words[i] >> 4);
-            }
-            WeeTag tag = new WeeTag(0x77) { IdString = "0x00000077" };
-            tag.Calibration.TemperatureConstant = new float[] { 0, 0, 0.01f, -10 };
-            tag.Calibration.Configuration = new Calibration_Configuration(1);
-            tag.MissionParameters.TSR = 60;
-            tag.MissionParameters.MissionStartEpoch = 1796083200;
-            Command.download.log = new DownloadLog();
-            File.Delete(Downloaded(tag.IdString));
+            WeeTag tag = PagedTag(1);
 
-            DalsaBex_Page read = new DalsaBex_Page(page, tag);
-            typeof(Command).GetMethod("SavePageToText", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { tag, read, "1", null });
+            DalsaBex_Page read = SavePage(tag, words);
 
             DateTime start = new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
             string shutdown = ProgramOptions.Instance_.WeeTagMainMan_.GetString("WEETAG_DWL_LOW_TEMP_SHUTDOWN", ProgramOptions.Instance_.Culture_);
@@ -446,6 +450,83 @@ namespace WeeButton.Tests
                 "5\t" + start.AddSeconds(60 + 2 * 4096 + 100) + "\t    10.200\t2020\t",
                 "6\t" + battery,
             }, File.ReadAllLines(Downloaded(tag.IdString)));
+        }
+
+        /// <summary>
+        /// A bird tag (type 7) hides the pressure ratio box; a pop-up tag (type 6) selected next
+        /// shows it again.
+        /// </summary>
+        [Fact]
+        public void TheRatioBoxThatABirdTagHidesComesBackForTheNextTag()
+        {
+            w.Copy("1A2B0003", "7A7B0007", tag => tag.SetAttributeValue("kind", 7));
+            w.Copy("1A2B0003", "6A6B0006", tag => tag.SetAttributeValue("kind", 6));
+            w.Select("0x7A7B0007");
+            w.Do("Application_Controls_Mission_Click");
+            bool bird = ((ComboBox)w.Get("comboBoxPSRratio")).Visible;
+            // the mission page closed, and opened again on the next tag
+            w.Do("Application_Controls_Mission_Click");
+            w.Select("0x6A6B0006");
+            w.Do("Application_Controls_Mission_Click");
+
+            Assert.Equal(new[] { false, true }, new[] { bird, ((ComboBox)w.Get("comboBoxPSRratio")).Visible });
+        }
+
+        /// <summary>
+        /// The next page goes on with the row numbers and times: a shutdown's elapsed-time pair cut
+        /// by the page end, and the dive layout's rows (type 7).
+        /// </summary>
+        [Fact]
+        public void PagesOfOneDownloadNumberAndTimeTheirRowsOn()
+        {
+            DateTime start = new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
+            WeeTag tag = PagedTag(1);
+            SavePage(tag, 2000, 4094, 100);
+            SavePage(tag, 2, 2020);
+
+            Assert.Equal(new[] { "1\t" + start + "\t    10.000\t2000\t", "2\t" + ProgramOptions.Instance_.WeeTagMainMan_.GetString("WEETAG_DWL_LOW_TEMP_SHUTDOWN", ProgramOptions.Instance_.Culture_),
+                "3\t", "4\t" + start.AddSeconds(2 * 4096 + 100) + "\t    10.200\t2020\t" }, File.ReadAllLines(Downloaded(tag.IdString)));
+
+            tag = PagedTag(7);
+            tag.MissionParameters.PSR = 60;
+            SavePage(tag, 2000, 2010);
+            SavePage(tag, 2020);
+
+            Assert.Equal(new[] { "1\t" + start + "\t2000\t", "2\t" + start.AddSeconds(60) + "\t2010\t", "3\t" + start.AddSeconds(120) + "\t2020\t" },
+                File.ReadAllLines(Downloaded(tag.IdString)));
+        }
+
+        /// <summary>
+        /// A tag of the type given, its download started afresh: 0.01 °C a count from -10 °C,
+        /// a row a minute from 1 December 2026.
+        /// </summary>
+        private WeeTag PagedTag(int type)
+        {
+            WeeTag tag = new WeeTag(0x77) { IdString = "0x00000077" };
+            tag.Calibration.TemperatureConstant = new float[] { 0, 0, 0.01f, -10 };
+            tag.Calibration.Configuration = new Calibration_Configuration(type);
+            tag.MissionParameters.TSR = 60;
+            tag.MissionParameters.MissionStartEpoch = 1796083200;
+            Command.download.log = new DownloadLog();
+            File.Delete(Downloaded(tag.IdString));
+            return tag;
+        }
+
+        /// <summary>
+        /// A page of these words, two packed in three bytes, written to the tag's download file.
+        /// </summary>
+        private DalsaBex_Page SavePage(WeeTag tag, params ushort[] words)
+        {
+            byte[] page = Enumerable.Repeat((byte)0xFF, 512).ToArray();
+            for (int i = 0; i < words.Length; i++)
+            {
+                int b = i / 2 * 3;
+                page[b + i % 2] = (byte)(i % 2 == 0 ? words[i] : (page[b + 1] & 0x0F) | (words[i] << 4));
+                page[b + 1 + i % 2] = (byte)(i % 2 == 0 ? (page[b + 1] & 0xF0) | (words[i] >> 8) : words[i] >> 4);
+            }
+            DalsaBex_Page read = new DalsaBex_Page(page, tag);
+            typeof(Command).GetMethod("SavePageToText", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { tag, read, "1", null });
+            return read;
         }
 
         [Fact]
