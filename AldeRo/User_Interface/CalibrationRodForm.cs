@@ -228,8 +228,8 @@ namespace AldeRo.User_Interface
         }
 
         /// <summary>
-        /// Runs off the UI thread. Each device's data is appended in AllDevices_ order, so that
-        /// order at the time of Go fixes which data belongs to which rod position.
+        /// Runs off the UI thread. Each device's data is appended in AllDevices_ order; a later
+        /// drag and drop moves the data with its device.
         /// </summary>
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -384,7 +384,14 @@ namespace AldeRo.User_Interface
             // A drop below the last item puts the dragged item at the end.
             if (Index < 0) Index = lbSensorRodiButtonList.Items.Count - 1;
 
-            // move and insert the item to the new place
+            // move and insert the item to the new place, and the data read by Go with it
+            int From = AllDevices_.IndexOf((OneWireContainer)lbSensorRodiButtonList.SelectedItem);
+            if (CompleteData_.Count == AllDevices_.Count && From >= 0)
+            {
+                IButtonData Data = CompleteData_[From];
+                CompleteData_.RemoveAt(From);
+                CompleteData_.Insert(Index, Data);
+            }
             AllDevices_.Remove((OneWireContainer)lbSensorRodiButtonList.SelectedItem);
             // Remove shortens the list by one before Insert. With five items, a drop below the
             // last gives index 4, which appends after the remaining four.

@@ -624,6 +624,26 @@ namespace WeeButton.Tests
         }
 
         [Fact]
+        public void CalibrationDataMovesWithItsLoggerWhenTheRodIsReorderedAfterGo()
+        {
+            IButtonAdapter.Instance_.FindConnectedDevices();
+            CalibrationRodForm calibration = OpenCalibration(IButtonAdapter.Instance_.GetIButtonList());
+            Go(calibration);
+            List<OneWireContainer> devices = Get<List<OneWireContainer>>(calibration, "AllDevices_");
+            List<IButtonData> data = Get<List<IButtonData>>(calibration, "CompleteData_");
+            object[] before = devices.Cast<object>().Concat(data).ToArray();
+
+            // the first logger dropped below the last
+            ListBox list = Get<ListBox>(calibration, "lbSensorRodiButtonList");
+            list.SelectedIndex = 0;
+            System.Drawing.Point below = list.PointToScreen(new System.Drawing.Point(1, list.Height + 100));
+            Call(calibration, "lbSensorRodiButtonList_DragDrop", list, new DragEventArgs(null, 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move));
+
+            Assert.Equal(3, data.Count);
+            Assert.Equal(new[] { before[1], before[2], before[0], before[4], before[5], before[3] }, devices.Cast<object>().Concat(data));
+        }
+
+        [Fact]
         public void CalibrationGoWithTheRodUnpluggedFinishesWithNothingRead()
         {
             Devices(root => root.Elements("Logger").Remove());
