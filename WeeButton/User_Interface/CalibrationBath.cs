@@ -120,7 +120,8 @@ namespace WeeButton.User_Interface
                     var hardInfos = searcher.Get();
                     foreach (var hardInfo in hardInfos)
                     {
-                        if (hardInfo.Properties[propKey].Value.ToString().Contains("COM"))
+                        // An entry without a value (a device with no name) is passed over.
+                        if (Convert.ToString(hardInfo.Properties[propKey].Value).Contains("COM"))
                         {
                             strs.Add(hardInfo.Properties[propKey].Value.ToString());
                         }
@@ -132,7 +133,7 @@ namespace WeeButton.User_Interface
             }
             catch
             {
-                // Any WMI failure, including an entry lacking the requested property, returns null
+                // Any WMI failure, such as an entry lacking the requested property, returns null
                 // rather than an empty array.
                 return null;
             }

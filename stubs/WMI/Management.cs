@@ -102,7 +102,8 @@ namespace System.Management
     }
 
     /// <summary>
-    /// The properties of one instance. An unknown name gives null.
+    /// The properties of one instance. A property that the instance leaves out, as a device with
+    /// no name leaves out Name, has a null value.
     /// </summary>
     public class PropertyDataCollection
     {
@@ -118,7 +119,7 @@ namespace System.Management
             get
             {
                 XAttribute attribute = instance_.Attribute(propertyName);
-                return attribute == null ? null : new PropertyData(attribute.Value);
+                return new PropertyData(attribute == null ? null : attribute.Value);
             }
         }
     }

@@ -198,14 +198,14 @@ namespace WeeButton.Tests
 
         /// <summary>
         /// A scripted bath: a pseudo-terminal pair, one end linked as COM42 and named in the WMI
-        /// answer, the other opened here.
+        /// answer after a device with no name, the other opened here.
         /// </summary>
         private SerialPort Peer()
         {
             string peerPath = Path.Combine(Path.GetTempPath(), "peer-" + Guid.NewGuid().ToString("N"));
             socat_ = Process.Start("socat", "pty,raw,echo=0,link=COM42 pty,raw,echo=0,link=" + peerPath);
             Until(() => File.Exists("COM42") && File.Exists(peerPath));
-            File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
+            File.WriteAllText(wmi_, "<wmi><Win32_PnPEntity /><Win32_PnPEntity Name=\"Prolific USB-to-Serial Comm Port (COM42)\" /></wmi>");
             SerialPort peer = new SerialPort(peerPath) { ReadTimeout = 3000 };
             peer.Open();
             return peer;
