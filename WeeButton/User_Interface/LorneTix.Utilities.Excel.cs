@@ -16,14 +16,13 @@ namespace WeeButton.User_Interface {
 		}
 
         private void Export_Excel_FormatHeader_WriteTitle(Microsoft.Office.Interop.Excel.Application app, Microsoft.Office.Interop.Excel.Worksheet sheet) {
-            // && binds tighter than ||. Headings are in units when all four temperature constants
-            // are numbers, or when PSR is nonzero and the first pressure constant is a number.
-            // Otherwise they are raw.
+            // Headings are in units when all four temperature constants and all nine pressure
+            // constants are numbers, as the data rows are then converted. Otherwise they are raw.
             if (!float.IsNaN(currentWeetag.Calibration.TemperatureConstant[0]) &&
                 !float.IsNaN(currentWeetag.Calibration.TemperatureConstant[1]) &&
                 !float.IsNaN(currentWeetag.Calibration.TemperatureConstant[2]) &&
-                !float.IsNaN(currentWeetag.Calibration.TemperatureConstant[3]) ||
-                currentWeetag.MissionParameters.PSR != 0 && !float.IsNaN(currentWeetag.Calibration.PressureConstant[0])) {
+                !float.IsNaN(currentWeetag.Calibration.TemperatureConstant[3]) &&
+                !Array.Exists(currentWeetag.Calibration.PressureConstant, float.IsNaN)) {
                 switch (ProgramOptions.Instance_.TempType_) {
                     case PhysicsConstants.TempType.TEMP_CELSIUS:
                         sheet.Cells[59, 3].Value = "Temperature (°C)";
@@ -115,9 +114,7 @@ namespace WeeButton.User_Interface {
                     if (l_Donne_Page_Brute.Count != 0) {
                         do {
                             // Converted values are written only when all thirteen calibration
-                            // constants are numbers. This is stricter than the heading test, which
-                            // needs only the four temperature constants or the first pressure
-                            // constant.
+                            // constants are numbers, the same test as the headings'.
                             if (!float.IsNaN(T0a) &&
                                 !float.IsNaN(T0b) &&
                                 !float.IsNaN(T1a) &&

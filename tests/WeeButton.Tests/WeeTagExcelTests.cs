@@ -90,12 +90,14 @@ namespace WeeButton.Tests
 
         /// <summary>
         /// PSR 600 s below TSR 1800 s: the tag writes no pressure measure, so every row is a
-        /// temperature, on two pages.
+        /// temperature, on two pages. Its temperature constants are there, not its pressure
+        /// constants, so the rows and their headings are raw.
         /// </summary>
         [Fact]
-        public void APressureRateBelowTheTemperatureRateGivesTemperatureRows()
+        public void APressureRateBelowTheTemperatureRateGivesTemperatureRowsUnderRawHeadings()
         {
             WeeTag tag = new WeeTag(0x1A2B0009);
+            tag.Calibration.TemperatureConstant = new float[] { -1E-09f, 5E-06f, -0.035f, 75 };
             tag.MissionParameters.TSR = 1800;
             tag.MissionParameters.PSR = 600;
             tag.MissionParameters.MissionStartDate = Start;
@@ -106,7 +108,10 @@ namespace WeeButton.Tests
             typeof(WeeButton.User_Interface.LorneTix).GetField("currentWeetag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, tag);
             Excel.Worksheet sheet = (Excel.Worksheet)new Excel.Application().Workbooks.Add(Type.Missing).Worksheets[1];
 
+            Call(window, "Export_Excel_FormatHeader_WriteTitle", null, sheet);
             Call(window, "Export_Excel_WriteData", sheet);
+
+            Assert.Equal(new object[] { null, "Temperature (RAW)", null, "Pressure (RAW)" }, new[] { 3, 4, 5, 6 }.Select(c => sheet.Cells[59, c].Value));
 
             for (int n = 0; n < 6; n++)
             {
