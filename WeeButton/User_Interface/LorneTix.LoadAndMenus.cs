@@ -356,6 +356,9 @@ namespace WeeButton.User_Interface
 				return;
 			}
 
+			// A double click on the column headers gives row -1: no tag is chosen.
+			if (e.RowIndex < 0) return;
+
 			ButtonAll_Lock();
 
 			RightSide_Show();

@@ -226,8 +226,8 @@ namespace WeeButton.User_Interface
 
             TSRSecond = Application_Mission_TemperatureSampleRate_get();
             // In this preview the PSR is the TSR times the ratio index, so TSR 60 with index 2
-            // gives 120.
-            PSRSecond = TSRSecond * (uint)comboBoxPSRratio.SelectedIndex;  // comboBoxPSR.SelectedIndex = number of points
+            // gives 120, capped at 65520 as the programmed PSR is.
+            PSRSecond = Math.Min(TSRSecond * (uint)comboBoxPSRratio.SelectedIndex, UInt16.MaxValue - 15u);  // comboBoxPSR.SelectedIndex = number of points
  
             uint j;
            unchecked
@@ -301,9 +301,9 @@ namespace WeeButton.User_Interface
             else
             {
                 TSR = Application_Mission_TemperatureSampleRate_get();
-                // The product is cut to 16 bits, so TSR 3600 with ratio 20 gives 72000, stored as
-                // 6464.
-                missionPSR = (ushort)(TSR * (ushort)comboBoxPSRratio.SelectedIndex);
+                // Products above 65520 s are capped there, as the TSR is, so TSR 3600 with ratio 20
+                // (72000) gives 65520.
+                missionPSR = (ushort)Math.Min(TSR * comboBoxPSRratio.SelectedIndex, UInt16.MaxValue - 15);
             }        
             return missionPSR;  // Pressure Sample Rate calculated in seconds
         }

@@ -289,9 +289,10 @@ namespace WeeButton.Tests
 
         /// <summary>
         /// 18 h 13 min is past the 65520 s a rate can be: the boxes are set back to 18 h 12 min.
+        /// Twenty times that, the pressure rate of the equal mode, is held at 65520 s too.
         /// </summary>
         [Fact]
-        public void RateBoxesPastTheLimitShowTheLimitAndTheQaStartComesFromTheQaPickers()
+        public void RatesPastTheLimitAreHeldAtTheLimitAndTheQaStartComesFromTheQaPickers()
         {
             DateTime qa = DateTime.Today.AddDays(3).AddHours(9.25);
             Func<string, object> call = name => typeof(TagWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w.Window, null);
@@ -301,9 +302,12 @@ namespace WeeButton.Tests
             ((DateTimePicker)w.Get("dateTimePickerCalendar")).Value = DateTime.Today.AddDays(5);
             ((DateTimePicker)w.Get("dateTimePickerMissionDateQA")).Value = qa.Date;
             ((DateTimePicker)w.Get("dateTimePickerMissionHeureQA")).Value = qa;
-            object[] got = { call("Application_Mission_TemperatureSampleRate_get"), string.Join(":", boxes.Select(box => box.Text)), call("Application_Mission_QA_StartEpoch_get") };
+            ((ComboBox)w.Get("comboBoxThreshold")).SelectedIndex = 0;
+            ((ComboBox)w.Get("comboBoxPSRratio")).SelectedIndex = 20;
+            object[] got = { call("Application_Mission_TemperatureSampleRate_get"), string.Join(":", boxes.Select(box => box.Text)), call("Application_Mission_QA_StartEpoch_get"),
+                call("Application_Mission_PressureSampleRate_get"), ((Label)w.Get("labelPresSRCalc")).Text };
 
-            Assert.Equal(new object[] { (ushort)65520, "18:12:0", DalsaBexLibrary.Date2Epoch(qa.ToUniversalTime()) }, got);
+            Assert.Equal(new object[] { (ushort)65520, "18:12:0", DalsaBexLibrary.Date2Epoch(qa.ToUniversalTime()), (ushort)65520, "18 Hrs  12 Min  0 Sec" }, got);
 
             // 21:00 in Toronto is the next day in UTC
             string zone = Environment.GetEnvironmentVariable("TZ");

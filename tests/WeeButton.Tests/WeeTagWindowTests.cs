@@ -190,6 +190,9 @@ namespace WeeButton.Tests
                 var w = s.Open("buttonWeeTagRF");
                 Scan(w, 3);
                 int row = w.WeeTagList.IndexOf(w.WeeTagList.Single(t => t.ID == 0x1A2B0001));
+                // the column headers first: nothing is chosen and nothing locked
+                Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, -1));
+                Assert.True(Get<bool>(w, "flag_WeeID"));
                 Call(w, "Application_DataGrid_DoubleClick", null, new DataGridViewCellEventArgs(0, row));
                 Until(() => w.WeeTagList[row].Status == "STOP");
 
