@@ -439,9 +439,9 @@ namespace AldeRo.User_Interface
         {
             try
             {
-                TempRef_[0, 0] = Convert.ToDouble(t1TextBox.Text);
-                TempRef_[1, 0] = Convert.ToDouble(t2TextBox.Text);
-                TempRef_[2, 0] = Convert.ToDouble(t3TextBox.Text);
+                TempRef_[0, 0] = Convert.ToDouble(t1TextBox.Text, CultureInfo.InvariantCulture);
+                TempRef_[1, 0] = Convert.ToDouble(t2TextBox.Text, CultureInfo.InvariantCulture);
+                TempRef_[2, 0] = Convert.ToDouble(t3TextBox.Text, CultureInfo.InvariantCulture);
             }
             catch
             {

@@ -536,7 +536,7 @@ namespace WeeButton.User_Interface
             contents[4] = "Contact : " + this.contactTextBox.Text;
             contents[5] = "Date : " + this.dateTextBox.Text;
             contents[6] = "";
-            contents[7] = "iButtons : " + this.AllDevices_[0].Name;
+            contents[7] = "iButtons : " + (this.AllDevices_.Count > 0 ? this.AllDevices_[0].Name : "");
             contents[8] = "_________________";
             for (int j = 0; j < this.AllDevices_.Count; j++)
             {

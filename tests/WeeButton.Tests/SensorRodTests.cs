@@ -484,7 +484,8 @@ namespace WeeButton.Tests
             DateTime epoch = new DateTime(1970, 1, 1);
             DateTime cycle = epoch.AddDays(Math.Floor((DateTime.UtcNow - epoch).TotalDays / 6) * 6 - 6);
             CultureInfo culture = CultureInfo.CurrentCulture;
-            // a decimal-comma culture: the rod database still gets en-CA numbers
+            // a decimal-comma culture: the references are typed with dots, as the dialog asks, and
+            // the rod database still gets en-CA numbers
             CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("fr-FR");
             try
             {
@@ -495,7 +496,7 @@ namespace WeeButton.Tests
                 for (int k = 1; k <= 3; k++)
                 {
                     double x = 10 * k;
-                    Get<TextBox>(calibration, "t" + k + "TextBox").Text = (a * x * x + b * x + c).ToString();
+                    Get<TextBox>(calibration, "t" + k + "TextBox").Text = (a * x * x + b * x + c).ToString(CultureInfo.InvariantCulture);
                     DateTime reference = cycle.AddMinutes(720 + 2880 * (k - 1));
                     Get<DateTimePicker>(calibration, "dateTimePickerDateT" + k).Value = reference;
                     Get<DateTimePicker>(calibration, "dateTimePickerTimeT" + k).Value = reference;
